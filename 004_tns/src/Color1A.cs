@@ -1,0 +1,3 @@
+using LiquidTechnologies.Runtime;
+namespace tns {
+}

@@ -1,0 +1,115 @@
+using System.Xml.Schema;
+
+using LiquidTechnologies.Runtime;
+
+namespace tns
+{
+#region LevelThreshC class
+
+/// <summary>
+/// Variant of LevelThresh that holds ThresholdC children. It is registered under the same element
+/// name LevelThresh, so the type used to load decides which variant is produced.
+/// </summary>
+[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Element, XmlObjectBase.XmlElementType.Normal, @"LevelThresh", @"http://www.sensorvendor.example/ProEditor_Config_v1.0", true, false, false)]
+public class LevelThreshC : NewFactoryConfigLib.XmlCommonBase
+{
+
+  /// <summary>
+  /// Only Init assigns this field, and ThresholdCol exposes it read-only, so its contents change
+  /// but the collection is never replaced.
+  /// </summary>
+  protected NewFactoryConfigLib.XmlObjectCollection<ThresholdC> m_ThresholdCol;
+  #region "Constructors"
+
+  /// <summary>
+  ///  The constructor for the <c>LevelThreshC</c> class
+  /// </summary>
+  public LevelThreshC()
+  {
+    // The default name is LevelThresh, not LevelThreshC, so that this variant reads and writes the
+    // same XML element.
+    _elementName = @"LevelThresh";
+    Init();
+  }
+  
+  /// <summary>
+  ///  The constructor for the <c>LevelThreshC</c> class
+  /// </summary>
+  /// <param name="elementName">The element name to be used when the object is serialized to XML</param>
+  public LevelThreshC(string elementName)
+  {
+    _elementName = elementName;
+    Init();
+  }
+    
+  #endregion
+
+  #region "Methods and Functions"
+
+  /// <summary>
+  ///  The initializer function that is called when the object is constructed
+  /// </summary>
+  protected override void Init()
+  {
+    NewFactoryConfigLib.Registration.iRegistrationIndicator = 0;
+    // Children still use the element name Threshold, with 4 as both collection bounds.
+    m_ThresholdCol = new NewFactoryConfigLib.XmlObjectCollection<ThresholdC>(@"Threshold", @"http://www.sensorvendor.example/ProEditor_Config_v1.0", 4, 4, false);
+  }
+
+  /// <summary>
+  ///  Returns a deep copy of this object
+  /// </summary>
+  /// <returns>The newly created copy</returns>
+  public override object Clone() 
+  {
+    // The constructor leaves an empty collection, so the loop only appends.
+    LevelThreshC copy = new LevelThreshC(_elementName);
+    // Children are cloned one by one, so the copy shares no ThresholdC objects with the original.
+    // An empty source gives an empty copy.
+    foreach( ThresholdC element in m_ThresholdCol )
+      copy.m_ThresholdCol.Add((ThresholdC)element.Clone());
+    return copy;
+  }
+
+    #endregion
+  
+  #region "Properties and Indexers"
+
+  protected override string TargetNamespace
+  {
+    // Must stay identical to Namespace and the class attribute namespace.
+    get { return @"http://www.sensorvendor.example/ProEditor_Config_v1.0"; }
+  }
+
+   /// <summary>
+   ///  Read only property that returns the collection object that holds all <c>ThresholdC</c> objects
+   /// </summary>
+   [ElementInfoSeqClsCol(@"Threshold", @"http://www.sensorvendor.example/ProEditor_Config_v1.0", XmlObjectBase.XmlElementType.Normal, 113)]
+  public NewFactoryConfigLib.XmlObjectCollection<ThresholdC> ThresholdCol
+  {
+    get { return m_ThresholdCol; }
+  }
+
+  
+
+
+  public override string Namespace
+  {
+    get { return @"http://www.sensorvendor.example/ProEditor_Config_v1.0"; }
+  }
+      
+  #endregion
+
+  public override XmlObjectBase GetBase()
+  {
+    return this;
+  }
+
+
+  
+}
+
+#endregion
+
+
+}

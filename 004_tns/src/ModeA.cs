@@ -1,0 +1,86 @@
+namespace tns
+{
+	using LiquidTechnologies.Runtime;
+	using LiquidTechnologies.Runtime.Conversions;
+	using LiquidTechnologies.Runtime.WhitespaceUtils;
+	using System.Xml.Schema;
+	using NewFactoryConfigLib;
+	
+	
+	/// <summary>
+	/// Shares element name "Mode" with Mode and ModeB through ModeL. The parent that constructs it
+	/// decides which element this instance holds.
+	/// </summary>
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Sequential, "Mode", "http://www.sensor-vendor.example/ProEditor_Config_v1.0", true, false, false)]
+	public class ModeA : XmlCommonBase
+		{
+			protected byte m_Value;
+
+			public ModeA()
+			{
+				_elementName = "Mode";
+				Init();
+			}
+
+			public ModeA(string elementName)
+			{
+				_elementName = elementName;
+				Init();
+			}
+
+			protected override void Init()
+			{
+				Registration.iRegistrationIndicator = 0;
+
+				m_Value = 0;
+			}
+
+			public override object Clone()
+			{
+				ModeA c = new ModeA(this._elementName);
+
+				c.m_Value = m_Value;
+
+				return c;
+			}
+
+
+			protected override string TargetNamespace
+			{
+				get
+				{
+					return "http://www.sensor-vendor.example/ProEditor_Config_v1.0";
+				}
+			}
+
+			/// <summary>
+			/// The attribute is lowercase "value", an unsigned byte from 0 to 255, and defaults to
+			/// 0 from Init.
+			/// </summary>
+			[AttributeInfoPrimitive("value", "", ConversionType.UnsignedByte, null, WhitespaceRule.Collapse, "", -1L, -1L, "", "", "", "", -1L, -1L, -1L, null)]
+			public byte Value
+			{
+				get
+				{
+					return this.m_Value;
+				}
+				set
+				{
+					this.m_Value = value;
+				}
+			}
+
+			public override string Namespace
+			{
+				get
+				{
+					return "http://www.sensor-vendor.example/ProEditor_Config_v1.0";
+				}
+			}
+
+			public override XmlObjectBase GetBase()
+			{
+				return this;
+			}
+		}
+}

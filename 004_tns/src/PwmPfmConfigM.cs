@@ -1,0 +1,130 @@
+using System;
+
+using LiquidTechnologies.Runtime;
+
+namespace tns
+{
+  /// <summary>
+  /// This is the smallest variant, with no Ranges and no hysteresis attributes. Those attributes
+  /// are not read from the file for this type.
+  /// </summary>
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None,
+    XmlObjectBase.XmlElementType.None,
+    "PwmPfmConfig",
+    @"http://www.zaldefen.com/ProEditor_Config_v1.0",
+    true,  /* HasSimpleContent  */
+    false, /* HasAttributeGroup */
+    false) /* HasElementGroup   */]
+  public class PwmPfmConfigM : NewFactoryConfigLib.XmlCommonBase
+  {
+    protected byte m_Mode;
+    protected byte m_Polarity;
+    protected ushort m_PWMLowDuty;
+    protected ushort m_PWMHighDuty;
+    protected uint m_PFMLowFreqdHz;
+    protected uint m_PFMHighFreqdHz;
+
+    // Default constructor
+    public PwmPfmConfigM()
+    {
+      _elementName = @"PwmPfmConfig";
+      Init();
+    }
+
+    // Constructor with element name argument
+    public PwmPfmConfigM(string elementName)
+    {
+      _elementName = elementName;
+      Init();
+    }
+    
+    protected override void Init()
+    {
+      // Resets the shared static registration flag on every construction and clone.
+      NewFactoryConfigLib.Registration.iRegistrationIndicator = 0;
+      m_Mode = 0;
+      m_Polarity = 0;
+      m_PWMLowDuty = 0;
+      m_PWMHighDuty = 0;
+      m_PFMLowFreqdHz = 0;
+      m_PFMHighFreqdHz = 0;
+    }
+    
+    /// <summary>
+    /// Copies all six fields into a new object that carries the same element name.
+    /// </summary>
+    public override Object Clone()
+    {
+      PwmPfmConfigM retVal = new PwmPfmConfigM(_elementName);
+      retVal.m_Mode = m_Mode;
+      retVal.m_Polarity = m_Polarity;
+      retVal.m_PWMLowDuty = m_PWMLowDuty;
+      retVal.m_PWMHighDuty = m_PWMHighDuty;
+      retVal.m_PFMLowFreqdHz = m_PFMLowFreqdHz;
+      retVal.m_PFMHighFreqdHz = m_PFMHighFreqdHz;
+      return retVal;
+    }
+
+    protected override string TargetNamespace
+    {
+      get { return @"http://www.zaldefen.com/ProEditor_Config_v1.0"; }
+    }
+
+    // Attributes
+    [AttributeInfoPrimitive("Mode",  String.Empty, Conversions.ConversionType.Byte,
+                            null, WhitespaceUtils.WhitespaceRule.Collapse)]
+    public byte Mode
+    {
+      get { return m_Mode;  }
+      set { m_Mode = value; }
+    }
+
+    [AttributeInfoPrimitive("Polarity",  String.Empty, Conversions.ConversionType.Byte,
+                            null, WhitespaceUtils.WhitespaceRule.Collapse)]
+    public byte Polarity
+    {
+      get { return m_Polarity;  }
+      set { m_Polarity = value; }
+    }
+
+    [AttributeInfoPrimitive("PWMLowDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+                            null, WhitespaceUtils.WhitespaceRule.Collapse)]
+    public ushort PWMLowDuty
+    {
+      get { return m_PWMLowDuty;  }
+      set { m_PWMLowDuty = value; }
+    }
+
+    [AttributeInfoPrimitive("PWMHighDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+                            null, WhitespaceUtils.WhitespaceRule.Collapse)]
+    public ushort PWMHighDuty
+    {
+      get { return m_PWMHighDuty;  }
+      set { m_PWMHighDuty = value; }
+    }
+
+    [AttributeInfoPrimitive("PFMLowFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+                            null, WhitespaceUtils.WhitespaceRule.Collapse)]
+    public uint PFMLowFreqdHz
+    {
+      get { return m_PFMLowFreqdHz;  }
+      set { m_PFMLowFreqdHz = value; }
+    }
+
+    [AttributeInfoPrimitive("PFMHighFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+                            null, WhitespaceUtils.WhitespaceRule.Collapse)]
+    public uint  PFMHighFreqdHz
+    {
+      get { return m_PFMHighFreqdHz;  }
+      set { m_PFMHighFreqdHz = value; }
+    }
+
+    // Namespace property getter
+    public override string Namespace { get { return TargetNamespace; } }
+
+    public override XmlObjectBase GetBase()
+    {
+      return this;
+    }
+  }
+}

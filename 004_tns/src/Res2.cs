@@ -1,0 +1,84 @@
+using System;
+using System.Xml.Serialization;
+using LiquidTechnologies.Runtime;
+
+#pragma warning disable 1591
+namespace tns
+{
+	/// <summary>
+	/// Maps to the Res2 element, a single reserved byte in its "value" attribute.
+	/// </summary>
+	[XmlObjectInfoAttribute(LiquidTechnologies.Runtime.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.XmlObjectBase.XmlElementType.Element, "Res2", "http://www.sensorvendor.example/ProEditor_Config_v1.0", true, false, false)]
+	public class Res2 : NewFactoryConfigLib.XmlCommonBase
+	{
+		protected System.Byte m_Value;
+
+		public Res2()
+		{
+			_elementName = "Res2";
+			Init();
+		}
+
+
+		public Res2(string elementName)
+		{
+			// Used when a parent stores this type under another element name.
+			_elementName = elementName;
+			Init();
+		}
+
+		protected override void Init()
+		{
+			NewFactoryConfigLib.Registration.iRegistrationIndicator = 0;
+
+			// Reads 0 until set or loaded, so an untouched reserved byte serializes as 0.
+			m_Value = 0;
+
+		}
+
+		public override object Clone()
+		{
+			// The copy keeps this object's element name, not the default.
+			tns.Res2 new_obj = new tns.Res2(_elementName);
+
+			new_obj.m_Value = m_Value;
+
+			return new_obj;
+		}
+
+
+
+		// TargetNamespace information.
+		protected override string TargetNamespace
+		{
+			get
+			{
+				return "http://www.sensorvendor.example/ProEditor_Config_v1.0";
+			}
+		}
+
+		// Value
+		[AttributeInfoPrimitiveAttribute("value", "", LiquidTechnologies.Runtime.Conversions.ConversionType.Unsigned_8, null, LiquidTechnologies.Runtime.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1, -1, -1, null)]
+		public System.Byte Value
+		{
+			get { return m_Value; }
+			set { m_Value = value; }
+		}
+
+		public override string Namespace
+		{
+			get
+			{
+				return "http://www.sensorvendor.example/ProEditor_Config_v1.0";
+			}
+		}
+
+		// This is used to help validation and serialization.
+		public override LiquidTechnologies.Runtime.XmlObjectBase GetBase()
+		{
+			return this;
+		}
+
+	}
+}
+#pragma warning restore 1591

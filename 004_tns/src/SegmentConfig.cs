@@ -1,0 +1,81 @@
+using LiquidTechnologies.Runtime;
+using LiquidTechnologies.Runtime.ParseFilter;
+
+using System.Xml.Serialization;
+using NewFactoryConfigLib;
+
+namespace tns
+{
+	#region SegmentConfig XmlObject
+	// 
+	// Start of root object: SegmentConfig
+	//
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Element, XmlObjectBase.XmlElementType.SingleElement,"SegmentConfig","http://www.zaldefen.com/ProEditor_Config_v1.0",true,false,false)]
+	public partial class SegmentConfig: XmlCommonBase
+	{
+		#region Instance variables
+		protected XmlObjectCollection<Segment> m_SegmentCol;
+		#endregion // Instance variables
+
+		#region Constructors
+
+		// Default constructor
+		public SegmentConfig()
+		{
+			_elementName = "SegmentConfig";
+			Init();
+		} // ctor
+
+		public SegmentConfig(string elementName) 
+		{
+			_elementName = elementName;
+			Init();
+		} //ctor
+		#endregion // Constructors
+
+		protected override void Init()
+		{
+			Registration.iRegistrationIndicator = 0;
+			m_SegmentCol = new XmlObjectCollection<Segment>("Segment","http://www.zaldefen.com/ProEditor_Config_v1.0",10,10,false);
+		} // Init
+
+		public override object Clone()
+		{
+			SegmentConfig newObj = new SegmentConfig(_elementName);
+
+			foreach(Segment item in m_SegmentCol)
+			{
+				newObj.m_SegmentCol.Add((Segment) item.Clone());
+			}
+			return newObj;
+		} // Clone
+
+		// XML Target namespace of this XmlObject
+		protected override string TargetNamespace
+		{
+			get {return "http://www.zaldefen.com/ProEditor_Config_v1.0";}
+		} // TargetNamespace
+
+		#region Public Members
+
+		// The Segment element collection of this XmlObject.
+		[ElementInfoSeqClsColAttribute("Segment","http://www.zaldefen.com/ProEditor_Config_v1.0",XmlObjectBase.XmlElementType.SingleElement,113)]
+		public XmlObjectCollection<Segment> SegmentCol
+		{
+			get {return m_SegmentCol;}
+		} // SegmentCol
+
+		#endregion // Public Members
+
+		#region Base Overrides
+		public override string Namespace
+		{ get { return "http://www.zaldefen.com/ProEditor_Config_v1.0"; } }
+		public override XmlObjectBase GetBase() {return this;} 
+		#endregion // Base Overrides
+	} // SegmentConfig 
+
+	//
+	// End of root object: SegmentConfig
+	//
+	#endregion // SegmentConfig XmlObject
+} // tns namespace

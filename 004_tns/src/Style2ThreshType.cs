@@ -1,0 +1,92 @@
+using System;
+using LiquidTechnologies.Runtime;
+using NewFactoryConfigLib;
+
+
+namespace tns
+
+{        
+	/// <summary>
+	/// Maps this class to the Style2ThreshType element; Style2ThreshTypeA maps to the same element
+	/// name and namespace.
+	/// </summary>
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Particle, XmlObjectBase.XmlElementType.None, "Style2ThreshType", @"http://www.zaldefen.com/ProEditor_Config_v1.0", true, false, false)]
+    public class Style2ThreshType: XmlCommonBase			  
+	{			
+        protected byte m_Value;			
+			
+		public Style2ThreshType() 		 
+		{
+			_elementName = @"Style2ThreshType";
+            Init();
+		}
+
+		/// <summary>
+		/// Lets the same type be written under another element name; Clone keeps that name.
+		/// </summary>
+		public Style2ThreshType(string elementName) 		  
+		{ 
+			_elementName = elementName;
+            Init();
+		} 
+
+        /// <summary>
+        /// Resets the value to 0 so a fresh element writes value="0" until set.
+        /// </summary>
+        protected override void Init()
+		{
+            Registration.iRegistrationIndicator = 0;
+
+            m_Value = 0;
+      }
+	  
+		
+		public override object Clone() 
+		{ 
+
+			// Copies the element name and the single byte, so the copy serializes the same as the
+			// original.
+			return new Style2ThreshType(_elementName)
+			{
+                Value = this.m_Value,
+			}; 
+		} 
+
+		protected override string TargetNamespace
+        { 
+		    get 
+			{ 
+         	   return @"http://www.zaldefen.com/ProEditor_Config_v1.0";
+			} 
+        }	
+		
+        /// <summary>
+        /// Written as the "value" attribute of the element, converted as a byte, so it holds only 0
+        /// to 255.
+        /// </summary>
+        [AttributeInfoPrimitive(@"value", @"", Conversions.ConversionType.Byte, null, WhitespaceUtils.WhitespaceRule.preserve, @"", -1, -1, @"", @"", @"", @"", -1, -1, -1, null)]
+        new public byte Value
+        {
+            get
+            {
+                return this.m_Value;
+            }	
+            set
+            {
+                this.m_Value = value;
+            }
+        }
+		
+		public override string Namespace
+        { 
+            get
+            { 
+                return @"http://www.zaldefen.com/ProEditor_Config_v1.0";
+            } 
+        }
+        public override XmlObjectBase GetBase()
+        {
+            return this;
+        }
+    }       
+} // namespace tns

@@ -1,0 +1,22 @@
+using System.Windows;
+using System.Windows.Controls;
+using NewFactoryConfigLib;
+using CommsLib;
+
+namespace ProEditor
+{
+    /// <summary>
+    /// Interaction logic for K50ProSelectTouch.xaml
+    /// </summary>
+    public partial class K50ProSelectTouch : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML markup and wires its named controls and event
+        /// handlers into this partial class.
+        /// </summary>
+        public K50ProSelectTouch()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.ServiceModel;
+using Xceed.Wpf.Toolkit;
+using SharpRaven;
+using SharpRaven.Data;
+using ProLiduraConfigLibrary;
+using NewFactoryConfigLib;
+using ControllerConfigLib;
+
+using DevExpress;
+
+namespace ProEditor
+{
+    /// <summary>
+    /// Interaction logic for k50ProTouchDispPick.xaml
+    /// </summary>
+    public partial class K50ProTouchDispPick : UserControl
+    {
+        /// <summary>
+        /// Builds the latching and output check boxes, the cmb0 and cmb6 pickers and the two-column
+        /// state grid from the XAML.
+        /// </summary>
+        public K50ProTouchDispPick()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.ServiceModel;
+using Xceed.Wpf.Toolkit;
+using SharpRaven;
+using SharpRaven.Data;
+using ProLiduraConfigLibrary;
+using NewFactoryConfigLib;
+using ControllerConfigLib;
+
+using DevExpress;
+
+namespace ProEditor   
+{
+    /// <summary>
+    /// Interaction logic for k50TouchAudibleBase.xaml
+    /// </summary>
+    public partial class K50TouchAudibleBase : UserControl
+    {
+        /// <summary>
+        /// Pairs each state picker with a tone picker in seven grid rows; the tone picker names do
+        /// not follow the row order.
+        /// </summary>
+        public K50TouchAudibleBase()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.ServiceModel;
+using Xceed.Wpf.Toolkit;
+using SharpRaven;
+using SharpRaven.Data;
+using ProLiduraConfigLibrary;
+using NewFactoryConfigLib;
+using ControllerConfigLib;
+
+
+namespace ProEditor
+{
+    /// <summary>
+    /// Interaction logic for k90Anim.xaml
+    /// </summary>
+    public partial class K90Anim : UserControl
+    {
+        /// <summary>
+        /// The help popup opens only while the mouse is over its button, through a one-way binding
+        /// in the XAML.
+        /// </summary>
+        public K90Anim()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace ProEditor.LC25ProViews
+{
+    public partial class LC25PositionLight : UserControl
+    {
+        public LC25PositionLight()
+        {
+            // Named elements such as StatusK50 stay null until this call builds the XAML.
+            InitializeComponent();
+        }
+    }
+}

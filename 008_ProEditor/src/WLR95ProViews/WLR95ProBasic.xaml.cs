@@ -1,0 +1,16 @@
+using System.Windows.Controls;
+
+namespace ProEditor.WLR95ProViews
+{
+    public partial class WLR95ProBasic : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent creates cmb1 through cmb15 and StatusK50; those fields stay null
+        /// until it runs.
+        /// </summary>
+        public WLR95ProBasic()
+        {
+            InitializeComponent();
+        }
+    }
+}

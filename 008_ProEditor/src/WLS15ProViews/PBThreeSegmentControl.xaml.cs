@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using NewFactoryConfigLib;
+using ProEditor.Language;
+
+namespace ProEditor.WLS15ProViews
+{
+	/// <summary>
+	/// PickByBeam Three Seg Light Control Window
+	/// </summary>
+	public partial class PBThreeSegmentControl
+	{
+		/// <summary>
+		/// InitializeComponent must precede any use of StatusK50, which it assigns from the XAML.
+		/// </summary>
+		public PBThreeSegmentControl()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using NewFactoryConfigLib;
+using ProEditor.Language;
+
+namespace ProEditor.WLS27ProViews
+{
+	/// <summary>
+	/// Position Indicator Setup Control Window
+	/// </summary>
+	public partial class PositionLight
+	{
+		/// <summary>
+		/// Loads the XAML; until then the StatusK50 status line field is null.
+		/// </summary>
+		public PositionLight()
+		{
+			InitializeComponent();
+		}
+	}
+}
