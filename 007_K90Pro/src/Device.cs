@@ -6,7 +6,7 @@ using System.Windows;
 using System.Text;
 using System.Linq;
 using System.Diagnostics;
-using PelvelinIFCs;
+using SensonixIFCs;
 using CommsLib;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;

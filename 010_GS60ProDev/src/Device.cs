@@ -123,7 +123,7 @@ namespace GS60ProDev
 
             _commsInterface.SyncTXRX(_sendList);
 
-            if (null == msgOpMode || msgOpMode.TXStatus != msgOpMode.RXStatus || msgOpMode.TXStatus != CommsLib.Comms.Errors.TimedOut || msgOpMode.RXDataLength < 0)
+            if (null == msgOpMode || msgOpMode.TXStatus != msgOpMode.RXStatus || msgOpMode.TXStatus != CommsLib.Comms.Errors.NoError || msgOpMode.RXDataLength < 0)
             {
                 retVal = false;
             }
@@ -259,7 +259,7 @@ namespace GS60ProDev
 
             _commsInterface.SyncTXRX(_sendList);
 
-            if (msgConfigSetCols == null || msgConfigSetCols.TXStatus != msgConfigSetCols.RXStatus || msgConfigSetCols.TXStatus != CommsLib.Comms.Errors.TimedOut || msgConfigSetCols.RXDataLength < 0)
+            if (msgConfigSetCols == null || msgConfigSetCols.TXStatus != msgConfigSetCols.RXStatus || msgConfigSetCols.TXStatus != CommsLib.Comms.Errors.NoError || msgConfigSetCols.RXDataLength < 0)
             {
                 retVal = false;
             }
@@ -294,7 +294,7 @@ namespace GS60ProDev
             _commsInterface.SyncTXRX(_sendList);
             if (null == pwmPfmInputsSetCmd ||
                 pwmPfmInputsSetCmd.TXStatus != pwmPfmInputsSetCmd.RXStatus ||
-                pwmPfmInputsSetCmd.TXStatus != CommsLib.Comms.Errors.TimedOut ||
+                pwmPfmInputsSetCmd.TXStatus != CommsLib.Comms.Errors.NoError ||
                 pwmPfmInputsSetCmd.RXDataLength < 0)
             {
                 retVal = false;
@@ -479,7 +479,7 @@ namespace GS60ProDev
             // Success also needs at least 5 reply bytes. An empty reply shows a message box, which
             // blocks until the user dismisses it.
             if (msgPreviewState != null && msgPreviewState.TXStatus == msgPreviewState.RXStatus
-                && msgPreviewState.TXStatus == CommsLib.Comms.Errors.TimedOut && msgPreviewState.RXDataLength >= 5)
+                && msgPreviewState.TXStatus == CommsLib.Comms.Errors.NoError && msgPreviewState.RXDataLength >= 5)
             {
                 local_ret = true;
             }
@@ -560,7 +560,7 @@ namespace GS60ProDev
 
                 // The reply must hold at least 5 bytes: a 4-byte serial number plus one firmware
                 // byte.
-                if (null != msgCheckInfo && msgCheckInfo.TXStatus == CommsLib.Comms.Errors.TimedOut && msgCheckInfo.RXStatus == CommsLib.Comms.Errors.TimedOut && msgCheckInfo.RXDataLength >= 5)
+                if (null != msgCheckInfo && msgCheckInfo.TXStatus == CommsLib.Comms.Errors.NoError && msgCheckInfo.RXStatus == CommsLib.Comms.Errors.NoError && msgCheckInfo.RXDataLength >= 5)
                 {
                     var tmpList = msgCheckInfo.RXData.Take(4).ToList();
                     var rxData = tmpList.ToArray();

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using System.ComponentModel.Composition;
 using System.Collections.ObjectModel;
 
 using CommsLib;

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace TL100DayLightDev
 {
-    public class Device : IDevice, IRGBLightDevice
+    public class Device : IDevice
     {
       
         /// <summary>

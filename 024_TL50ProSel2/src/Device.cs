@@ -1692,8 +1692,7 @@ namespace TL50ProSel2
             if ((writeAnimConfig == null)
                 || (writeAnimConfig.TXStatus != writeAnimConfig.RXStatus)
                 || (writeAnimConfig.TXStatus != Comms.Errors.ERROR_OK)
-                || (writeAnimConfig.RXDataLength < 0)
-                || !res)
+                || (writeAnimConfig.RXDataLength < 0))
             {
                 Debugger.Break();
                 return false;
@@ -1844,8 +1843,7 @@ namespace TL50ProSel2
             if ((writeEngConfig == null)
                 || (writeEngConfig.TXStatus != writeEngConfig.RXStatus)
                 || (writeEngConfig.TXStatus != Comms.Errors.ERROR_OK)
-                || (writeEngConfig.RXDataLength < 0)
-                || !res)
+                || (writeEngConfig.RXDataLength < 0))
             {
                 Debugger.Break();
                 return false;

@@ -1,5 +1,5 @@
 using CommsLib;
-using PelvelinIFCs;
+using SensonixIFCs;
 using System;
 using System.Collections.Generic;
 using System.Linq;

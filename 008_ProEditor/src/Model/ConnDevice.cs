@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PelvelinIFCs;
+using SensonixIFCs;
 
 namespace ProEditor.Model
 {

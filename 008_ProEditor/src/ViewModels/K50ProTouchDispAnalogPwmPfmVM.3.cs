@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using System.Runtime.CompilerServices;
-using PelvelinIFCs;
+using SensonixIFCs;
 using CommsLib;
 using System.Windows.Controls;
 using DevExpress.Xpf.Gauges;
