@@ -1,6 +1,15 @@
+// The frame on the wire, the same both ways:
+//   [addr][cmd][len lo][len hi][data...][lrc]
+// len counts the data bytes (up to 0x7FFF); bit 15 (0x80 in len hi) is set when an LRC byte ends the frame. The LRC
+// is the two's complement of the byte sum of everything before it, so a whole frame sums to 0. A request carries the
+// LRC when its ExtendedGaldeNo was built with useLRC. The reply echoes addr and cmd and carries an LRC when the
+// request did; a reply that differs in any of these, or whose LRC fails, is a bad frame. RXData is the reply's data.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.IO.Ports;
+using System.Linq;
 using System.Threading;
 
 namespace CommsLib
@@ -61,6 +70,15 @@ namespace CommsLib
             SerialType = 1, PASSIVE = 1, SINGLE = 1, FDX = 1, COMM_SERIAL = 1,
         }
 
+        // One open port per port name, shared by every Comms; an exchange holds the lock of its port.
+        private static readonly Dictionary<string, SerialPort> Ports = new Dictionary<string, SerialPort>();
+
+        private string _portName;
+        private int _retries;
+        private int _baudRate;
+        private int _timeoutMs;
+        private Parity _parity;
+
         public ObservableCollection<string> CommsBuffer { get; } = new ObservableCollection<string>();
         public CancellationToken StopTraffic { get; set; }
         public TimeoutPolicy HandleTimeouts { get; set; }
@@ -68,12 +86,153 @@ namespace CommsLib
         public void ConfigureComms(TimeoutPolicy syncTimeoutPolicy, int maxTurnAroundTimeControllerMs, string commPort,
             ConnectionType connectionType, int retries, int baudRate, int timeoutMs, Parity parity, CancellationToken token)
         {
-            throw new System.NotImplementedException();
+            HandleTimeouts = syncTimeoutPolicy;
+            _portName = commPort;
+            _retries = retries;
+            _baudRate = baudRate;
+            _timeoutMs = timeoutMs;
+            _parity = parity;
+            StopTraffic = token;
         }
 
+        /// <summary>
+        /// Sends each message and reads its reply, with the configured retries after a timeout or a bad frame. Stops
+        /// when StopTraffic is cancelled or the port fails; the messages not sent then stay NotSent.
+        /// </summary>
         public void SyncTXRX(IEnumerable<IMessage> msgs)
         {
-            throw new System.NotImplementedException();
+            List<ExtendedGaldeNo> list = msgs.OfType<ExtendedGaldeNo>().ToList();
+            foreach (ExtendedGaldeNo msg in list)
+            {
+                msg.TXStatus = msg.RXStatus = Errors.NotSent;
+                msg.RXData = new List<byte>();
+            }
+            SerialPort port = OpenPort();
+            if (port == null)
+            {
+                list.ForEach(msg => msg.TXStatus = msg.RXStatus = Errors.PortError);
+                CommsBuffer.Add($"Cannot open port {_portName}");
+                return;
+            }
+            lock (port)
+            {
+                foreach (ExtendedGaldeNo msg in list)
+                {
+                    Errors result = Errors.Cancelled;
+                    for (int attempt = 0; !StopTraffic.IsCancellationRequested; attempt++)
+                    {
+                        result = Exchange(port, msg);
+                        if (result != Errors.TimedOut && result != Errors.BadFrame || attempt >= _retries)
+                            break;
+                    }
+                    msg.TXStatus = msg.RXStatus = result;
+                    if (result == Errors.PortError)
+                        ClosePort(port);
+                    if (result == Errors.PortError || result == Errors.Cancelled)
+                        break;
+                }
+            }
+        }
+
+        private SerialPort OpenPort()
+        {
+            if (string.IsNullOrEmpty(_portName))
+                return null;
+            lock (Ports)
+            {
+                if (!Ports.TryGetValue(_portName, out SerialPort port))
+                {
+                    port = new SerialPort(_portName);
+                    try
+                    {
+                        port.Open();
+                    }
+                    catch (Exception)
+                    {
+                        port.Dispose();
+                        return null;
+                    }
+                    Ports[_portName] = port;
+                }
+                return port;
+            }
+        }
+
+        private void ClosePort(SerialPort port)
+        {
+            lock (Ports)
+            {
+                if (Ports.TryGetValue(_portName, out SerialPort open) && open == port)
+                    Ports.Remove(_portName);
+            }
+            port.Dispose();
+        }
+
+        // One attempt: sends the request frame and reads the reply frame, logging both as one line.
+        private Errors Exchange(SerialPort port, ExtendedGaldeNo msg)
+        {
+            List<byte> tx = new List<byte>(msg.TXData ?? new List<byte>());
+            tx.InsertRange(0, new[] { msg.TXAddress, msg.TXCommandEnum, (byte)tx.Count, (byte)(tx.Count >> 8 | (msg.UseLRC ? 0x80 : 0)) });
+            if (msg.UseLRC)
+                tx.Add((byte)-tx.Sum(b => b));
+            List<byte> rx = new List<byte>();
+            Errors result;
+            try
+            {
+                if (port.BaudRate != _baudRate)
+                    port.BaudRate = _baudRate;
+                if (port.Parity != _parity)
+                    port.Parity = _parity;
+                port.DiscardInBuffer();
+                port.Write(tx.ToArray(), 0, tx.Count);
+                Stopwatch clock = Stopwatch.StartNew();
+                result = Read(port, rx, 4, clock);
+                bool lrc = rx.Count == 4 && (rx[3] & 0x80) != 0;
+                if (result == Errors.Success)
+                    result = Read(port, rx, 4 + (rx[2] | (rx[3] & 0x7F) << 8) + (lrc ? 1 : 0), clock);
+                if (result == Errors.Success && (rx[0] != tx[0] || rx[1] != tx[1] || lrc != msg.UseLRC || lrc && (byte)rx.Sum(b => b) != 0))
+                    result = Errors.BadFrame;
+                if (result == Errors.Success)
+                    msg.RXData = rx.GetRange(4, rx.Count - 4 - (lrc ? 1 : 0));
+            }
+            catch (OperationCanceledException)
+            {
+                result = Errors.Cancelled;
+            }
+            catch (Exception)
+            {
+                result = Errors.PortError;
+            }
+            CommsBuffer.Add($"TX {Hex(tx)} | RX {Hex(rx)}{(result == Errors.Success ? "" : " " + result)}");
+            return result;
+        }
+
+        // Reads until rx holds count bytes: TimedOut when the message's time is up first.
+        private Errors Read(SerialPort port, List<byte> rx, int count, Stopwatch clock)
+        {
+            byte[] buf = new byte[count];
+            while (rx.Count < count)
+            {
+                StopTraffic.ThrowIfCancellationRequested();
+                long left = _timeoutMs - clock.ElapsedMilliseconds;
+                if (left <= 0)
+                    return Errors.TimedOut;
+                port.ReadTimeout = (int)Math.Min(left, 50);
+                try
+                {
+                    int n = port.Read(buf, 0, count - rx.Count);
+                    rx.AddRange(buf.Take(n));
+                }
+                catch (TimeoutException)
+                {
+                }
+            }
+            return Errors.Success;
+        }
+
+        private static string Hex(IEnumerable<byte> bytes)
+        {
+            return string.Join(" ", bytes.Select(b => b.ToString("X2")));
         }
     }
 

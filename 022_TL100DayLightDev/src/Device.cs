@@ -95,10 +95,10 @@ namespace TL100DayLightDev
         {
             bool retval = true;
             _sendList.Clear();
-            List<byte> dataList = new List<byte>(); //  Clear it and reuse.
+            List<byte> dataList;
             foreach (string obj in objectsToProc)
             {
-                dataList.Clear();
+                dataList = new List<byte>();
                 ExtendedGaldeNo msgObject = new ExtendedGaldeNo();
                 String[] subStrings = obj.Split(';'); // Split into component settings.
                 // A name that is not in the table gives command code 0x00, and the message is

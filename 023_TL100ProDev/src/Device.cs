@@ -69,10 +69,10 @@ namespace TL100ProDev
             bool retValue = true;
             _sendList.Clear();
             ExtendedGaldeNo exMessage;
-            List<byte> items = new List<byte>();
+            List<byte> items;
             foreach (string objDescrip in objectsToProc)
             {
-                items.Clear();
+                items = new List<byte>();
                 exMessage = new ExtendedGaldeNo(false);
                 string[] objArray = objDescrip.Split(';');
                 // An unknown name maps to command 0x00 rather than failing, so a misspelt record

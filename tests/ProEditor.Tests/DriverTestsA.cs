@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using SensonixIFCs;
+using Xunit;
+
+namespace ProEditor.Tests
+{
+    /// <summary>
+    /// Connect and write jobs of drivers 002-014 against the stand-in (version 1.0, so no optional features).
+    /// The strings follow the view model that writes the device where there is one (003, 009, 014), else the
+    /// layout the driver's Configure parses.
+    /// </summary>
+    [Collection("StandIn")]
+    public class DriverTestsA
+    {
+        private static readonly byte[] Ff6 = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
+        private readonly StandInFixture f;
+
+        public DriverTestsA(StandInFixture fixture)
+        {
+            f = fixture;
+        }
+
+        private static string Repeat(string s, int n, string separator = ",")
+        {
+            return string.Join(separator, Enumerable.Repeat(s, n));
+        }
+
+        private static byte[] Bytes(params IEnumerable<byte>[] parts)
+        {
+            return parts.SelectMany(p => p).ToArray();
+        }
+
+        private static IEnumerable<byte> Repeat(byte[] bytes, int n)
+        {
+            return Enumerable.Repeat(bytes, n).SelectMany(b => b);
+        }
+
+        private async Task<T> Connected<T>() where T : IDevice, new()
+        {
+            T dev = new T();
+            Assert.True(await f.Connect(dev));
+            return dev;
+        }
+
+        [Theory]
+        [InlineData(typeof(SD50ProDev.Device))]
+        [InlineData(typeof(K100IndicatorDev.Device))]
+        [InlineData(typeof(CTL50.Device))]
+        [InlineData(typeof(K100ProBasicRGB.Device))]
+        [InlineData(typeof(K90Pro.Device))]
+        [InlineData(typeof(S15LProDev.Device))]
+        [InlineData(typeof(GS60ProDev.Device))]
+        [InlineData(typeof(K100OutdoorBeaconDev.Device))]
+        [InlineData(typeof(K30ProOpticalDev.Device))]
+        [InlineData(typeof(K50ProIndicatorDev.Device))]
+        [InlineData(typeof(K50ProTouchDispDev.Device))]
+        public async Task ConnectsToTheStandIn(Type driver)
+        {
+            Assert.True(await f.Connect((IDevice)Activator.CreateInstance(driver)));
+        }
+
+        [Fact]
+        public async Task SD50ProWritesModeDisplaySequenceAndStates()
+        {
+            SD50ProDev.Device dev = await Connected<SD50ProDev.Device>();
+            // Truth-table mode: the level, timer and pulse sections are parsed but not sent.
+            string states = "Off;_,0;_,0;_,High;_,High;_,Standard;_,Normal;_,;_,Off;_,"
+                + Repeat("Flash;_,3;_,5;_,Low;_,Custom;_,Fast;_,Random;_,HI;_,Siren", 15, ";_,");
+            Assert.True(dev.Configure("0|-:Black,Low,Toward Connector,Fast,On,Left,Center,Enabled|-:|-:|-:|-:1,2,3,5|-:" + states));
+
+            Assert.Equal(new byte[] { 0 }, f.StandIn.Written(0xB1));
+            Assert.Equal(new byte[] { 0xD5, 0x25 }, f.StandIn.Written(0xBE));
+            Assert.Equal(new byte[] { 1, 2, 3, 5 }, f.StandIn.Written(0xC3));
+            // 3 state bytes and 29 text bytes per state; no audio byte below version 1.3.
+            byte[] state = Bytes(new byte[] { 0x32, 0x72, 0x45, (byte)'H', (byte)'I' }, new byte[27]);
+            Assert.Equal(Bytes(new byte[] { 0x00, 0x08, 0x00 }, new byte[29], Repeat(state, 15)), f.StandIn.Written(0xC1));
+        }
+
+        [Fact]
+        public async Task K100IndicatorWritesItsStates()
+        {
+            K100IndicatorDev.Device dev = await Connected<K100IndicatorDev.Device>();
+            Assert.True(dev.Configure("Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off,Off,Continuous 1,0,"
+                + Repeat("Flash,3,5,Low,Med,Fast,SOS,CW,127,Pattern,High,Jingle,127", 15) + ",100,10,121"));
+
+            byte[] state = { 0x72, 0x0A, 0, 0, 127, 0, 0x43, 0x25, 0x27 };
+            Assert.Equal(Bytes(new byte[] { 0x10, 0x01, 0, 0, 0, 0, 0, 0, 0x18 }, Repeat(state, 15), Ff6, new byte[] { 100, 10, 121, 0 }),
+                f.StandIn.Written(0xC1));
+        }
+
+        [Fact]
+        public async Task CTL50WritesItsSegmentModeFrames()
+        {
+            CTL50.Device dev = await Connected<CTL50.Device>();
+            string segments = string.Join(",", Enumerable.Range(0, 10).Select(i => $"Chase,SOS,3,Low,5,Custom,Fast,Smooth Tail,Backward,20,Siren,High,{6 * i},6"));
+            string discrete = string.Join(",", Enumerable.Range(0, 10).Select(i => 1 << i));
+            // Sections: mode, segment, run, level, position, timer, pulse, input, discrete segment.
+            Assert.True(dev.Configure($"2:3,4,2,1,{segments}::::::1,2:{discrete}"));
+
+            Assert.Equal(new byte[] { 2 }, f.StandIn.Written(0xC7));
+            Assert.Equal(new byte[] { 1, 2 }, f.StandIn.Written(0xE5));
+            Assert.Equal(new byte[] { 3, 4, 2, 1 }, f.StandIn.Written(0xB0));
+            for (int i = 0; i < 10; i++)
+                Assert.Equal(new byte[] { 0, 0, 0x66, 0x23, 0x85, 0x95, 0xDA, (byte)(6 * i), 6 }, f.StandIn.Written((byte)(0xB1 + i)));
+            Assert.Equal(Enumerable.Range(0, 10).SelectMany(i => new[] { (byte)(1 << i), (byte)(1 << i >> 8) }), f.StandIn.Written(0xE6));
+        }
+
+        [Fact]
+        public async Task K100ProBasicRGBWritesItsPulseModeFrames()
+        {
+            K100ProBasicRGB.Device dev = await Connected<K100ProBasicRGB.Device>();
+            string ranges = string.Join(",", Enumerable.Range(0, 16).Select(i => i * 5)) + ",3";
+            Assert.True(dev.Configure("1:" + Repeat("Flash,CCW,SOS,Fast,Pattern,2,4,3,Low,5,Custom,High,Jingle", 16)
+                + ":1,0,500,9000,2000,50000,3,4:" + ranges));
+
+            Assert.Equal(new byte[] { 1 }, f.StandIn.Written(0xB1));
+            Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0, 0, 2, 4, 0x43, 0x85, 0x27 }, 16), Ff6, new byte[] { 0, 0x64, 0x0A, 0 }),
+                f.StandIn.Written(0xC1));
+            Assert.Equal(new byte[] { 1, 0, 0xF4, 0x01, 0x28, 0x23, 0xD0, 0x07, 0, 0, 0x50, 0xC3, 0, 0, 3, 4 }, f.StandIn.Written(0xE4));
+            Assert.Equal(Enumerable.Range(0, 16).SelectMany(i => new[] { (byte)(i * 5 << 1 | (i <= 3 ? 1 : 0)), (byte)(i << 1) }),
+                f.StandIn.Written(0xE5));
+        }
+
+        [Fact]
+        public async Task S15LProWritesItsStates()
+        {
+            S15LProDev.Device dev = await Connected<S15LProDev.Device>();
+            Assert.True(dev.Configure("Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off," + Repeat("Flash,3,5,Low,Med,Fast,SOS,CCW,90,Off", 15) + ",100,10"));
+
+            byte[] state = { 0x72, 0x02, 0, 0, 90, 0, 0x43, 0x25 };
+            Assert.Equal(Bytes(new byte[] { 0, 0x01, 0, 0, 0, 0, 0, 0 }, Repeat(state, 15), Ff6, new byte[] { 100, 10, 0 }), f.StandIn.Written(0xC1));
+        }
+
+        [Fact]
+        public async Task GS60ProWritesModePulseAndStates()
+        {
+            GS60ProDev.Device dev = await Connected<GS60ProDev.Device>();
+            Assert.True(dev.Configure("2:1,0,500,9000,2000,50000,8,25:" + Repeat("Flash,3,5,Low,Med,Fast,SOS,CW,90,Pattern", 16) + ",7,9"));
+
+            Assert.Equal(new byte[] { 2 }, f.StandIn.Written(0xB0));
+            Assert.Equal(new byte[] { 1, 0, 0xF4, 0x01, 0x28, 0x23, 0xD0, 0x07, 0, 0, 0x50, 0xC3, 0, 0, 8, 25 }, f.StandIn.Written(0xE4));
+            Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0, 0, 90, 0, 0x43, 0x25 }, 16), Ff6, new byte[] { 7, 9, 0 }), f.StandIn.Written(0xC1));
+        }
+
+        [Fact]
+        public async Task K100OutdoorBeaconWritesItsStatesThenStores()
+        {
+            K100OutdoorBeaconDev.Device dev = await Connected<K100OutdoorBeaconDev.Device>();
+            // Version 1.0: 11 fields and 6 bytes per state (no two-colour flash).
+            Assert.True(dev.Configure(Repeat("Flash,CW,SOS,Fast,2,High,Siren,10,20,10,Low", 16) + ",5,6,7"));
+
+            Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0x17, 10, 20, 0x4A }, 16), new byte[] { 5, 6, 7, 0 }), f.StandIn.Written(0xC1));
+            Assert.Equal(new byte[] { 0 }, f.StandIn.Written(0xB1));
+        }
+
+        [Fact]
+        public async Task K30OpticalWritesItsEightFrames()
+        {
+            K30ProOpticalDev.Device dev = await Connected<K30ProOpticalDev.Device>();
+            // Sections: config, animations, trigger table, inputs, outputs, truth table, comms, save byte.
+            Assert.True(dev.Configure("16909060,7,1,5:" + Repeat("Chase,3,5,Low,Custom,Fast,SOS,CW,90,Pattern", 32) + ",7,9:"
+                + Repeat("1", 48) + ":" + Repeat("1", 87) + ":" + Repeat("1", 43) + ":" + Repeat("1", 896) + ":1000,2000,3000,4000,1,0:5"));
+
+            Assert.Equal(new byte[] { 4, 3, 2, 1, 7, 5, 0, 1, 0 }, f.StandIn.Written(0x3D));
+            Assert.Equal(Bytes(Repeat(new byte[] { 0x76, 0x0A, 0, 0, 90, 0, 0x43, 0x85 }, 32), Ff6, new byte[] { 7, 9, 0 }), f.StandIn.Written(0xC1));
+            Assert.Equal(Bytes(Repeat(new byte[] { 1, 0 }, 32), Repeat(new byte[] { 1 }, 16)), f.StandIn.Written(0xC4));
+            Assert.Equal(Bytes(new byte[] { 1, 1, 0, 1 }, Repeat(new byte[] { 1, 1, 0, 1, 0, 1, 0, 1, 0, 0x1F, 0x07 }, 6)), f.StandIn.Written(0xC9));
+            Assert.Equal(Bytes(new byte[] { 1, 1 }, Repeat(new byte[] { 1, 0, 1, 0, 0x3F }, 2), new byte[] { 1, 0, 0x17, 0x17, 1, 0, 0, 0, 1, 0, 0, 0, 1, 0, 1, 0, 1, 0 }),
+                f.StandIn.Written(0xC7));
+            Assert.Equal(Repeat(new byte[] { 0xC1, 1, 0, 1, 0, 1, 0x6F, 1, 0, 1, 0 }, 64), f.StandIn.Written(0xC8));
+            Assert.Equal(new byte[] { 0xE8, 0x03, 0xD0, 0x07, 0xB8, 0x0B, 0xA0, 0x0F, 1, 0 }, f.StandIn.Written(0x43));
+            Assert.Equal(new byte[] { 5 }, f.StandIn.Written(0xB0));
+        }
+
+        [Fact]
+        public async Task K50ProIndicatorWritesItsStates()
+        {
+            K50ProIndicatorDev.Device dev = await Connected<K50ProIndicatorDev.Device>();
+            Assert.True(dev.Configure(Repeat("Flash,3,5,Low,Custom,Fast,SOS,CCW,90,Pattern", 16) + ",7,9"));
+
+            Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0, 0, 90, 0, 0x43, 0x85 }, 16), Ff6, new byte[] { 7, 9, 0 }), f.StandIn.Written(0xC1));
+        }
+
+        [Fact]
+        public async Task K50ProTouchDisplayWritesItsStates()
+        {
+            K50ProTouchDispDev.Device dev = await Connected<K50ProTouchDispDev.Device>();
+            // The colour section after ':' is not sent.
+            Assert.True(dev.Configure(Repeat("Flash,3,5,Low,Med,Fast,SOS,CCW,90,Pattern", 32) + ",100,15,300:1,2,0,3"));
+
+            Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0, 0, 90, 0, 0x43, 0x25 }, 32), Ff6, new byte[] { 100, 15, 0, 0, 0x2C, 0x01 }),
+                f.StandIn.Written(0xC1));
+        }
+    }
+}

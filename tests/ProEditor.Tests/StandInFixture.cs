@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Threading;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace ProEditor.Tests
+{
+    [CollectionDefinition("StandIn")]
+    public class StandInCollection : ICollectionFixture<StandInFixture> { }
+
+    /// <summary>
+    /// Two socat pty pairs in a temp folder: the device stand-in answers on the far end of the first pair
+    /// (PortName), nobody answers on the second (SilentPortName).
+    /// </summary>
+    public sealed class StandInFixture : IDisposable
+    {
+        public const byte Address = 0x41;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+        private readonly List<Process> _socats = new List<Process>();
+
+        public string PortName { get; }
+        public string SilentPortName { get; }
+        public DeviceStandIn.Device StandIn { get; }
+
+        public StandInFixture()
+        {
+            Directory.CreateDirectory(_dir);
+            PortName = Pair("port", "device");
+            SilentPortName = Pair("silent", "nobody");
+            StandIn = new DeviceStandIn.Device(Address);
+            StandIn.Start(Path.Combine(_dir, "device"));
+        }
+
+        public Task<bool> Connect(SensonixIFCs.IDevice device, string port = null)
+        {
+            return device.ConnectAsync(Address, Parity.None, 1, 19200, 0, "Serial", port ?? PortName, "");
+        }
+
+        // Starts socat on a pty pair linked as <dir>/a and <dir>/b and returns the path of a once both exist.
+        private string Pair(string a, string b)
+        {
+            a = Path.Combine(_dir, a);
+            b = Path.Combine(_dir, b);
+            _socats.Add(Process.Start("socat", $"pty,raw,echo=0,link={a} pty,raw,echo=0,link={b}"));
+            for (int i = 0; i < 100 && !(File.Exists(a) && File.Exists(b)); i++)
+                Thread.Sleep(50);
+            return a;
+        }
+
+        public void Dispose()
+        {
+            StandIn.Stop();
+            foreach (Process socat in _socats)
+            {
+                socat.Kill();
+                socat.WaitForExit();
+            }
+            Directory.Delete(_dir, true);
+        }
+    }
+}
