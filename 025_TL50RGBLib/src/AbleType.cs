@@ -25,25 +25,6 @@ namespace TL50RGBLib
         SOS= 3,
     }
     /// <summary>
-    /// The ordinal equals the width for bit1..bit7, which are 1..7. uint8, uint16 and uint32 follow
-    /// as 8, 9 and 10.
-    /// </summary>
-    public enum GaldeNoDataType
-    {
-        NONE,
-        bit1,
-        bit2,
-        bit3,
-        bit4,
-        bit5,
-        bit6,
-        bit7,
-        uint8,
-        uint16,
-           uint32,
-    }
-
-    /// <summary>
     /// DEFAULT and BR_19200 share the value 19200, so converting 19200 back to a name may give
     /// either one.
     /// </summary>

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using TL50SelectLib;
 
 namespace TL50RGBLib
 {
@@ -150,11 +150,11 @@ namespace TL50RGBLib
             #region Segment Configuration
             segmentConfig.Data.Clear();
             // This and the next two fields sit before the per-segment blocks, once per object.
-            var backgroundColor = new GaldeNoData("Background Color", GaldeNoDataType.uint8, 6);
-            var backgroundIntensity = new GaldeNoData<IntensityType>("Background Intensity", GaldeNoDataType.uint8, (long)IntensityType.Off);
+            var argBackgroundColor = new GaldeNoData("Background Color", GaldeNoDataType.uint8, 6);
+            var argBackgroundIntensity = new GaldeNoData<IntensityType>("Background Intensity", GaldeNoDataType.uint8, (long)IntensityType.Off);
             var animationSyncData = new GaldeNoData<AbledType>("Animation Sync", GaldeNoDataType.uint8, (long)AbledType.Enabled);
-            segmentConfig.Data.Add(backgroundColor);
-            segmentConfig.Data.Add(backgroundIntensity);
+            segmentConfig.Data.Add(argBackgroundColor);
+            segmentConfig.Data.Add(argBackgroundIntensity);
             segmentConfig.Data.Add(animationSyncData);
             for (int segmentNumber = 0; segmentNumber <= 9; segmentNumber++)
             {

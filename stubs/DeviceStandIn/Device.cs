@@ -109,12 +109,10 @@ namespace DeviceStandIn
             }
         }
 
-        // The write commands whose data a read returns: usually read + 0x40, test variants read + 0x60, and the
-        // exceptions of the device families.
+        // The write commands whose data a read returns: usually read + 0x40, and the exceptions of the device families.
         private static byte[] WritesFor(byte read)
         {
             List<int> writes = new List<int> { read + 0x40 };
-            if (read >= 0x81 && read <= 0x91) writes.Add(read + 0x60);
             if (read >= 0x90 && read <= 0x9E) writes.Add(read + 0x20);
             if (read >= 0x62 && read <= 0x67) writes.Add(read - 0x20);
             if (read >= 0xE9 && read <= 0xEC) writes.Add(read - 0xA1);
