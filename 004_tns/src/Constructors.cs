@@ -1,7 +1,6 @@
 using System.Reflection.Emit;
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.Conversions;
-using LiquidTechnologies.Runtime.WhitespaceUtils;
+using static LiquidTechnologies.Runtime.Conversions;
 namespace tns
 {
     /// <summary>

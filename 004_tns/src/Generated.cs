@@ -1,10 +1,6 @@
 namespace tns {
     using System;
-    using LiquidTechnologies.Runtime.Conversions;
-    using LiquidTechnologies.Runtime.TypeConversion;
     using LiquidTechnologies.Runtime;
-    using LiquidTechnologies.Runtime.WhitespaceUtils;
-    using LiquidTechnologies.Runtime.Validation;
     
         /// <summary>
         /// One of several classes mapped to the same "AuxSpeed" element name. They are separate

@@ -1,8 +1,8 @@
 namespace tns
 {
 	using LiquidTechnologies.Runtime;
-	using LiquidTechnologies.Runtime.Conversions;
-	using LiquidTechnologies.Runtime.WhitespaceUtils;
+	using static LiquidTechnologies.Runtime.Conversions;
+	using static LiquidTechnologies.Runtime.WhitespaceUtils;
 	using System.Xml.Schema;
 	using NewFactoryConfigLib;
 	

@@ -34,7 +34,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			// Each Init call replaces the collection, so calling it again drops any thresholds
 			// already added.
 			m_ThresholdCol = new XmlObjectCollection<ThresholdH>("Threshold", "http://www.configvendor.example/ProEditor_Config_v1.0", 4, 4, false);
@@ -93,7 +93,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_ThresholdCol = new XmlObjectCollection<ThresholdI>("Threshold", "http://www.configvendor.example/ProEditor_Config_v1.0", 4, 4, false);
 		}
 

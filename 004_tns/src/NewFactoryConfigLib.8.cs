@@ -1,9 +1,7 @@
 using System.Xml.XPath;
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Exceptions;
-using LiquidTechnologies.Runtime.Conversions;
-using LiquidTechnologies.Runtime.WhitespaceUtils;
-using LiquidTechnologies.Runtime.XmlValidation;
+using static LiquidTechnologies.Runtime.Conversions;
+using static LiquidTechnologies.Runtime.WhitespaceUtils;
 #pragma warning disable 108
 namespace tns
 {

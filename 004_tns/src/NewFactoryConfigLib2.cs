@@ -33,7 +33,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = "";
 		}
 
@@ -103,7 +103,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -168,7 +168,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -224,7 +224,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -281,7 +281,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -337,7 +337,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -393,7 +393,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -450,7 +450,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -508,7 +508,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -566,7 +566,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -622,7 +622,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -678,7 +678,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -735,7 +735,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -791,7 +791,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -847,7 +847,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 
@@ -905,7 +905,7 @@ namespace tns
 
 		protected override void Init()
 		{
-			Registration.iRegistrationIndicator = 0u;
+			Registration.iRegistrationIndicator = 0;
 			m_Value = 0;
 		}
 

@@ -1,6 +1,4 @@
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.WhitespaceUtils;
-using LiquidTechnologies.Runtime.Conversions;
 using NewFactoryConfigLib;
 
 namespace tns

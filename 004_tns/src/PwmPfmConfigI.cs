@@ -82,7 +82,7 @@ namespace tns
     }
 
     // Attributes
-    [AttributeInfoPrimitive("Mode",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Mode",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Mode
     {
@@ -90,7 +90,7 @@ namespace tns
       set { m_Mode = value; }
     }
 
-    [AttributeInfoPrimitive("Polarity",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Polarity",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Polarity
     {
@@ -98,7 +98,7 @@ namespace tns
       set { m_Polarity = value; }
     }
 
-    [AttributeInfoPrimitive("PWMLowDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMLowDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMLowDuty
     {
@@ -106,7 +106,7 @@ namespace tns
       set { m_PWMLowDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PWMHighDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMHighDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMHighDuty
     {
@@ -118,7 +118,7 @@ namespace tns
     /// This is a 32-bit unsigned attribute, so values up to 4294967295 fit. The name's dHz suffix
     /// is kept exactly as it appears in the file.
     /// </summary>
-    [AttributeInfoPrimitive("PFMLowFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMLowFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint PFMLowFreqdHz
     {
@@ -126,7 +126,7 @@ namespace tns
       set { m_PFMLowFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("PFMHighFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMHighFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint  PFMHighFreqdHz
     {
@@ -134,7 +134,7 @@ namespace tns
       set { m_PFMHighFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("Ranges",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Ranges",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Ranges
     {
@@ -142,7 +142,7 @@ namespace tns
       set { m_Ranges = value; }
     }
 
-    [AttributeInfoPrimitive("Hysteresis",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Hysteresis",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Hysteresis
     {

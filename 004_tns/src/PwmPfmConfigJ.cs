@@ -76,7 +76,7 @@ namespace tns
     }
 
     // Attributes
-    [AttributeInfoPrimitive("Mode",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Mode",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Mode
     {
@@ -84,7 +84,7 @@ namespace tns
       set { m_Mode = value; }
     }
 
-    [AttributeInfoPrimitive("Polarity",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Polarity",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Polarity
     {
@@ -92,7 +92,7 @@ namespace tns
       set { m_Polarity = value; }
     }
 
-    [AttributeInfoPrimitive("PWMLowDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMLowDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMLowDuty
     {
@@ -100,7 +100,7 @@ namespace tns
       set { m_PWMLowDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PWMHighDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMHighDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMHighDuty
     {
@@ -108,7 +108,7 @@ namespace tns
       set { m_PWMHighDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PFMLowFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMLowFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint PFMLowFreqdHz
     {
@@ -116,7 +116,7 @@ namespace tns
       set { m_PFMLowFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("PFMHighFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMHighFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint  PFMHighFreqdHz
     {
@@ -124,7 +124,7 @@ namespace tns
       set { m_PFMHighFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("Ranges",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Ranges",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Ranges
     {

@@ -81,7 +81,7 @@ namespace tns
     }
 
     // Attributes
-    [AttributeInfoPrimitive("Mode",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Mode",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Mode
     {
@@ -89,7 +89,7 @@ namespace tns
       set { m_Mode = value; }
     }
 
-    [AttributeInfoPrimitive("Polarity",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Polarity",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Polarity
     {
@@ -101,7 +101,7 @@ namespace tns
     /// Low and high duty are stored independently of each other. Nothing in this class requires
     /// PWMLowDuty to be no greater than PWMHighDuty.
     /// </summary>
-    [AttributeInfoPrimitive("PWMLowDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMLowDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMLowDuty
     {
@@ -109,7 +109,7 @@ namespace tns
       set { m_PWMLowDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PWMHighDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMHighDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMHighDuty
     {
@@ -117,7 +117,7 @@ namespace tns
       set { m_PWMHighDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PFMLowFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMLowFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint PFMLowFreqdHz
     {
@@ -125,7 +125,7 @@ namespace tns
       set { m_PFMLowFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("PFMHighFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMHighFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint  PFMHighFreqdHz
     {
@@ -136,7 +136,7 @@ namespace tns
     /// <summary>
     /// HystPercents is a byte, so it is limited to 0 to 255. Nothing here keeps it within 0 to 100.
     /// </summary>
-    [AttributeInfoPrimitive("HystOption",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("HystOption",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte HystOption
     {
@@ -144,7 +144,7 @@ namespace tns
       set { m_HystOption = value; }
     }
 
-    [AttributeInfoPrimitive("HystPercents",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("HystPercents",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte HystPercents
     {
@@ -152,7 +152,7 @@ namespace tns
       set { m_HystPercents = value; }
     }
 
-    [AttributeInfoPrimitive("Ranges",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Ranges",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Ranges
     {

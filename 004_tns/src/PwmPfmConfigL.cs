@@ -74,7 +74,7 @@ namespace tns
     }
 
     // Attributes
-    [AttributeInfoPrimitive("Mode",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Mode",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Mode
     {
@@ -82,7 +82,7 @@ namespace tns
       set { m_Mode = value; }
     }
 
-    [AttributeInfoPrimitive("Polarity",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Polarity",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Polarity
     {
@@ -90,7 +90,7 @@ namespace tns
       set { m_Polarity = value; }
     }
 
-    [AttributeInfoPrimitive("PWMLowDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMLowDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMLowDuty
     {
@@ -98,7 +98,7 @@ namespace tns
       set { m_PWMLowDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PWMHighDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMHighDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMHighDuty
     {
@@ -110,7 +110,7 @@ namespace tns
     /// The low and high frequency limits are not checked against each other. A file may hold a low
     /// limit above the high limit, and it will round-trip unchanged.
     /// </summary>
-    [AttributeInfoPrimitive("PFMLowFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMLowFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint PFMLowFreqdHz
     {
@@ -118,7 +118,7 @@ namespace tns
       set { m_PFMLowFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("PFMHighFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMHighFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint  PFMHighFreqdHz
     {
@@ -126,7 +126,7 @@ namespace tns
       set { m_PFMHighFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("Ranges",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Ranges",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Ranges
     {

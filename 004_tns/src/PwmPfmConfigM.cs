@@ -71,7 +71,7 @@ namespace tns
     }
 
     // Attributes
-    [AttributeInfoPrimitive("Mode",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Mode",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Mode
     {
@@ -79,7 +79,7 @@ namespace tns
       set { m_Mode = value; }
     }
 
-    [AttributeInfoPrimitive("Polarity",  String.Empty, Conversions.ConversionType.Byte,
+    [AttributeInfoPrimitive("Polarity",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public byte Polarity
     {
@@ -87,7 +87,7 @@ namespace tns
       set { m_Polarity = value; }
     }
 
-    [AttributeInfoPrimitive("PWMLowDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMLowDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMLowDuty
     {
@@ -95,7 +95,7 @@ namespace tns
       set { m_PWMLowDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PWMHighDuty",  String.Empty, Conversions.ConversionType.UnsignedInteger_16Bit,
+    [AttributeInfoPrimitive("PWMHighDuty",  "", Conversions.ConversionType.UnsignedInteger_16Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public ushort PWMHighDuty
     {
@@ -103,7 +103,7 @@ namespace tns
       set { m_PWMHighDuty = value; }
     }
 
-    [AttributeInfoPrimitive("PFMLowFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMLowFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint PFMLowFreqdHz
     {
@@ -111,7 +111,7 @@ namespace tns
       set { m_PFMLowFreqdHz = value; }
     }
 
-    [AttributeInfoPrimitive("PFMHighFreqdHz",  String.Empty, Conversions.ConversionType.UnsignedInteger_32Bit,
+    [AttributeInfoPrimitive("PFMHighFreqdHz",  "", Conversions.ConversionType.UnsignedInteger_32Bit,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
     public uint  PFMHighFreqdHz
     {

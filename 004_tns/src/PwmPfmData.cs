@@ -53,7 +53,7 @@ namespace tns
     }
 
     // Attributes
-    [AttributeInfoPrimitive("value",  String.Empty, Conversions.ConversionType.Base64Binary,
+    [AttributeInfoPrimitive("value",  "", Conversions.ConversionType.Base64Binary,
                             null, WhitespaceUtils.WhitespaceRule.Preserve)]
     public string Value
     {

@@ -1,5 +1,4 @@
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.ParseFilter;
 
 using System.Xml.Serialization;
 using NewFactoryConfigLib;

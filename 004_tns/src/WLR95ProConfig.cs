@@ -1,8 +1,5 @@
 using System.Xml.Schema;
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.Validation;
-using LiquidTechnologies.Runtime.Conversions;
-using LiquidTechnologies.Runtime.WhitespaceUtils;
 using NewFactoryConfigLib;
 namespace tns{
 /// <summary>

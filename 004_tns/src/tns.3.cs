@@ -1,8 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.Conversions;
-using LiquidTechnologies.Runtime.WhitespaceUtils;
+using static LiquidTechnologies.Runtime.Conversions;
+using static LiquidTechnologies.Runtime.WhitespaceUtils;
 using NewFactoryConfigLib;
 
 

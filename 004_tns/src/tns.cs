@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Schema;
-using LiquidTechnologies.Runtime.Helpers;
 
 
 namespace tns

@@ -401,7 +401,7 @@ namespace lornerex
         /// <summary>
         /// Element of Implementing base type 'IDataType'.
         /// </summary> 
-		[ElementInfoChoiceAbsClsOpt("data", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(lornerex.base_.ClassFactory), "IDataTypeCreateObject")]
+		[ElementInfoChoiceAbsClsOpt("data", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(base_.ClassFactory), "IDataTypeCreateObject")]
 		public base_.IDataType Data
 		{
 			get
@@ -430,7 +430,7 @@ namespace lornerex
         /// <summary>
         /// Element of Implementing base type 'ISignalType'.
         /// </summary> 
-		[ElementInfoChoiceAbsClsOpt("signal", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(lornerex.base_.ClassFactory), "ISignalTypeCreateObject")]
+		[ElementInfoChoiceAbsClsOpt("signal", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(base_.ClassFactory), "ISignalTypeCreateObject")]
 		public base_.ISignalType Signal
 		{
 			get
@@ -457,7 +457,7 @@ namespace lornerex
         /// <summary>
         /// Element of Implementing base type 'IStringType'.
         /// </summary> 
-		[ElementInfoChoiceAbsClsOpt("string", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(lornerex.base_.ClassFactory), "IStringTypeCreateObject")]
+		[ElementInfoChoiceAbsClsOpt("string", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(base_.ClassFactory), "IStringTypeCreateObject")]
 		public base_.IStringType string_
 		{
 			get
@@ -742,7 +742,7 @@ namespace lornerex
         /// <summary>
         /// Element of Implementing base type 'IDataType'.
         /// </summary> 
-		[ElementInfoChoiceAbsClsOpt("data", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(lornerex.base_.ClassFactory), "IDataTypeCreateObject")]
+		[ElementInfoChoiceAbsClsOpt("data", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(base_.ClassFactory), "IDataTypeCreateObject")]
 		public base_.IDataType Data
 		{
 			get
@@ -768,7 +768,7 @@ namespace lornerex
         /// <summary>
         /// Element of Implementing base type 'ISignalType'.
         /// </summary> 
-		[ElementInfoChoiceAbsClsOpt("signal", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(lornerex.base_.ClassFactory), "ISignalTypeCreateObject")]
+		[ElementInfoChoiceAbsClsOpt("signal", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(base_.ClassFactory), "ISignalTypeCreateObject")]
 		public base_.ISignalType Signal
 		{
 			get
@@ -793,7 +793,7 @@ namespace lornerex
         /// <summary>
         /// Element of Implementing base type 'IStringType'.
         /// </summary> 
-		[ElementInfoChoiceAbsClsOpt("string", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(lornerex.base_.ClassFactory), "IStringTypeCreateObject")]
+		[ElementInfoChoiceAbsClsOpt("string", "http://www.zaldefen.com/CYRILIX_GaldeNo_V3.2", XmlObjectBase.XmlElementType.Element, typeof(base_.ClassFactory), "IStringTypeCreateObject")]
 		public base_.IStringType string_
 		{
 			get

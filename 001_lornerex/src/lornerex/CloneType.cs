@@ -1,6 +1,6 @@
 using System;
 using LiquidTechnologies.Runtime.Net45;
-using LiquidTechnologies.Runtime.Net45.Conversions;
+using static LiquidTechnologies.Runtime.Net45.Conversions;
 using FensaVex;
 
 

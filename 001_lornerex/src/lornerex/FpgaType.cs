@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.ComponentModel;
 using LiquidTechnologies.Runtime.Net45;
-using base_ = FensaVex;
 namespace lornerex
 {
 	/// <summary>
@@ -15,7 +14,7 @@ namespace lornerex
 	/// not the same as an empty value.
 	/// </summary>
 	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Element, XmlObjectBase.XmlElementType.Schema, "FpgaType", "http://www.zaldefen.com/RensaVia_V3.2", true, false, false)]
-	public class FpgaType : base_.XmlCommonBase
+	public class FpgaType : FensaVex.XmlCommonBase
 	{
 		#region Declarations
 		
@@ -103,7 +102,7 @@ namespace lornerex
 		{
 			// The registration indicator is cleared each time an instance is initialised,
 			// including every instance created by Clone.
-			base_.Registration.iRegistrationIndicator = 0;
+			FensaVex.Registration.iRegistrationIndicator = 0;
 			// Bootloader is the only attribute whose metadata lacks the optional flag. It
 			// therefore starts as an empty string, not null.
 			m_Bootloader = "";

@@ -32,7 +32,7 @@ public partial class Gui
   protected 		string m_Checksum_type;
   protected 		string m_Iol_reverse;
   protected 		string m_Extended;
-  protected 		global::lornerex.base_.SamplingSettingsType m_Samplingsettings;
+  protected 		global::base_.SamplingSettingsType m_Samplingsettings;
 
 
   public Gui() 
@@ -118,7 +118,7 @@ public partial class Gui
     _clone.m_Samplingsettings = null;
     if (this.m_Samplingsettings != null) 
     {
-      _clone.m_Samplingsettings = (global::lornerex.base_.SamplingSettingsType)((XmlObjectBase)this.m_Samplingsettings).Clone();
+      _clone.m_Samplingsettings = (global::base_.SamplingSettingsType)((XmlObjectBase)this.m_Samplingsettings).Clone();
     }
 
     return _clone;
@@ -579,8 +579,8 @@ public partial class Gui
   /// This is an optional child element. Null means no samplingsettings element is present.
   /// </summary>
   [ElementInfoSeqClsOpt("samplingsettings", "http://www.zaldefen.com/RensaVia_V3.2", 
-      XmlObjectBase.XmlElementType.Default, typeof(lornerex.base_.SamplingSettingsType))]
-  public global::lornerex.base_.SamplingSettingsType Samplingsettings 
+      XmlObjectBase.XmlElementType.Default, typeof(base_.SamplingSettingsType))]
+  public global::base_.SamplingSettingsType Samplingsettings 
   {
     get 
     { 

@@ -13,7 +13,7 @@ public partial class HexEepType
 {
 
   protected 		global::lornerex.RequirementsType m_Requirements;
-  protected 		global::lornerex.base_.ImageType m_Image;
+  protected 		global::base_.ImageType m_Image;
 
 
   public HexEepType() 
@@ -56,7 +56,7 @@ public partial class HexEepType
     _clone.m_Image = null;
     if (this.m_Image != null) 
     {
-      _clone.m_Image = (global::lornerex.base_.ImageType)((XmlObjectBase)this.m_Image).Clone();
+      _clone.m_Image = (global::base_.ImageType)((XmlObjectBase)this.m_Image).Clone();
     }
 
     return _clone;
@@ -98,8 +98,8 @@ public partial class HexEepType
   }
 
   [ElementInfoSeqClsOpt("image", "http://www.zaldefen.com/RensaVia_V3.2", 
-      XmlObjectBase.XmlElementType.Default, typeof(lornerex.base_.ImageType))]
-  public global::lornerex.base_.ImageType Image 
+      XmlObjectBase.XmlElementType.Default, typeof(base_.ImageType))]
+  public global::base_.ImageType Image 
   {
     get 
     { 

@@ -495,6 +495,19 @@ namespace NewFactoryConfigLib
 		}
 
 	}
+
+	/// <summary>
+	/// Collection of generated objects for a repeated element. minOccurs and maxOccurs are long
+	/// because some callers pass them as uint; a maxOccurs of -1 means no upper limit.
+	/// </summary>
+	public class XmlObjectCollection<T> : LiquidTechnologies.Runtime.XmlCollection<T>
+		where T : LiquidTechnologies.Runtime.XmlObjectBase, new()
+	{
+		public XmlObjectCollection(string elementName, string targetNamespace, long minOccurs, long maxOccurs, bool isPseudoElement) :
+			base(elementName, targetNamespace, (int)minOccurs, (int)maxOccurs, isPseudoElement)
+		{
+		}
+	}
 }
 namespace NewFactoryConfigLib
 {

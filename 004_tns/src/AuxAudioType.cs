@@ -1,0 +1,68 @@
+namespace tns
+{
+
+	/// <summary>
+	/// Maps the AuxAudioType element, which holds one byte "value" attribute.
+	/// </summary>
+	[LiquidTechnologies.Runtime.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.XmlObjectBase.XmlElementGroupType.XmlElementSingle, LiquidTechnologies.Runtime.XmlObjectBase.XmlElementType.XmlElementNotFixed, "AuxAudioType", "http://www.zaldefen.com/ProEditor_Config_v1.0", true, false, false)]
+	public class AuxAudioType : NewFactoryConfigLib.XmlCommonBase
+	{
+		// ------------------------------------------------------------------------
+		protected byte m_Value;
+
+		// ------------------------------------------------------------------------
+		public AuxAudioType() : base()
+		{
+			_elementName = "AuxAudioType";
+			Init();
+		}
+
+		public AuxAudioType(string elementName) : base() { _elementName = elementName; Init(); }
+
+		// ------------------------------------------------------------------------
+		protected override void Init()
+		{
+			// Register the types used in this schema
+			NewFactoryConfigLib.Registration.iRegistrationIndicator = 0;
+
+			// Initialise attributes, elements and content
+			// ... Attributes
+			m_Value = new byte();
+		}
+
+		// ------------------------------------------------------------------------
+		public override System.Object Clone()
+		{
+			tns.AuxAudioType oClone = new tns.AuxAudioType(_elementName);
+			oClone.m_Value = m_Value;
+			return oClone;
+		}
+
+		// ------------------------------------------------------------------------
+		protected override string TargetNamespace
+		{
+			get { return "http://www.zaldefen.com/ProEditor_Config_v1.0"; }
+		}
+
+		// ------------------------------------------------------------------------
+		[LiquidTechnologies.Runtime.AttributeInfoPrimitive("value", "", (LiquidTechnologies.Runtime.Conversions.ConversionType)7, null, LiquidTechnologies.Runtime.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1, -1, -1, null)]
+		public byte Value
+		{
+			get { return m_Value; }
+			set { m_Value = value; }
+		}
+
+		// ------------------------------------------------------------------------
+		public override string Namespace
+		{
+			get { return "http://www.zaldefen.com/ProEditor_Config_v1.0"; }
+		}
+
+		// ------------------------------------------------------------------------
+		public override LiquidTechnologies.Runtime.XmlObjectBase GetBase()
+		{
+			return this;
+		}
+		
+	}
+}
