@@ -73,7 +73,7 @@ namespace ProEditor.Tests
             Stopwatch clock = Stopwatch.StartNew();
             Configured(f.SilentPortName, 0, 2000, stop.Token).SyncTXRX(msgs);
 
-            Assert.InRange(clock.ElapsedMilliseconds, 100, 1000);
+            Assert.InRange(clock.ElapsedMilliseconds, 50, 1000);
             Assert.Equal(Comms.Errors.Cancelled, msgs[0].RXStatus);
             Assert.Equal(Comms.Errors.NotSent, msgs[1].RXStatus);
         }

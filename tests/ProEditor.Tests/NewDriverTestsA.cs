@@ -1,0 +1,160 @@
+using System.Linq;
+using System.Threading.Tasks;
+using SensonixIFCs;
+using Xunit;
+
+namespace ProEditor.Tests
+{
+    /// <summary>
+    /// The drivers ConnDevice builds for K50AnimVM, K30RGBVM, S22RGBIndVM, K30ProIndicatorVM,
+    /// K50ProSelectVM, TL70ProSelectAdvancedSettingsVM's settings, the K50 Pro Touch Display Analog
+    /// view models and S100ProVM: connecting, and writing the strings those view models build.
+    /// </summary>
+    [Collection("StandIn")]
+    public class NewDriverTestsA
+    {
+        private readonly StandInFixture f;
+
+        public NewDriverTestsA(StandInFixture fixture)
+        {
+            f = fixture;
+        }
+
+        // The write string of K50AnimVM, K30RGBVM and S22RGBIndVM (GatherConfigData): state 0 fixed
+        // Off, 15 states, custom intensity and speed, 16 x/y pairs, 16 mode values.
+        private static string RgbAnimString(string state1)
+        {
+            string states = "Off,0,0,Hi,Hi,Standard,Normal,CW,Off,Off," + state1
+                + string.Concat(Enumerable.Repeat(",Steady,2,2,Hi,Hi,Standard,Normal,CW,Off,Off", 14));
+            string xy = string.Concat(Enumerable.Range(0, 16).Select(i => ",7000,2986"));
+            return states + ",100,10" + xy + ",1,2,0,3" + string.Concat(Enumerable.Repeat(",0", 12));
+        }
+
+        [Fact]
+        public async Task EachDriverConnects()
+        {
+            IDevice[] devices =
+            {
+                new K50RGBAnim.Device(), new K30RGBAnim.Device(), new S22RGBAnim.Device(), new K30ProIndicatorDev.Device(),
+                new K50ProSelectDev.Device(), new TL70ProSelect.Device(), new K50ProTouchDispAnalog.Device(), new S100Pro.Device(),
+            };
+            foreach (IDevice dev in devices)
+                Assert.True(await f.Connect(dev), dev.DeviceName());
+        }
+
+        [Fact]
+        public async Task K50RGBAnimWritesStatesAndColours()
+        {
+            var dev = new K50RGBAnim.Device();
+            Assert.True(await f.Connect(dev));
+
+            Assert.True(dev.Configure(RgbAnimString("Flash,0,1,Med,Low,Fast,Strobe,CCW,Pulsed,Off")));
+
+            byte[] anim = f.StandIn.Written(0xC1);
+            Assert.Equal(66, anim.Length);
+            Assert.Equal(new byte[] { 0, 0x00, 0x40, 0x00, 2, 0x10, 0x91, 0x29 }, anim.Take(8));
+            Assert.Equal(new byte[] { 100, 10 }, anim.Skip(64));
+            byte[] colour = f.StandIn.Written(0xC4);
+            Assert.Equal(80, colour.Length);
+            Assert.Equal(new byte[] { 0x58, 0x1B, 0xAA, 0x0B }, colour.Take(4));
+            Assert.Equal(new byte[] { 1, 2, 0, 3, 0 }, colour.Skip(64).Take(5));
+        }
+
+        [Fact]
+        public async Task K30RGBAnimMovesTypesPastTwoColourFlashUpByThree()
+        {
+            var dev = new K30RGBAnim.Device();
+            Assert.True(await f.Connect(dev));
+
+            Assert.True(dev.Configure(RgbAnimString("Intensity Sweep,3,4,Low,Med,Slow,SOS,CCW,Steady,Off")));
+
+            byte[] anim = f.StandIn.Written(0xC1);
+            Assert.Equal(66, anim.Length);
+            Assert.Equal(new byte[] { 7, 0x43, 0x0A, 0x1B }, anim.Skip(4).Take(4));
+            Assert.Equal(80, f.StandIn.Written(0xC4).Length);
+        }
+
+        [Fact]
+        public async Task S22RGBAnimWritesStatesAndColours()
+        {
+            var dev = new S22RGBAnim.Device();
+            Assert.True(await f.Connect(dev));
+
+            Assert.True(dev.Configure(RgbAnimString("Demo,1,0,Off,Hi,Fast,Random,CW,SOS,Off")));
+
+            byte[] anim = f.StandIn.Written(0xC1);
+            Assert.Equal(new byte[] { 8, 0x01, 0x83, 0x34 }, anim.Skip(4).Take(4));
+            Assert.Equal(new byte[] { 100, 10 }, anim.Skip(64));
+            Assert.Equal(new byte[] { 0x58, 0x1B, 0xAA, 0x0B }, f.StandIn.Written(0xC4).Take(4));
+        }
+
+        [Fact]
+        public async Task K30ProIndicatorWritesThirtyTwoStates()
+        {
+            var dev = new K30ProIndicatorDev.Device();
+            Assert.True(await f.Connect(dev));
+            // K30ProIndicatorVM's GatherConfigData: 32 states, the 9th field the scaled sequence.
+            string str = "Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off,Chase,2,5,Low,Med,Fast,SOS,CW,100,Off"
+                + string.Concat(Enumerable.Repeat(",Steady,1,1,Hi,Hi,Standard,Normal,CCW,0,Off", 30)) + ",100,10";
+
+            Assert.True(dev.Configure(str));
+
+            byte[] anim = f.StandIn.Written(0xC1);
+            Assert.Equal(265, anim.Length);
+            Assert.Equal(new byte[] { 0x10, 1, 0, 0, 0, 0, 0, 0, 0x76, 0x02, 0, 0, 100, 0, 0x42, 0x25 }, anim.Take(16));
+            Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 100, 10, 0 }, anim.Skip(256));
+        }
+
+        [Fact]
+        public async Task K50ProSelectWritesStatesModeAndPwmPfm()
+        {
+            var dev = new K50ProSelectDev.Device();
+            Assert.True(await f.Connect(dev));
+            // K50ProSelectVM's GatherConfigData in PWM/PFM mode: "mode:pwmPfm:16 states,100,10".
+            string str = "1:1,0,2500,7500,6000,60000,4,0:Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off,Wave,1,3,Med,Hi,Slow,Random,CW,200,Pattern"
+                + string.Concat(Enumerable.Repeat(",Steady,1,1,Hi,Hi,Standard,Normal,CCW,0,Off", 14)) + ",100,10";
+
+            Assert.True(dev.Configure(str));
+
+            byte[] anim = f.StandIn.Written(0xC1);
+            Assert.Equal(137, anim.Length);
+            Assert.Equal(new byte[] { 0x9A, 0x08, 0, 0, 200, 0, 0x21, 0x03 }, anim.Skip(8).Take(8));
+            Assert.Equal(new byte[] { 100, 10, 0 }, anim.Skip(134));
+            Assert.Equal(new byte[] { 1 }, f.StandIn.Written(0xB1));
+            Assert.Equal(new byte[] { 1, 0, 0xC4, 0x09, 0x4C, 0x1D, 0x70, 0x17, 0, 0, 0x60, 0xEA, 0, 0, 4, 0 }, f.StandIn.Written(0xE4));
+        }
+
+        [Fact]
+        public async Task TL70ProSelectPacksTheFiveAudioSettings()
+        {
+            var dev = new TL70ProSelect.Device();
+            Assert.True(await f.Connect(dev));
+
+            // AudioInput, AudioType, AudioVolume, AudioFreq1, AudioFreq2
+            Assert.True(dev.Configure("3,1,2,1,3"));
+
+            Assert.Equal(new byte[] { 0x13, 0x36 }, f.StandIn.Written(0xC1));
+        }
+
+        [Fact]
+        public async Task S100ProWritesTheModeAndTheStates()
+        {
+            var dev = new S100Pro.Device();
+            Assert.True(await f.Connect(dev));
+            // S100ProVM's GatherConfigData outside level mode: 32 states of 15 items joined by ";_,",
+            // in section 6 of 12; the sections its missing Set*String methods build are left empty.
+            string states = "Flash;_,Fast;_,Strobe;_,127;_,2;_,1;_,5;_,1;_,10;_,3;_,CCW;_,True;_,Siren;_,HELLO;_,WORLD"
+                + string.Concat(Enumerable.Repeat(";_,Off;_,Standard;_,Normal;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,CW;_,False;_,Off;_,;_,", 31));
+            string str = "3|-:|-:|-:|-:|-:|-:" + states + "|-:|-:|-:|-:|-:";
+
+            Assert.True(dev.Configure(str));
+
+            Assert.Equal(new byte[] { 3 }, f.StandIn.Written(0xB1));
+            byte[] anim = f.StandIn.Written(0xC1);
+            Assert.Equal(32 * 68, anim.Length);
+            Assert.Equal(new byte[] { 0x32, 0x30, 127, 2, 1, 5, 1, 10, 3, 6, (byte)'H', (byte)'E', (byte)'L', (byte)'L', (byte)'O', 0 }, anim.Take(16));
+            Assert.Equal("WORLD", System.Text.Encoding.ASCII.GetString(anim, 39, 5));
+            Assert.Equal(new byte[] { 0, 1 << 3, 0 }, anim.Skip(68).Take(3));
+        }
+    }
+}
