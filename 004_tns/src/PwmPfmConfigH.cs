@@ -23,7 +23,7 @@ namespace tns
     protected ushort m_PWMHighDuty;
     protected uint m_PFMLowFreqdHz;
     protected uint m_PFMHighFreqdHz;
-    protected byte m_Ranges;
+    protected byte? m_Ranges;
 
     // Default constructor
     public PwmPfmConfigH()
@@ -50,7 +50,7 @@ namespace tns
       m_PWMHighDuty = 0;
       m_PFMLowFreqdHz = 0;
       m_PFMHighFreqdHz = 0;
-      m_Ranges = 0;
+      m_Ranges = null;
     }
     
     /// <summary>
@@ -126,7 +126,7 @@ namespace tns
 
     [AttributeInfoPrimitive("Ranges",  "", Conversions.ConversionType.Byte,
                             null, WhitespaceUtils.WhitespaceRule.Collapse)]
-    public byte Ranges
+    public byte? Ranges
     {
       get { return m_Ranges;  }
       set { m_Ranges = value; }

@@ -1,14 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.ServiceModel;
-using Xceed.Wpf.Toolkit;
-using SharpRaven;
-using SharpRaven.Data;
-using ProLiduraConfigLibrary;
-using NewFactoryConfigLib;
-using ControllerConfigLib;
-
-using DevExpress;
 
 namespace ProEditor
 {

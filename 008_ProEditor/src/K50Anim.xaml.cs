@@ -1,13 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.ServiceModel;
-using Xceed.Wpf.Toolkit;
-using SharpRaven;
-using SharpRaven.Data;
-using ProLiduraConfigLibrary;
-using NewFactoryConfigLib;
-using ControllerConfigLib;
-
 
 namespace ProEditor
 {

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using NewFactoryConfigLib;
-using CommsLib;
 
 namespace ProEditor
 {

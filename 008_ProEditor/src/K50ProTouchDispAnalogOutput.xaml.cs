@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using NewFactoryConfigLib;
-using CommsLib;
 using System.Windows.Threading;
 
 namespace ProEditor

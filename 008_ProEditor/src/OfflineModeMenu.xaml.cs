@@ -2,7 +2,6 @@ using System.IO.Ports;
 
 using System.Windows;
 using System.Windows.Controls;
-using CommsManager;
 namespace ProEditor
 {
     /// <summary>

@@ -1,19 +1,8 @@
-using WinFormsBase;
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Forms;
 using System.Windows.Media;
-using Window = System.Windows.Window;
-using Xceed.Wpf.Toolkit;
-using XamlVisualTools;
-using CommsLib;
-using System.Data.SqlTypes;
-using System.IO.Ports;
 
-using System.Transactions;
-
-using System.Windows.Controls.Primitives;
 using System.Windows.Media.Animation;
 
 namespace ProEditor

@@ -1,9 +1,6 @@
-using WinFormsBase;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-
-using CommsLib;
 
 namespace ProEditor
 {

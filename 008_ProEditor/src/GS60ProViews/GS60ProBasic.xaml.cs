@@ -1,6 +1,3 @@
-using ProEditor.ViewModels;
-
-
 namespace ProEditor.GS60ProViews
 {
     /// <summary>

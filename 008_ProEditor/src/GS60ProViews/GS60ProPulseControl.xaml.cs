@@ -1,6 +1,3 @@
-using DevExpress.Xpf.Gauges;
-using ProEditor.ViewModels;
-
 namespace ProEditor.GS60ProViews
 {
     /// <summary>

@@ -5,9 +5,14 @@ namespace ProEditor.ViewModels
 {
     class AppUpdateVM : DeviceVMBase
     {
-        public AppUpdateVM ()
+        private readonly string _curVersion;
+        private readonly string _newVersion;
+
+        public AppUpdateVM (string curVersion = "", string newVersion = "")
             :base("default", false)
         {
+            _curVersion = curVersion;
+            _newVersion = newVersion;
             UpgradeItCMD= new ActionCommand(UpgradeItCMDImpl);
         }
 

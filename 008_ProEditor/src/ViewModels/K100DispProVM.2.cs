@@ -1,26 +1,17 @@
-using ProEditor.K100DispProGraphics;
 using ProEditor.K100DispProViews;
-using ProEditor.Presenters.K100DispProPresenters;
 using ProEditor.ViewModels;
-using SensonixIFCs;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
-using System.Collections.ObjectModel;
 using System.Windows.Media;
 using System.Windows.Threading;
 using System.Globalization;
-using AssemblyResLib;
-using SensonixErrorCodes;
 using System.Xml.Schema;
-using LiquidTechnologies.Runtime.Net45;
 using static ProEditor.ViewModels.DeviceVMBase;
 using System.Security.Policy;
-using Constants;
 
-using static ProEditor.tns;
 using System.Net.Sockets;
 
 namespace ProEditor.ViewModels
@@ -28,34 +19,12 @@ namespace ProEditor.ViewModels
     public partial class K100DispProVM : DeviceVMBase
     {
         #region Global Variables
-        /// <summary>
-        /// These static fields are shared by every instance of this view-model, not kept per
-        /// instance.
-        /// </summary>
-        private static bool _itemChecked;
-        private bool _hasAudible;
-        static bool _isConnected;
-        static bool _isInOfflineMode;
-        static bool _enableReadWrite;
-        string[]   _ioStateOptions;
-        static bool _isSingleWire;
-        static bool _isMultiWire;
         private SensonixIFCs.IDevice _connDevice;
-        static bool _isIoBlock;
-        string _singleOrMultiWire;
-        static bool _showIoStateHelp;
-        String[] _ioStateHelpTextOptions;
-        static string _ioStateHelpText;
-        private string[] _previewButtonTexts;
-        private bool[] _previewEnabled;
         private int previewIndex;
         private bool inPreview;
         static K100DispProAdvancedSettings advancedSettingsWindow;
-        public ObservableCollection<ColorEntry> _colorList;
-        public ObservableCollection<ColorEntry> _dispColorList;
         private string _animConfigDisplayTextTip;
         private tns.ProEditorConfig configFile;
-        private bool[] _cfgTileHighlightArr;
         private Window wiringDiagWin;
 
         /// <summary>
@@ -80,45 +49,6 @@ namespace ProEditor.ViewModels
         #region Config Variables/Config Tip Fields
 
         #region Animation Fields
-        string[] _animTyps;
-        int[] _colors1;
-        int[] _colors2;
-        string[] _brightnesses1;
-        string[] _brightnesses2;
-        string[] _speeds;
-        string[] _patterns;
-        string[] _volumes;
-        string[] _audioTypes;
-        string[] _displayTexts;
-
-        /// <summary>
-        /// The _dev arrays hold the values last read from the device, kept beside the edited
-        /// values.
-        /// </summary>
-        string[] _devAnimTyps;
-        int[] _devColors1;
-        int[] _devColors2;
-        string[] _devBrightnesses1;
-        string[] _devBrightnesses2;
-        string[] _devSpeeds;
-        string[] _devPatterns;
-        string[] _devVolumes;
-        string[] _devAudioTypes;
-        string[] _devDisplayTexts;
-
-        ImageSource _bannerLogoSrcLoc;
-
-        ImageSource _factoryResetImg;
-        ImageSource _discreteCtrlImg;
-        ImageSource _pulseControlImg;
-        ImageSource _timerImg;
-        ImageSource _counterImg;
-        ImageSource _measureModeImg;
-        ImageSource _basicImg;
-        ImageSource _advancedImg;
-        ImageSource _ioBlockImg;
-        ImageSource _sequenceModeImg;
-        ImageSource _wiringDGSource;
         ImageSource _pwmpfmDGSource;
         ImageSource _timerDGSource;
         ImageSource _counterDGSource;
@@ -127,23 +57,6 @@ namespace ProEditor.ViewModels
         ImageSource _basicDGSource;
         ImageSource _ioBlockDGSource;
         ImageSource _sequenceModeDGSource;
-        ImageSource _connDGSource;
-        ImageSource _displaySettingsImg;
-        ImageSource _demoModeImg;
-
-        /// <summary>
-        /// Each Changed array marks per state which edited field differs and needs writing.
-        /// </summary>
-        bool[] _AnimTypsChanged;
-        bool[] _Colors1Changed;
-        bool[] _Colors2Changed;
-        bool[] _Brightnesses1Changed;
-        bool[] _Brightnesses2Changed;
-        bool[] _SpeedsChanged;
-        bool[] _PatternsChanged;
-        bool[] _VolumesChanged;
-        bool[] _AudioTypesChanged;
-        bool[] _DisplayTextsChanged;
 
         // Preview Mode Variables
         string PreviewAnimTyp;
@@ -171,8 +84,6 @@ namespace ProEditor.ViewModels
         /// This marker string requests a write of the display settings alone.
         /// </summary>
         private const string WRITE_ONLY_DISPLAY_SETTINGS_STRING = "###WRITE_DISPLAY_SETTINGS_ONLY###";
-        bool[] _selectionsChanged;
-        bool[] _isChecked;
         #endregion
 
         #region Measure Threshold Fields
@@ -203,27 +114,9 @@ namespace ProEditor.ViewModels
         byte _genThreshDecimalPlaces;
         bool _genThreshDisplayLevelAsTime;
 
-        bool[] _threshEnable;
-        int[] _threshType;
-        int[] _threshOverride;
-        int[] _threshDisplayOverride;
-        int[] _threshPercent;
-        string[] _threshDisplayString;
-        int[] _threshAnimIndexes;
-        int[] _threshColorIdxs1;
-        int[] _threshColorIdxs2;
-        int[] _threshColor1Intensities;
-        int[] _threshColor2Intensities;
-        int[] _threshSpeedIdxs;
-        int[] _threshPatternIdxs;
-        // new thresh items to support audible
-        int[] _threshVolumeIdxs;
-        int[] _threshAudioTypeIdxs;
-
         int _timerValue;
         int _timerUnits;
         byte _countDirection;
-        int[] _counterPulseValues;
         byte _controlInputFunction;
         byte _resetInputFunction;
         byte _autoRestart;
@@ -236,9 +129,7 @@ namespace ProEditor.ViewModels
         string _counterThresh2PulsesValueTip;
         string _counterThresh3PulsesValueTip;
         string _counterThresh4PulsesValueTip;
-        String[] _measureThreshToolTips;
         string _levelBaseCfgString;
-        int[] timerData;
         #endregion
         #region Device Config Fields
         string _threshDisplayTextTip;
@@ -255,21 +146,6 @@ namespace ProEditor.ViewModels
         bool _devGenThreshMinimalBarGraph;
         byte _devGenThreshDecimalPlaces;
         bool _devGenThreshDisplayLevelAsTime;
-
-        bool[] _devThreshEnable;
-        int[] _devThreshType;
-        int[] _devThreshPercent;
-        string[] _devThreshDisplayString;
-        int[] _devThreshAnimIndexes;
-        int[] _devThreshColorIdxs1;
-        int[] _devThreshColorIdxs2;
-        int[] _devThreshColor1Intensities;
-        int[] _devThreshColor2Intensities;
-        int[] _devThreshSpeedIdxs;
-        int[] _devThreshPatternIdxs;
-        int[] _devThreshVolumeIdxs;
-        int[] _devThreshAudioTypeIdxs;
-        bool[] _devThreshShift;
 
         int _devTimerValue;
         int _devTimerUnits;
@@ -292,19 +168,7 @@ namespace ProEditor.ViewModels
         bool _genThreshDecimalPlacesSelChanged;
         bool _genThreshDisplayLevelAsTimeSelChanged;
 
-        bool[] _threshEnabledSelChanged;
         bool[] _threshTypeSelChanged;
-        bool[] _threshDisplayStringChanged;
-        bool[] _threshPercentSelChanged;
-        bool[] _threshAnimIdxSelChanged;
-        bool[] _threshColor1SelChanged;
-        bool[] _threshColor2SelChanged;
-        bool[] _threshColor1IntSelChanged;
-        bool[] _threshColor2IntSelChanged;
-        bool[] _threshSpeedSelChanged;
-        bool[] _threshPatternSelChanged;
-        bool[] _threshVolumeSelChanged;
-        bool[] _threshAudioTypeSelChanged;
 
         bool _timerValueSelChanged;
         bool _timerUnitsSelChanged;
@@ -395,8 +259,6 @@ namespace ProEditor.ViewModels
         bool _sequenceModeNextStateInputSelChanged;
         bool _sequenceModeFirstAnimSelChanged;
         bool _sequenceModeLastAnimSelChanged;
-
-        bool[] _sequenceModeStateVis;
         #endregion
         #region Tool Tips
         string _resetStateInputTip;
@@ -421,9 +283,6 @@ namespace ProEditor.ViewModels
         const int K100DispProFirmwareID = 243178;
         const string K100DispProDeviceName = "K100ProDisp";
         const int NUM_PFM_DATA = 7;
-        string _readWriteStatus;
-        bool _showSpinner;
-        uint[] pwmPfmData;
         #endregion
 
         #region Measure Threshold

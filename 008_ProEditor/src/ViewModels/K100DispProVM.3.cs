@@ -1,8 +1,3 @@
-using Newtonsoft.Json;
-using ProEditor.Commands;
-using ProEditor.Properties;
-using SensonixIFC.K100DispProLib.SensonixFile;
-using SensonixIFC.Enums;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
@@ -272,24 +267,10 @@ namespace ProEditor.ViewModels
         public string IoBlockText6 { get { return _ioBlockText6; } set { _ioBlockText6 = value; NotifyPropertyChanged("IoBlockText6"); } }
         public string IoBlockText7 { get { return _ioBlockText7; } set { _ioBlockText7 = value; NotifyPropertyChanged("IoBlockText7"); } }
 
-        public string ResetStateInputTip { get; set; }
-        public string NextStateInputTip { get; set; }
-        public string FirstAnimTip { get; set; }
-        public string LastAnimTip { get; set; }
-        public string TimerDirTip { get; set; }
-        public string CounterDirTip { get; set; }
-        public string BarGraphOrientTip { get; set; }
-
         /// <summary>
         /// The default header shows the range as a percentage.
         /// </summary>
         private string _rangeHeaderText = "Range (%)";
-
-        public string DataLabelTip { get; set; }
-        public string ValueLabelTip { get; set; }
-        public string AnimConfigDisplayTextTip { get; set; }
-        public string ThreshDisplayTextTip { get; set; }
-        public string DispLevelAsTimeTip { get; set; }
 
         #region SequenceMode
 

@@ -1,9 +1,7 @@
 using ProEditor.K100DispProViews;
-using SensonixIFCs.Devices;
 using System;
 using System.Linq;
 using System.Windows.Input;
-using Xceed.Wpf.Toolkit;
 
 namespace ProEditor.ViewModels
 {

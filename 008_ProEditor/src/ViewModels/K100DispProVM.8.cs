@@ -80,6 +80,15 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
+        /// Enumeration for SequenceMode inputs, numbered as the entries of SequenceModeInputOptions
+        /// </summary>
+        public enum SequenceModeInputTypes
+        {
+            None,
+            StateInput1
+        }
+
+        /// <summary>
         /// Enumeration for Timer config fields
         /// </summary>
         public enum TimerCfg

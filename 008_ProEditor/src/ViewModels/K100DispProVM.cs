@@ -1,5 +1,4 @@
 using System;
-using SensonixIFCs;
 using NewFactoryConfigLib;
 using System.Windows;
 using System.IO.Ports;

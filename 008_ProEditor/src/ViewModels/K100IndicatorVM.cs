@@ -1500,7 +1500,7 @@ namespace ProEditor.ViewModels
 
             // State 0 is always sent with these fixed defaults.
             sb.AppendFormat("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12}",
-                "Off", 0, 0, "Hi", "Hi", "Standard", "Normal", "CW", 0, "Off", "Continuous 1", 0);
+                "Off", 0, 0, "Hi", "Hi", "Standard", "Normal", "CW", 0, "Off", "Off", "Continuous 1", 0);
             for (int i = 1; i < NUMSTATES; i++)
             {
                 if (i == index)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
-using ProEditor.Models;
 using SharpRaven.Data;
 
 namespace ProEditor.ViewModels

@@ -1,7 +1,5 @@
 using LiquidTechnologies.Runtime;
 using SharpRaven.Data;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

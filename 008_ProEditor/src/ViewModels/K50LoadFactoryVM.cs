@@ -5,8 +5,6 @@ using System.Windows.Media.Imaging;
 using System.Windows.Media;
 using System.Xml.Serialization;
 using System.Windows.Media.Effects;
-using DevExpress.Xpf.Central.Base;
-using SharpRaven.Data;
 
 namespace ProEditor.ViewModels
 {

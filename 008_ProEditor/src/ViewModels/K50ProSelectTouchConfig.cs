@@ -1,6 +1,4 @@
-using Newtonsoft.Json;
 using NewFactoryConfigLib;
-using SensonixIFCs;
 using System.Runtime.CompilerServices;
 
 namespace ProEditor.ViewModels

@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using SensonixIFCs;
 using SharpRaven.Data;
 using System;
@@ -16,8 +15,6 @@ using System.Windows;
 using System.Reflection;
 using System.Threading.Tasks;
 using TPP = ProEditor.Properties;
-using Newtonsoft.Json.Linq;
-using static CommsLib.Comms;
 using System.Windows.Controls;
 using MessageBox = Xceed.Wpf.Toolkit.MessageBox;
 

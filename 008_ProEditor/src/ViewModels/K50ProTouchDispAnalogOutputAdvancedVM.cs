@@ -1,5 +1,4 @@
 using SharpRaven.Data;
-using Xceed.Wpf.Toolkit;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -1,11 +1,7 @@
-using CommsLib;
-using Newtonsoft.Json;
-using ProEditor.Models;
 using ProEditor.ViewModels;
 using System;
 using System.Windows;
 using System.Windows.Media;
-using Xceed.Wpf.Toolkit;
 
 namespace ProEditor.ViewModels
 {

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
-using Newtonsoft.Json;
-
 using SensonixIFCs;
 
 namespace ProEditor.ViewModels
@@ -26,7 +24,7 @@ namespace ProEditor.ViewModels
         public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> _colorList = new ObservableCollection<Xceed.Wpf.Toolkit.ColorItem>();
         public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> _dispColorList = new ObservableCollection<Xceed.Wpf.Toolkit.ColorItem>();
 
-        private static K50ProTouchDispAnalogOutputAdvanced advancedSettingsWindow = null;
+        private static Views.K50ProTouchDispAnalogOutputAdvanced advancedSettingsWindow = null;
 
         System.Windows.Window wiringDiagWin = null;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using SharpRaven.Data;
-using ProEditor.Helpers;
 
 namespace ProEditor.ViewModels
 {

@@ -1,15 +1,8 @@
-using PropertyChanged;
-using ProgrammerBase;
-using ProgrammerBase.Audible_Indicators;
-using ProgrammerBase.Touch_Controls;
 using System;
 using System.Data.Common;
 using System.Windows;
 using System.Windows.Threading;
-using ProgrammerBase.MessageBoxServices;
-using static ProgrammerBase.Miscellaneous;
 using System.Windows.Media;
-using ProgrammerBase.Fixed_Lights;
 using System.Windows.Input;
 
 namespace ProEditor.ViewModels

@@ -3,19 +3,10 @@ using System.Windows;
 using System.Windows.Media;
 using System.Runtime.CompilerServices;
 using SensonixIFCs;
-using CommsLib;
 using System.Windows.Controls;
-using DevExpress.Xpf.Gauges;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
-using Xceed.Wpf.Toolkit;
-using LiquidTechnologies.Runtime.Net45;
 using System.Threading.Tasks;
-using DevExpress.Xpf.Core;
-using Newtonsoft.Json;
-using SharpRaven.Data;
-using SharpRaven;
-using SharpRaven.Utilities;
 
 namespace ProEditor.ViewModels
 {

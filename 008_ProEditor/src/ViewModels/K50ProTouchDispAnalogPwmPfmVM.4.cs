@@ -1,19 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows;
-using DevExpress.Xpf.Grid;
-using DevExpress.Xpf.Dialogs;
-using Pelvelin.DataIOs;
-using Pelvelin.IFCs;
-using Pelvelin.Tools.Nfc;
-using Pelvelin.Uai.Drivers;
-using Pelvelin.CL50Lib;
-using Pelvelin.Tools.ProductEditor.Common.Helpers;
 using Microsoft.Win32;
 using Xceed.Wpf.Toolkit;
 using System.Windows.Media;
 using System.Media;
-using ProEditor.Windows;
 using MessageBox = Xceed.Wpf.Toolkit.MessageBox;
 
 namespace ProEditor.ViewModels

@@ -18,18 +18,12 @@ using Color = System.Windows.Media.Color;
 
 using Microsoft.Win32;
 using tns;
-using TL70ProSelLib;
-using static ProEditor.MSComm;
-using static ProEditor.NativeMethods;
 using Path = System.IO.Path;
-using wf = System.Windows.Forms;
 using Xceed.Wpf.Toolkit;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
-using LiquidTechnologies.Runtime;
 using System.Windows.Input;
-using ProEditor.Logging;
 
 namespace ProEditor.ViewModels
 {

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Central.Base;
 using SharpRaven.Data;
 using System.Collections.Generic;
 using System.Windows;

@@ -1,4 +1,3 @@
-using DevExpress.Xpf.Core;
 using SharpRaven.Data;
 using System;
 using System.Collections.Generic;

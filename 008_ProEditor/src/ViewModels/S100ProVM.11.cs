@@ -7,12 +7,7 @@ using System.Windows.Media;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Dynamic;
-using Newtonsoft.Json;
-using ENT = Pelvelin.NewFactoryConfigLib.Enterprise;
-using tns = ProEditor.t2Lib;
 using System.Reflection;
-using DevExpress.Xpf.Editors;
-using LiquidTechnologies.Runtime.Net45;
 
 namespace ProEditor.ViewModels
 {

@@ -1,13 +1,4 @@
-using SharpRaven;
-using SharpRaven.Data;
-using DevExpress.Xpf.Gauges;
-using LiquidTechnologies.Runtime.Net45;
-using ProEditor.Classes;
-using ProEditor.Helpers;
-using ProEditor.OfflineConfigTool;
 using ProEditor.Properties;
-using ProEditor.Views;
-using SensonixIFCs;
 using System;
 using System.Linq;
 using System.Windows;

@@ -1,7 +1,3 @@
-using HelperLib;
-using ProEditor.Devices;
-using ProEditor.Properties;
-using SharpRaven.Data;
 
 namespace ProEditor.ViewModels
 {

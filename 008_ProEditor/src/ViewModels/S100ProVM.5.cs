@@ -1,6 +1,3 @@
-using ProEditor.Common;
-using Pelvelin.Common;
-using Pelvelin.Common.Commands;
 using System;
 using System.Runtime.Serialization.Json;
 using System.Windows.Input;

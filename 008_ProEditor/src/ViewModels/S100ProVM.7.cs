@@ -5,12 +5,9 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using System.Media;
-using SharpRaven;
 using SensonixIFCs;
 using NewFactoryConfigLib;
 using ProEditor;
-using ProEditor.Models;
-using Xceed.Wpf.Toolkit;
 
 namespace ProEditor.ViewModels
 {

@@ -1,20 +1,9 @@
-using CommsLib;
-using DevExpress.Xpf.Editors;
-using LiquidTechnologies.Runtime.Net45;
-using ProEditor.DevicePackage;
-using ProEditor.DevicePackage.S100ProPackage;
-using ProEditor.DeviceVM.ViewModels;
 using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Input;
-using ProEditor.CommonFormControls;
 using System.Windows.Controls;
 using NewFactoryConfigLib;
-using ProEditor.AGSFormControls;
-using ProEditor.PasswordWindow;
-using SharpRaven;
-using ProEditor.LogCommWindow;
 using System.Windows;
 using System.Diagnostics;
 

@@ -1,10 +1,6 @@
-using DevExpress.Mvvm;
-using DevExpress.Xpf.Core.Native;
-using ProEditor.Properties;
 using ProEditor.S100ProViews;
 using SensonixIFCs;
 using System;
-using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
@@ -37,7 +33,6 @@ namespace ProEditor.ViewModels
 		private IDevice		_connDevice;
 		private string		_readWriteStatus;
 		private bool		_showSpinner;		
-		private string		_singleOrMultiWire;
 		private string[]	_previewButtonTexts;
 		private bool[]		_previewEnabled;
 		UInt32[]			pwmPfmData;
@@ -45,8 +40,6 @@ namespace ProEditor.ViewModels
 		private bool		inPreview;
 
 		private static S100ProAdvancedSettings advancedSettingsWindow;
-		public ObservableCollection<ColorEntry> _colorList;
-		public ObservableCollection<ColorEntry> _dispColorList;
 		private ProEditorConfig		configFile;
 
 		// Used to highlight the appropriate config tiles in wiring diagrams
@@ -58,8 +51,6 @@ namespace ProEditor.ViewModels
 		private int				redIndex;
 		private int				greenIndex;
 		private int				blueIndex;
-		private string[]		_animTyps;
-		private int[]			_colors1;
 		private int[]			_colors2;
 		private int[]			_colors3;
 		private int[]			_colors4;
@@ -101,19 +92,6 @@ namespace ProEditor.ViewModels
 		private bool			_devSevenStateHapticChecked;
 
 		// Images
-		private ImageSource		_bannerLogoSrcLoc;
-		private ImageSource		_factoryResetImg;
-		private ImageSource		_discreteCtrlImg;
-		private ImageSource		_pulseControlImg;
-		private ImageSource		_timerImg;
-		private ImageSource		_counterImg;
-		private ImageSource		_measureModeImg;
-		private ImageSource		_fourStateTileImg;
-		private ImageSource		_basicImg;
-		private ImageSource		_advancedImg;
-		private ImageSource		_ioBlockImg;
-		private ImageSource		_sequenceModeImg;
-		private ImageSource		_wiringDGSource;
 		private ImageSource		_pwmpfmDGSource;
 		private ImageSource		_timerDGSource;
 		private ImageSource		_counterDGSource;
@@ -122,15 +100,6 @@ namespace ProEditor.ViewModels
 		private ImageSource		_basicDGSource;
 		private ImageSource		_ioBlockDGSource;
 		private ImageSource		_sequenceModeDGSource;
-		private ImageSource		_connDGSource;
-		private ImageSource		_threeStateWiringDiagram;
-		private ImageSource		_threeStateTable;
-		private ImageSource		_fourStateWiringDiagram;
-		private ImageSource		_fourStateTable;
-		private ImageSource		_curLogicTable;
-		private ImageSource		_curWiringDiagram;
-		private ImageSource		_displaySettingsImg;
-		private ImageSource		_demoModeImg;
 
 		// Changed Flags - Animation Options
 		private bool[]		_AnimTypsChanged;
@@ -175,16 +144,7 @@ namespace ProEditor.ViewModels
 		private const string	WRITE_ONLY_DISPLAY_SETTINGS_STRING	= "###WRITE_DISPLAY_SETTINGS_ONLY###";
 
 		private bool		[] _selectionsChanged;
-		private bool		[] _isChecked;
 
-		private string[]				_ioStateOptions;
-		private static bool				_isConnected;
-		private static bool				_isInOfflineMode;
-		private static bool				_enableReadWrite;
-		private static bool				_isSingleWire;
-		private static bool				_isMultiWire;
-		private static bool				_isIoBlock;
-		private static bool				_itemChecked;
 		private bool					_hasAudible;
 		private static bool				_showIoStateHelp;
 		private string[]				_ioStateHelpTextOptions;

@@ -11,14 +11,11 @@ using System.IO;
 using System.Reflection;
 
 using Xceed.Wpf.Toolkit;
-using Xceed.Wpf.Toolkit.Primitives;
 using ProEditor;
 using SensonixIFCs;
 using ProEditor.Properties;
-using SharpRaven;
 using SharpRaven.Data;
 
-using tns = ProEditor.GeneratedConfigCode;
 
 namespace ProEditor.ViewModels
 {

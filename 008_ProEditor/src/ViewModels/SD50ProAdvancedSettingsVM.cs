@@ -1,4 +1,3 @@
-using ProEditor.CommsLib4;
 using SharpRaven.Data;
 using System.Collections.Generic;
 using System.Windows;

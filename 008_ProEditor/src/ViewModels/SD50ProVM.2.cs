@@ -382,7 +382,7 @@ namespace ProEditor.ViewModels
                 configFile.SD50ProConfig.PwmPfmConfig.PWMHighDuty = (ushort)PwmHighValue;
                 configFile.SD50ProConfig.PwmPfmConfig.PFMLowFreqdHz = (uint)PfmLowValue;
                 configFile.SD50ProConfig.PwmPfmConfig.PFMHighFreqdHz = (uint)PfmHighValue;
-                configFile.SD50ProConfig.PwmPfmConfig.Ranges = PwmPfmRangeValue;
+                configFile.SD50ProConfig.PwmPfmConfig.Ranges = (byte)PwmPfmRangeValue;
 
                 configFile.SD50ProConfig.DisplayConfig.TextColor = (byte)DisplayTextColor;
                 configFile.SD50ProConfig.DisplayConfig.Brightness = (byte)DisplayBrightness;

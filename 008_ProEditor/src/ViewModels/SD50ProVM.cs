@@ -1,16 +1,10 @@
-using ProEditor.Data;
 using System.Windows;
 
 using tns;
 using System.ComponentModel;
 using System.Linq;
 using System;
-using Xceed.Wpf.Toolkit;
-using Comms;
-using CL50SelectLib;
 using System.Threading;
-using LiquidTechnologies.Runtime;
-using ProLib;
 
 namespace ProEditor.ViewModels
 {

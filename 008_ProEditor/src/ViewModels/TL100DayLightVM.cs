@@ -1,5 +1,4 @@
 using LiquidTechnologies.Runtime;
-using ProEditor.DeviceCommunication;
 using SensonixIFCs;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using ProEditor.Common;
-using ProEditor.Views;
 using System;
 using System.IO;
 using System.Windows;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows;
-using DevExpress.Xpf.Core;
-using ProEditor.CommandLib;
 
 namespace ProEditor.ViewModels
 {

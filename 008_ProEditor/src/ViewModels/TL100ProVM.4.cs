@@ -1,14 +1,8 @@
 namespace ProEditor.ViewModels
 {
-    using Liquid.ProEditor2.ViewModels;
     using Microsoft.Win32;
-    using NewFactoryConfigLib.IFC;
-    using NewFactoryConfigLib.Libraries;
-    using NewFactoryConfigLib.Configurations;
     using Newtonsoft.Json;
     using System.Windows;
-    using TL100ProLib;
-    using TLXXXProLib;
 
     public partial class TL100ProVM : DeviceVMBase
     {

@@ -6,9 +6,7 @@ using System.Threading;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using CommsSerial;
 using NewFactoryConfigLib;
-using ProEditor.VisControls;
 
 namespace ProEditor.ViewModels
 {

@@ -1,5 +1,4 @@
 using NewFactoryConfigLib;
-using Newtonsoft.Json;
 using SensonixIFCs;
 using System;
 using System.Collections.Generic;
@@ -15,8 +14,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Xceed.Wpf.Toolkit;
-using System.Windows.Input;
 using System.Dynamic;
 using System.Reflection;
 using System.IO;
@@ -2869,7 +2866,7 @@ namespace ProEditor.ViewModels
                             // IndicatorConfig is dereferenced without a null check. If it is
                             // missing, the catch below reports a load failure after the segment
                             // values have already been applied.
-                            int ioState = configFile.IndicatorConfig.IoState.Value;
+                            string ioState = configFile.IndicatorConfig.IoState.Value;
                             //Read in color configuration
                             //if offline, read in color list from config list
                             if (IsInOfflineMode)

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using SharpRaven.Data;
-using ProEditor.Helpers;
 
 namespace ProEditor.ViewModels
 {

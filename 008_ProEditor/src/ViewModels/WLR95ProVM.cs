@@ -6,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Xml;
 using tns;
-using Xceed.Wpf.Toolkit;
 using System.Windows.Media.Imaging;
 using SensonixIFCs;
 using System.Text;

@@ -1,6 +1,3 @@
-using DevExpress.Xpf.Gauges;
-using NewFactoryConfigLib.Beacons;
-using ProEditor.WLS15Vms;
 using System.Windows;
 using System.Windows.Controls;
 

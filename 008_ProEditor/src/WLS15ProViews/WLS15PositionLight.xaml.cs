@@ -1,4 +1,3 @@
-using ProEditor.WLS15Vms;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,9 +1,3 @@
-using DevExpress.Xpf.Core.WPFCompatibility;
-using DevExpress.Xpf.Gauges;
-using NewFactoryConfigLib;
-using NewFactoryConfigLib.Beacons;
-using ProEditor.K50TouchViews;
-using ProEditor.WLS15Vms;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,5 +1,3 @@
-using NewFactoryConfigLib.Beacons;
-using ProEditor.WLS15Vms;
 using System.Windows;
 using System.Windows.Controls;
 

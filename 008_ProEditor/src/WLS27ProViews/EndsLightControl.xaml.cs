@@ -1,9 +1,7 @@
 using System.IO.Ports;
 using System.Windows;
 using System.Windows.Controls;
-using NewFactoryConfigLib;
 using System.Xml.Serialization;
-using ProEditor.Language;
 
 namespace ProEditor.WLS27ProViews
 {

@@ -2,8 +2,6 @@ using System.IO.Ports;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using NewFactoryConfigLib;
-using ProEditor.Language;
 
 namespace ProEditor.WLS27ProViews
 {

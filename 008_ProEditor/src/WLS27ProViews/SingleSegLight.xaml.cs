@@ -1,8 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using NewFactoryConfigLib;
-using ProEditor.Language;
 
 namespace ProEditor.WLS27ProViews
 {

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using NewFactoryConfigLib;
-using ProEditor.Language;
 
 namespace ProEditor.WLS27ProViews
 {
