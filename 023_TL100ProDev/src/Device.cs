@@ -60,9 +60,10 @@ namespace TL100ProDev
             return ConfigureDevice(objectsToProc);
         }
         /// <summary>
-        /// Every record must contain a ';' followed by at least one value. Without it objArray[1]
-        /// throws IndexOutOfRangeException. An empty value list or a value outside 0..255 makes
-        /// byte.Parse throw. Nothing here catches either exception.
+        /// Empty records, as a trailing ':' or an empty string leaves, are skipped, so an empty
+        /// string sends nothing. Any other record must contain a ';' followed by at least one
+        /// value. Without it objArray[1] throws IndexOutOfRangeException. An empty value list or a
+        /// value outside 0..255 makes byte.Parse throw. Nothing here catches either exception.
         /// </summary>
         private bool ConfigureDevice(string[]objectsToProc)
         {
@@ -72,6 +73,10 @@ namespace TL100ProDev
             List<byte> items;
             foreach (string objDescrip in objectsToProc)
             {
+                if (objDescrip.Length == 0)
+                {
+                    continue;
+                }
                 items = new List<byte>();
                 exMessage = new ExtendedGaldeNo(false);
                 string[] objArray = objDescrip.Split(';');

@@ -2,8 +2,8 @@ namespace ProEditor.Properties
 {
     /// <summary>
     /// File names of the configurations the device pages load in offline mode, in the
-    /// OfflineConfigs folder of the install folder (the TL100 Daylight and K50 Pro Touch Display
-    /// pages have one per wiring), and the hardware data the TL50 Pro USB page uses offline.
+    /// OfflineConfigs folder of the install folder (the TL100 pages and the K50 Pro Touch Display
+    /// page have one per wiring), and the hardware data the TL50 Pro USB page uses offline.
     /// </summary>
     internal static class Resources
     {
@@ -32,6 +32,12 @@ namespace ProEditor.Properties
         internal static string Offline_TL100Daylight_5Pin_Config => "TL100Daylight_5Pin.xml";
 
         internal static string Offline_TL100Daylight_8Pin_Config => "TL100Daylight_8Pin.xml";
+
+        internal static string Offline_TL100Pro_5Pin_Config => "TL100Pro_5Pin.xml";
+
+        internal static string Offline_TL100Pro_8Pin_Config => "TL100Pro_8Pin.xml";
+
+        internal static string Offline_SD50Pro_Config => "SD50Pro.xml";
 
         internal static string Offline_TL50Usb3Seg_Config => "TL50Usb3Seg.xml";
 

@@ -26,9 +26,9 @@ namespace ProEditor.ViewModels
         private const int NUM_STATE_FIELDS = 25;
 
         /// <summary>
-        /// Fields per state: the 9 animation fields of the touch display's files, the 10 limit and
-        /// display fields, and the 20 of a saved state (the 19 and haptic). They also size the
-        /// change flags of a state.
+        /// Fields per state in a configuration file: the 9 animation fields without haptic, the 10
+        /// limit and display fields, and all 20 of a saved state. The first two are also the sizes
+        /// of a state's blocks of change flags.
         /// </summary>
         private readonly int FILE_NUMFIELDS_ORIGINAL = 9;
         private readonly int FILE_NUMFIELDS_LIMITS_DISPLAY = 10;
@@ -254,6 +254,27 @@ namespace ProEditor.ViewModels
             factoryDevFrequencyMaxs = new ushort[NUMSTATES];
             factoryDevStateStrings = new string[NUMSTATES];
             factoryDevDecimals = new byte[NUMSTATES];
+
+            compareDevAnimTyps = new string[NUMSTATES];
+            compareDevColors1 = new System.Windows.Media.Color[NUMSTATES];
+            compareDevColors2 = new System.Windows.Media.Color[NUMSTATES];
+            compareDevBrightnesses1 = new string[NUMSTATES];
+            compareDevBrightnesses2 = new string[NUMSTATES];
+            compareDevSpeeds = new string[NUMSTATES];
+            compareDevPatterns = new string[NUMSTATES];
+            compareDevDirections = new string[NUMSTATES];
+            compareDevHaptics = new string[NUMSTATES];
+            compareDevSequences = new string[NUMSTATES];
+            compareDevVoltageMins = new float[NUMSTATES];
+            compareDevVoltageMaxs = new float[NUMSTATES];
+            compareDevCurrentMins = new byte[NUMSTATES];
+            compareDevCurrentMaxs = new byte[NUMSTATES];
+            compareDevPWMMins = new byte[NUMSTATES];
+            compareDevPWMMaxs = new byte[NUMSTATES];
+            compareDevFrequencyMins = new ushort[NUMSTATES];
+            compareDevFrequencyMaxs = new ushort[NUMSTATES];
+            compareDevStateStrings = new string[NUMSTATES];
+            compareDevDecimals = new byte[NUMSTATES];
 
             _voltageMinLimits = new float[NUMSTATES];
             _voltageMaxLimits = new float[NUMSTATES];

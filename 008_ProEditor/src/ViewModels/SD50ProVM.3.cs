@@ -548,7 +548,7 @@ namespace ProEditor.ViewModels
         /// <summary>
         /// The configuration loaded in offline mode, from the OfflineConfigs folder.
         /// </summary>
-        private string SD50Pro_Config = "SD50Pro.xml";
+        private string SD50Pro_Config = ProEditor.Properties.Resources.Offline_SD50Pro_Config;
         private string _ioStateHelpText;
         public string IoStateHelpText { get { return _ioStateHelpText; } set { _ioStateHelpText = value; NotifyPropertyChanged("IoStateHelpText"); } }
 

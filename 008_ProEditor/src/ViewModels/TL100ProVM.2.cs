@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Windows;
-using System.Windows.Threading;
 using tns;
 
 namespace ProEditor.ViewModels

@@ -1,9 +1,5 @@
 namespace ProEditor.ViewModels
 {
-    using Microsoft.Win32;
-    using Newtonsoft.Json;
-    using System.Windows;
-
     public partial class TL100ProVM : DeviceVMBase
     {
         #region Fields
