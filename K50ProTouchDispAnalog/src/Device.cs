@@ -1,11 +1,12 @@
 // Follows 014_K50ProTouchDispDev, the K50 Pro Touch Display driver, for the state record and the preview, and
-// 016_K50RGBTouch for the sections of the read. K50ProTouchDispAnalogOutputVM and K50ProTouchDispAnalogPwmPfmVM
-// only read and preview: their preview string is one state's 10 fields as 014 takes them, and their read splits
-// ten sections, config, animation, colour, engineering, input, output, truth table, touch profile, operation
-// mode and display. Sections 0 and 2 to 6 are 016's (0x3C, 0x84, 0x85, 0x89, 0x87, 0x88); the touch profile is
-// read with 015_K50PSTouchPro's 0x73, the operation mode with 0x91 and the display settings with 0x9E as in
-// 002_SD50ProDev. The animation state is 014's 8-byte record followed by the analog limits and the state text.
-// Neither view model writes the device, so Configure sends nothing.
+// 016_K50RGBTouch for the sections of the read and the write. K50ProTouchDispAnalogOutputVM and
+// K50ProTouchDispAnalogPwmPfmVM preview one state's 10 fields as 014 takes them, read ten sections, config,
+// animation, colour, engineering, input, output, truth table, touch profile, operation mode and display, and
+// write the same ten sections back. Sections 0, 2 and 4 to 6 are 016's (read 0x3C, 0x84, 0x89, 0x87, 0x88,
+// written 0x3D, 0xC4, 0xC9, 0xC7, 0xC8); the engineering section stays empty and is neither read nor written.
+// The touch profile goes with 015_K50PSTouchPro's 0x73 and 0x50, the operation mode with 0x91 and 0xB1 and the
+// display settings with 0x9E and 0xBE as in 002_SD50ProDev. The animation state is 014's 8-byte record followed
+// by the analog limits and the state text, read with 0x81 and written with 0xC1.
 using System;
 using System.Collections.Generic;
 using CommsLib;
@@ -67,11 +68,46 @@ namespace K50ProTouchDispAnalog
         public bool Connected { get => _commandConnected; set => _commandConnected = value; }
 
         /// <summary>
-        /// No view model writes this device, so nothing is sent and false is returned.
+        /// Takes the ten sections ReadConfiguration returns and writes all but the empty
+        /// engineering section. Text with another number of sections sends nothing and gives false;
+        /// a field that does not parse throws before anything is sent. True when every write is
+        /// answered.
         /// </summary>
         public bool Configure(string configStr)
         {
-            return false;
+            CancellationTokenSource stopTraffic = new CancellationTokenSource();
+            StopToken = stopTraffic.Token;
+
+            CommsBuffer.Add("Configure K50 Pro Touch Display Analog");
+
+            string[] sections = configStr.Split(':');
+            if (sections.Length != 10)
+            {
+                return false;
+            }
+
+            // config, animation, colour, input, output, truth table, touch profile, operation
+            // mode, display
+            byte[] writeCommands = { 0x3D, 0xC1, 0xC4, 0xC9, 0xC7, 0xC8, 0x50, 0xB1, 0xBE };
+            List<byte>[] writeData =
+            {
+                ConfigBytes(sections[0].Split(',')),
+                AnimConfigBytes(sections[1].Split(',')),
+                ColorConfigBytes(sections[2].Split(',')),
+                InputConfigBytes(sections[4].Split(',')),
+                OutputConfigBytes(sections[5].Split(',')),
+                TruthTableConfigBytes(sections[6].Split(',')),
+                sections[7].Split(',').Select(byte.Parse).ToList(),
+                OperationModeBytes(sections[8].Split(',')),
+                DisplayConfigBytes(sections[9].Split(',')),
+            };
+            List<ExtendedGaldeNo> packets = writeCommands.Select((cmd, i) => new ExtendedGaldeNo(false) { TXAddress = _galdeNoAddr, TXCommandEnum = cmd, TXData = writeData[i] }).ToList();
+
+            _sendList.Clear();
+            _sendList.AddRange(packets);
+            _commsInterface.SyncTXRX(_sendList);
+
+            return packets.All(p => p.TXStatus == Comms.Errors.NO_ERROR && p.RXStatus == Comms.Errors.NO_ERROR);
         }
 
         public bool PreviewNewState(string preViewData,bool starting)
@@ -266,7 +302,7 @@ namespace K50ProTouchDispAnalog
 
         /// <summary>
         /// Returns the ten sections the analog view models split on ':', or an empty string if any
-        /// reply is empty or too short to index.
+        /// reply is empty or too short to index. The engineering section is always empty.
         /// </summary>
         public string ReadConfiguration()
         {
@@ -274,9 +310,9 @@ namespace K50ProTouchDispAnalog
             CancellationTokenSource stopTraffic = new CancellationTokenSource();
             StopToken = stopTraffic.Token;
 
-            // config, animation, colour, engineering, input, output, truth table, touch profile,
-            // operation mode, display
-            byte[] readCommands = { 0x3C, 0x81, 0x84, 0x85, 0x89, 0x87, 0x88, 0x73, 0x91, 0x9E };
+            // config, animation, colour, input, output, truth table, touch profile, operation mode,
+            // display
+            byte[] readCommands = { 0x3C, 0x81, 0x84, 0x89, 0x87, 0x88, 0x73, 0x91, 0x9E };
             List<ExtendedGaldeNo> packets = readCommands.Select(cmd => new ExtendedGaldeNo(false) { TXAddress = _galdeNoAddr, TXCommandEnum = cmd }).ToList();
 
             _sendList.Clear();
@@ -292,12 +328,12 @@ namespace K50ProTouchDispAnalog
                     retVal += ProcessColorConfigData(packets[2].RXData) + ":";
                     // The engineering section is always empty.
                     retVal += ":";
-                    retVal += ProcessInputConfigData(packets[4].RXData) + ":";
-                    retVal += ProcessOutputConfigData(packets[5].RXData) + ":";
-                    retVal += ProcessTruthTableConfigData(packets[6].RXData) + ":";
-                    retVal += string.Join(",", packets[7].RXData) + ":";
-                    retVal += ProcessOperationModeData(packets[8].RXData) + ":";
-                    retVal += ProcessDisplayConfigData(packets[9].RXData);
+                    retVal += ProcessInputConfigData(packets[3].RXData) + ":";
+                    retVal += ProcessOutputConfigData(packets[4].RXData) + ":";
+                    retVal += ProcessTruthTableConfigData(packets[5].RXData) + ":";
+                    retVal += string.Join(",", packets[6].RXData) + ":";
+                    retVal += ProcessOperationModeData(packets[7].RXData) + ":";
+                    retVal += ProcessDisplayConfigData(packets[8].RXData);
                 }
             }
             catch (ArgumentOutOfRangeException)
@@ -544,6 +580,182 @@ namespace K50ProTouchDispAnalog
             str.Append(Text(data, 11));
 
             return str.ToString();
+        }
+
+        /// <summary>
+        /// The write of ProcessConfigData's fields: the word, the byte, the word at 5 and the flag
+        /// word at 7.
+        /// </summary>
+        private static List<byte> ConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte>();
+            data.AddRange(Long(f[0]));
+            data.Add(byte.Parse(f[1]));
+            data.AddRange(Word(f[3]));
+            data.AddRange(Word(f[2]));
+            return data;
+        }
+
+        /// <summary>
+        /// The 32 records of 23 bytes that ProcessAnimConfigData prints; the fields it fills with
+        /// zeros are not sent.
+        /// </summary>
+        private static List<byte> AnimConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte>();
+            for (int k = 0; k < NUM_STATES; k++)
+            {
+                int b = k * 25;
+                data.Add(Pack(f, b, 4, 1, 3));
+                data.Add(Pack(f, b + 3, 2, 2));
+                data.AddRange(new byte[] { 0, 0, byte.Parse(f[b + 8]), 0 });
+                data.Add(Pack(f, b + 11, 5, 3));
+                data.Add(Pack(f, b + 13, 5, 3));
+                for (int c = 15; c < 21; c++)
+                {
+                    data.Add(byte.Parse(f[b + c]));
+                }
+                data.AddRange(Word(f[b + 21]));
+                data.AddRange(Word(f[b + 22]));
+                data.Add(byte.Parse(f[b + 24]));
+                data.AddRange(TextBytes(f[b + 23]));
+            }
+            return data;
+        }
+
+        private static List<byte> ColorConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte>();
+            for (int i = 0; i < 32; i++)
+            {
+                data.AddRange(Word(f[i]));
+            }
+            for (int i = 32; i < 48; i++)
+            {
+                data.Add(byte.Parse(f[i]));
+            }
+            return data;
+        }
+
+        private static List<byte> InputConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte> { byte.Parse(f[0]) };
+            data.AddRange(Word(f[1]));
+            data.Add(byte.Parse(f[2]));
+            data.Add(byte.Parse(f[3]));
+            for (int i = 0; i < 6; i++)
+            {
+                data.Add(byte.Parse(f[13 * i + 4]));
+                for (int j = 5; j < 9; j++)
+                {
+                    data.AddRange(Word(f[13 * i + j]));
+                }
+                data.Add(Pack(f, 13 * i + 9, 1, 1, 1, 1, 4));
+                data.Add(Pack(f, 13 * i + 14, 1, 1, 6));
+            }
+            return data;
+        }
+
+        private static List<byte> OutputConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte> { byte.Parse(f[0]), byte.Parse(f[1]) };
+            for (int i = 0; i < 3; i++)
+            {
+                data.AddRange(Word(f[8 * i + 2]));
+                data.AddRange(Word(f[8 * i + 3]));
+                data.Add(Pack(f, 8 * i + 4, 1, 1, 1, 1, 1, 3));
+            }
+            for (int i = 0; i < 3; i++)
+            {
+                data.Add(Pack(f, 4 * i + 26, 1, 1, 2, 4));
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                data.AddRange(Long(f[4 * i + 38]));
+                data.AddRange(Long(f[4 * i + 39]));
+                data.AddRange(Word(f[4 * i + 40]));
+                data.AddRange(Word(f[4 * i + 41]));
+            }
+            return data;
+        }
+
+        private static List<byte> TruthTableConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte>();
+            for (int i = 0; i < 64; i++)
+            {
+                data.Add(Pack(f, 12 * i, 6, 1, 1));
+                data.AddRange(Word(f[12 * i + 3]));
+                data.AddRange(Word(f[12 * i + 4]));
+                data.Add(byte.Parse(f[12 * i + 5]));
+                data.Add(Pack(f, 12 * i + 6, 1, 1, 1, 2, 1, 2));
+            }
+            return data;
+        }
+
+        private static List<byte> OperationModeBytes(string[] f)
+        {
+            List<byte> data = new List<byte>();
+            for (int i = 0; i < 9; i++)
+            {
+                data.Add(byte.Parse(f[i]));
+            }
+            for (int i = 9; i < 16; i++)
+            {
+                data.AddRange(Word(f[i]));
+            }
+            for (int i = 16; i < 29; i++)
+            {
+                data.AddRange(Long(f[i]));
+            }
+            data.AddRange(Word(f[29]));
+            return data;
+        }
+
+        private static List<byte> DisplayConfigBytes(string[] f)
+        {
+            List<byte> data = new List<byte> { byte.Parse(f[0]), byte.Parse(f[1]), byte.Parse(f[2]), byte.Parse(f[3]) };
+            data.AddRange(Word(f[4]));
+            for (int i = 5; i < 10; i++)
+            {
+                data.Add(byte.Parse(f[i]));
+            }
+            data.AddRange(TextBytes(f[10]));
+            return data;
+        }
+
+        /// <summary>
+        /// Packs the fields from f[start] into one byte, the first in the lowest bits, each cut to
+        /// its width in bits: the bit fields the Process methods print, put back.
+        /// </summary>
+        private static byte Pack(string[] f, int start, params int[] widths)
+        {
+            int value = 0;
+            int shift = 0;
+            for (int i = 0; i < widths.Length; i++)
+            {
+                value |= (byte.Parse(f[start + i]) & ((1 << widths[i]) - 1)) << shift;
+                shift += widths[i];
+            }
+            return (byte)value;
+        }
+
+        private static byte[] Word(string field)
+        {
+            return BitConverter.GetBytes(ushort.Parse(field));
+        }
+
+        private static byte[] Long(string field)
+        {
+            return BitConverter.GetBytes(uint.Parse(field));
+        }
+
+        /// <summary>
+        /// The text cut or padded with zeros to TEXT_LENGTH ASCII characters.
+        /// </summary>
+        private static byte[] TextBytes(string text)
+        {
+            return Encoding.ASCII.GetBytes(text.PadRight(TEXT_LENGTH, '\0').Substring(0, TEXT_LENGTH));
         }
     }
 }

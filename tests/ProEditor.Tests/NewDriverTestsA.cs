@@ -137,6 +137,34 @@ namespace ProEditor.Tests
         }
 
         [Fact]
+        public async Task K50ProTouchDispAnalogWritesTheSectionsOfItsRead()
+        {
+            var dev = new K50ProTouchDispAnalog.Device();
+            Assert.True(await f.Connect(dev));
+            // The analog view models' GatherConfigData: the ten sections of their read (config, 32 states of 25
+            // fields, colour, empty engineering, input, output, truth table, touch profile, operation mode, display).
+            string str = "305419896,1,1,4:"
+                + string.Join(",", Enumerable.Repeat("2,1,3,2,2,0,0,0,90,0,0,3,1,5,2,125,240,4,20,0,100,1000,2000,ON,1", 32)) + ":"
+                + string.Join(",", Enumerable.Repeat("7041,2952", 16)) + ",1,2,0,3" + string.Concat(Enumerable.Repeat(",0", 12)) + "::"
+                + "1,500,2,1" + string.Concat(Enumerable.Repeat(",1,10,20,300,400,1,0,1,1,9,1,0,33", 6)) + ":"
+                + "0,3" + string.Concat(Enumerable.Repeat(",100,200,1,0,1,0,1,5", 3)) + string.Concat(Enumerable.Repeat(",1,0,2,9", 3))
+                + string.Concat(Enumerable.Repeat(",100000,200000,300,400", 2)) + ":"
+                + string.Join(",", Enumerable.Repeat("63,1,0,1000,2000,7,1,0,1,3,1,2", 64)) + ":1,2,3:"
+                + "1,1,0,1,0,0,1,0,1,500,100,1,2,3,4,5,0,100,1,4,20,1,0,100,1,10,2000,10,100,1500:2,1,0,1,500,3,0,1,0,0,TEST";
+
+            Assert.True(dev.Configure(str));
+
+            // The section lengths ReadConfiguration takes apart again.
+            Assert.Equal(new[] { 9, 32 * 23, 80, 71, 44, 448, 3, 77, 15 },
+                new byte[] { 0x3D, 0xC1, 0xC4, 0xC9, 0xC7, 0xC8, 0x50, 0xB1, 0xBE }.Select(c => f.StandIn.Written(c).Length));
+            Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12, 1, 4, 0, 1, 0 }, f.StandIn.Written(0x3D));
+            Assert.Equal(new byte[] { 0x72, 0x0A, 0, 0, 90, 0, 0x23, 0x45, 125, 240, 4, 20, 0, 100, 0xE8, 0x03, 0xD0, 0x07, 1, (byte)'O', (byte)'N', 0, 0 },
+                f.StandIn.Written(0xC1).Take(23));
+            Assert.Equal(new byte[] { 2, 1, 0, 1, 0xF4, 0x01, 3, 0, 1, 0, 0, (byte)'T', (byte)'E', (byte)'S', (byte)'T' }, f.StandIn.Written(0xBE));
+            Assert.False(dev.Configure("305419896,1,1,4:" + string.Join(",", Enumerable.Repeat("0", 25 * 32))));
+        }
+
+        [Fact]
         public async Task S100ProWritesTheModeAndTheStates()
         {
             var dev = new S100Pro.Device();
