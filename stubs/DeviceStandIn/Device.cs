@@ -117,6 +117,7 @@ namespace DeviceStandIn
             if (read >= 0x62 && read <= 0x67) writes.Add(read - 0x20);
             if (read >= 0xE9 && read <= 0xEC) writes.Add(read - 0xA1);
             if (read == 0x3C) writes.Add(0x3D);
+            if (read == 0x30) writes.Add(0x31);
             if (read == 0x84) writes.Add(0x4E);
             if (read == 0x73) writes.Add(0x50);
             if (read == 0x7A) writes.Add(0x5B);

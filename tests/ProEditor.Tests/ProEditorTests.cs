@@ -80,7 +80,7 @@ namespace ProEditor.Tests
                 .GetProperties(BindingFlags.NonPublic | BindingFlags.Static)
                 .Where(p => p.Name.StartsWith("Offline_")).Select(p => (string)p.GetValue(null)).ToList();
 
-            Assert.Equal(18, names.Count);
+            Assert.Equal(22, names.Count);
             foreach (string name in names)
             {
                 string path = RepoPath("OfflineConfigs", name);

@@ -3,7 +3,7 @@ namespace ProEditor.Properties
     /// <summary>
     /// File names of the configurations the device pages load in offline mode, in the
     /// OfflineConfigs folder of the install folder (the TL100 pages and the K50 Pro Touch Display
-    /// page have one per wiring), and the hardware data the TL50 Pro USB page uses offline.
+    /// pages have one per wiring), and the hardware data the TL50 Pro USB page uses offline.
     /// </summary>
     internal static class Resources
     {
@@ -16,6 +16,14 @@ namespace ProEditor.Properties
         internal static string Offline_K30RGB_Config => "K30RGB.xml";
 
         internal static string Offline_K50ProSelect_Config => "K50ProSelect.xml";
+
+        internal static string Offline_K50ProTouchDispAnalogOutput_5Wire_Config => "K50ProTouchDispAnalogOutput_5Wire.xml";
+
+        internal static string Offline_K50ProTouchDispAnalogOutput_8Wire_Config => "K50ProTouchDispAnalogOutput_8Wire.xml";
+
+        internal static string Offline_K50ProTouchDispAnalogPwmPfm_5Wire_Config => "K50ProTouchDispAnalogPwmPfm_5Wire.xml";
+
+        internal static string Offline_K50ProTouchDispAnalogPwmPfm_8Wire_Config => "K50ProTouchDispAnalogPwmPfm_8Wire.xml";
 
         internal static string Offline_K50ProTouchDisp_5Wire_Config => "K50ProTouchDisp_5Wire.xml";
 

@@ -155,9 +155,10 @@ namespace ProEditor.ViewModels
         /// <summary>
         /// Asks the connected device for its identity (command 0x40: a little-endian 32-bit
         /// firmware ID, then a version byte with the major version in the high nibble and the minor
-        /// in the low one). The device does not report its model, so the model name and part number
-        /// are those of the connection. Without a connected device or an answer, the strings are
-        /// empty and the version is 0.0.
+        /// in the low one), and for its model-name record (command 0x30: the same five bytes, then the
+        /// name in UTF-8, zero-padded). A device without that record keeps the model name of the
+        /// connection; the part number is always the connection's. Without a connected device or an
+        /// answer, the strings are empty and the version is 0.0.
         /// </summary>
         public void GetDeviceInfo(out string modelName, out string modelPartNumber, out string firmwareID, out Version firmwareVersion)
         {
@@ -170,14 +171,17 @@ namespace ProEditor.ViewModels
                 return;
 
             CommsLib.ExtendedGaldeNo identity = new CommsLib.ExtendedGaldeNo(false) { TXAddress = _mainDeviceConfig.DeviceAddress, TXCommandEnum = 0x40 };
-            _commsInterface.SyncTXRX(new List<CommsLib.IMessage> { identity });
+            CommsLib.ExtendedGaldeNo model = new CommsLib.ExtendedGaldeNo(false) { TXAddress = _mainDeviceConfig.DeviceAddress, TXCommandEnum = 0x30 };
+            _commsInterface.SyncTXRX(new List<CommsLib.IMessage> { identity, model });
             if (identity.TXStatus == CommsLib.Comms.Errors.Success && identity.RXStatus == CommsLib.Comms.Errors.Success
                 && identity.RXDataLength >= 5)
             {
                 firmwareID = BitConverter.ToUInt32(identity.RXData.Take(4).ToArray(), 0).ToString();
                 byte version = identity.RXData[4];
                 firmwareVersion = new Version(version >> 4, version & 0x0F);
-                modelName = _mainDeviceConfig.ModelName;
+                modelName = model.RXStatus == CommsLib.Comms.Errors.Success && model.RXDataLength > 5
+                    ? Encoding.UTF8.GetString(model.RXData.Skip(5).ToArray()).TrimEnd('\0')
+                    : _mainDeviceConfig.ModelName;
                 modelPartNumber = _mainDeviceConfig.ModelPartNumber;
             }
         }

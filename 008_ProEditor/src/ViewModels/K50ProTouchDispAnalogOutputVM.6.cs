@@ -53,8 +53,8 @@ namespace ProEditor.ViewModels
         private string BasePath = "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\Images\\";
         private string offlineConfigsInstallPath = "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\OfflineConfigs\\";
         private string K50ProTouchDisp_OfflineConfig = "";
-        private string K50ProTouchDisp_Config_5Wire = Resources.Offline_K50ProTouchDisp_5Wire_Config;
-        private string K50ProTouchDisp_Config_8Wire = Resources.Offline_K50ProTouchDisp_8Wire_Config;
+        private string K50ProTouchDisp_Config_5Wire = Resources.Offline_K50ProTouchDispAnalogOutput_5Wire_Config;
+        private string K50ProTouchDisp_Config_8Wire = Resources.Offline_K50ProTouchDispAnalogOutput_8Wire_Config;
 
         private string[] LogicModesInitFiveWire = new string[] { "--Please Select--", "Three State Advanced Control (F2 Mode)", "Four State Full Logic" };
         private string[] LogicModesSelectedFiveWire = new string[] { "Three State Advanced Control (F2 Mode)", "Four State Full Logic" };
