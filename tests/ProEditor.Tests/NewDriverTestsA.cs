@@ -8,7 +8,8 @@ namespace ProEditor.Tests
     /// <summary>
     /// The drivers ConnDevice builds for K50AnimVM, K30RGBVM, S22RGBIndVM, K30ProIndicatorVM,
     /// K50ProSelectVM, TL70ProSelectAdvancedSettingsVM's settings, the K50 Pro Touch Display Analog
-    /// view models and S100ProVM: connecting, and writing the strings those view models build.
+    /// view models and S100ProVM: connecting, and writing the strings those view models build (and, for S100Pro,
+    /// reading them back).
     /// </summary>
     [Collection("StandIn")]
     public class NewDriverTestsA
@@ -164,25 +165,83 @@ namespace ProEditor.Tests
             Assert.False(dev.Configure("305419896,1,1,4:" + string.Join(",", Enumerable.Repeat("0", 25 * 32))));
         }
 
+        // S100ProVM's write string (GatherConfigData): mode, display, level (base, four thresholds, general items),
+        // timer, PWM/PFM, sequence, 32 states, input (3 + 16 x 10 items), output, truth table (32 x 12), touch IC,
+        // custom; and what ReadConfiguration gives back for these sections.
+        private const string S100Anim = "Flash;_,Fast;_,Strobe;_,127;_,2;_,1;_,5;_,1;_,10;_,3;_,CCW;_,True;_,Siren";
+        private const string S100AnimRead = "2;_,2;_,1;_,127;_,2;_,1;_,5;_,1;_,10;_,3;_,1;_,1;_,6";
+        private const string S100Display = "Black,Low,Toward Orientation Marking,Fast,Large,On,Off,Off,Left,Enabled,7,Center,Bottom";
+        private static readonly string S100Input = "513,0,0," + string.Join(",", Enumerable.Range(0, 160).Select(i => i % 3));
+        private static readonly string S100Truthtable = string.Join(",", Enumerable.Range(0, 384).Select(i => i % 7));
+
+        private static string S100ProString(string mode)
+        {
+            string level = "1;_,0;_,2;_,3;_," + S100Anim + string.Concat(Enumerable.Repeat(";_,1;_,25;_,2;_,1;_,1;_,0;_,Thresh;_,Two;_," + S100Anim, 4))
+                + ";_,Low;_,High;_,Dist=;_,True;_,False;_,True;_,True;_,1;_,2;_,3;_,60;_,900;_,mm;_,False;_,4;_,1;_,2;_,False";
+            string states = S100Anim + ";_,HELLO;_,WORLD"
+                + string.Concat(Enumerable.Repeat(";_,Off;_,Standard;_,Normal;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,CW;_,False;_,Off;_,;_,", 31));
+            return string.Join("|-:", mode, S100Display, level, "300,3,1,4,0,0,7,1", "1,0,2500,7500,1000,6000,4", "0,1,2,5,1", states,
+                S100Input, "250,1000,1", S100Truthtable, "-2", "1");
+        }
+
         [Fact]
-        public async Task S100ProWritesTheModeAndTheStates()
+        public async Task S100ProWritesTheSectionsOfItsMode()
         {
             var dev = new S100Pro.Device();
             Assert.True(await f.Connect(dev));
-            // S100ProVM's GatherConfigData outside level mode: 32 states of 15 items joined by ";_,",
-            // in section 6 of 12; the sections its missing Set*String methods build are left empty.
-            string states = "Flash;_,Fast;_,Strobe;_,127;_,2;_,1;_,5;_,1;_,10;_,3;_,CCW;_,True;_,Siren;_,HELLO;_,WORLD"
-                + string.Concat(Enumerable.Repeat(";_,Off;_,Standard;_,Normal;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,CW;_,False;_,Off;_,;_,", 31));
-            string str = "3|-:|-:|-:|-:|-:|-:" + states + "|-:|-:|-:|-:|-:";
 
-            Assert.True(dev.Configure(str));
+            Assert.True(dev.Configure(S100ProString("2")));
 
-            Assert.Equal(new byte[] { 3 }, f.StandIn.Written(0xB1));
-            byte[] anim = f.StandIn.Written(0xC1);
-            Assert.Equal(32 * 68, anim.Length);
-            Assert.Equal(new byte[] { 0x32, 0x30, 127, 2, 1, 5, 1, 10, 3, 6, (byte)'H', (byte)'E', (byte)'L', (byte)'L', (byte)'O', 0 }, anim.Take(16));
-            Assert.Equal("WORLD", System.Text.Encoding.ASCII.GetString(anim, 39, 5));
-            Assert.Equal(new byte[] { 0, 1 << 3, 0 }, anim.Skip(68).Take(3));
+            Assert.Equal(new byte[] { 2 }, f.StandIn.Written(0xB1));
+            Assert.Equal(new byte[] { 1, 2, 1, 2, 1, 1, 2, 1, 1, 1, 7, 2, 1 }, f.StandIn.Written(0xBE));
+            Assert.Equal(new byte[] { 0x2C, 0x01, 3, 1, 4, 0, 0, 7, 1 }, f.StandIn.Written(0xC2));
+            byte[] level = f.StandIn.Written(0xCA);
+            Assert.Equal(14 + 4 * 74 + 38, level.Length);
+            Assert.Equal(new byte[] { 1, 0, 2, 3, 0x32, 0x30, 127, 2, 1, 5, 1, 10, 3, 6, 1, 25, 2, 1, 1, 0, (byte)'T' }, level.Take(21));
+            Assert.Equal(new byte[] { 1, 3, (byte)'D' }, level.Skip(14 + 4 * 74).Take(3));
+            Assert.Equal(new byte[] { 0x01, 0x02, 0, 0, 0, 1 }, f.StandIn.Written(0xC7).Take(6));
+            Assert.Equal(new byte[] { 0xFA, 0, 0xE8, 0x03, 1 }, f.StandIn.Written(0xC8));
+            Assert.Equal(384, f.StandIn.Written(0xC9).Length);
+            Assert.Equal(new byte[] { 0xFE }, f.StandIn.Written(0xCB));
+        }
+
+        // The advanced settings dialog's write: the marker, then the display, touch IC, custom and input sections.
+        [Fact]
+        public async Task S100ProWritesTheDisplaySettingsAlone()
+        {
+            var dev = new S100Pro.Device();
+            Assert.True(await f.Connect(dev));
+
+            Assert.True(dev.Configure(string.Join("|-:", "###WRITE_DISPLAY_SETTINGS_ONLY###",
+                "White,Off,Away From Orientation Marking,Slow,Small,Auto,Auto,On,Right,Disabled,3,Left,Top", "4", "2", S100Input)));
+
+            Assert.Equal(new byte[] { 0, 3, 0, 0, 0, 0, 0, 0, 0, 0, 3, 0, 0 }, f.StandIn.Written(0xBE));
+            Assert.Equal(new byte[] { 4 }, f.StandIn.Written(0xCB));
+            Assert.Equal(new byte[] { 2 }, f.StandIn.Written(0xCC));
+            Assert.Equal(164, f.StandIn.Written(0xC7).Length);
+        }
+
+        // The stand-in answers each read with the latest write of its section; the colour table is K50RGBAnim's.
+        [Fact]
+        public async Task S100ProReadsBackWhatItWrote()
+        {
+            var colours = new K50RGBAnim.Device();
+            Assert.True(await f.Connect(colours));
+            Assert.True(colours.Configure(RgbAnimString("Off,0,0,Hi,Hi,Standard,Normal,CW,Off,Off")));
+            var dev = new S100Pro.Device();
+            Assert.True(await f.Connect(dev));
+            foreach (string mode in new[] { "0", "2", "3" })
+                Assert.True(dev.Configure(S100ProString(mode)));
+
+            string[] read = dev.ReadConfiguration().Split(new[] { "|-:" }, System.StringSplitOptions.None);
+
+            Assert.Equal(string.Join(",", Enumerable.Repeat("7000,2986", 14)), read[0]);
+            Assert.Equal("3", read[1]);
+            Assert.Equal(S100AnimRead + ";_,HELLO;_,WORLD" + string.Concat(Enumerable.Repeat(";_,0;_,1;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,0;_,;_,", 31)), read[2]);
+            Assert.Equal("1;_,0;_,2;_,3;_," + S100AnimRead + string.Concat(Enumerable.Repeat(";_,1;_,25;_,2;_,1;_,1;_,0;_,Thresh;_,Two;_," + S100AnimRead, 4))
+                + ";_,1;_,3;_,Dist=;_,1;_,0;_,1;_,1;_,1;_,2;_,3;_,60;_,900;_,mm;_,0;_,3;_,1;_,2;_,0", read[3]);
+            Assert.Equal(new[] { "1,0,2500,7500,1000,6000,4", "300,3,1,4,0,0,7,1", "1,2,1,2,1,1,2,1,1,1,7,2,1", "0,1,2,5,1", S100Input, "250,1000,1", S100Truthtable, "-2", "1" },
+                read.Skip(4));
         }
     }
 }

@@ -129,7 +129,7 @@ namespace ProEditor.ViewModels
                 new WLR95ProViews.WLR95ProIOBlock(), new WLR95ProViews.WLR95ProPulseControl(), new WLR95ProViews.WLR95ProSegment(),
                 new WLR95ProViews.WLR95ProMeasure()));
             AddPage(37, name => new K100DispProVM(name), null);
-            AddPage(38, null, () => Tabs(new S100ProViews.S100ProMeasureMode(), new S100ProViews.S100ProTimer(),
+            AddPage(38, name => new S100ProVM(name), () => Tabs(new S100ProViews.S100ProMeasureMode(), new S100ProViews.S100ProTimer(),
                 new S100ProViews.S100ProPulseControl(), new S100ProViews.S100ProSequence()));
             AddPage(39, name => new TL50Usb3SegVM(name), null);
         }

@@ -427,7 +427,7 @@ namespace ProEditor.ViewModels
             {
                 if (i == index)
                 {
-                    var tempStr = string.Format(",{0},{1},{2},{3},{4},{5},{6},{7}"
+                    var tempStr = string.Format(",{0},{1},{2},{3},{4},{5},{6},{7},{8}"
                         , this.AnimTyps[i]
                         , this.Colors1[i]
                         , this.Colors2[i]
@@ -462,7 +462,7 @@ namespace ProEditor.ViewModels
                 }
                 else
                 {
-                    var tempStr = string.Format(",{0},{1},{2},{3},{4},{5},{6},{7}"
+                    var tempStr = string.Format(",{0},{1},{2},{3},{4},{5},{6},{7},{8}"
                         , this.DevAnimTyps[i]
                         , this.DevColors1[i]
                         , this.DevColors2[i]

@@ -517,11 +517,11 @@ namespace ProEditor.ViewModels
 
             if (val)
             {
-                LogicMode = (byte)LogicModeOptions.ThreeState;
+                LogicMode = (byte)LogicModeOpts.ThreeState;
             }
             else
             {
-                LogicMode = (byte)LogicModeOptions.FourStateLogic;
+                LogicMode = (byte)LogicModeOpts.FourState;
             }
             _devLogicMode = LogicMode;
 
@@ -530,7 +530,7 @@ namespace ProEditor.ViewModels
 
         private void UpdateLogicModeDiagramsAndVis()
         {
-            if ((LogicModeOptions)LogicMode == LogicModeOptions.ThreeState)
+            if ((LogicModeOpts)LogicMode == LogicModeOpts.ThreeState)
             {
                 CurLogicTable = ThreeStateTable;
                 CurWiringDiagram = ThreeStateWiringDiagram;
