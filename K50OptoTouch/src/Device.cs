@@ -16,7 +16,7 @@ namespace K50OptoTouch
     public class Device : IDevice, IRGBLightDevice
     {
         private static object CommsLock = new object();
-        private const string _devName = "K50 OptoTouch";
+        private readonly string _devName;
 
         private ISyncComms _commsInterface;
         private byte _galdeNoAddr;
@@ -26,12 +26,25 @@ namespace K50OptoTouch
         // The sections of the text, in order: colour (32 words, then single bytes) and profile (single bytes).
         // Each has the command that reads it, the one that writes it, and the byte width of its leading fields,
         // low byte first; every byte after those is one field.
-        private readonly byte[] readCmds = { 0x84, 0x91 };
-        private readonly byte[] writeCmds = { 0xC4, 0xB1 };
-        private readonly int[][] fieldWidths = { Enumerable.Repeat(2, 32).ToArray(), new int[0] };
+        private readonly byte[] readCmds;
+        private readonly byte[] writeCmds;
+        private readonly int[][] fieldWidths;
 
-        public Device()
+        public Device() : this("K50 OptoTouch", new byte[] { 0x84, 0x91 }, new byte[] { 0xC4, 0xB1 },
+            new[] { Enumerable.Repeat(2, 32).ToArray(), new int[0] })
         {
+        }
+
+        /// <summary>
+        /// For a device that speaks these sections under another name, with its own commands and field widths
+        /// (K30ProTouchDev, K50AudibleIndicatorDev, K50PSToFProDev, CL50SelectLib).
+        /// </summary>
+        protected Device(string devName, byte[] readCmds, byte[] writeCmds, int[][] fieldWidths)
+        {
+            _devName = devName;
+            this.readCmds = readCmds;
+            this.writeCmds = writeCmds;
+            this.fieldWidths = fieldWidths;
             this._commsInterface = new Comms();
             this._galdeNoAddr = 0;
             this._sendList = new List<IMessage>();
@@ -68,7 +81,7 @@ namespace K50OptoTouch
         {
             CancellationTokenSource _cancelTokenSource = new CancellationTokenSource();
             StopToken = _cancelTokenSource.Token;
-            CommsBuffer.Add("Configure K50 OptoTouch");
+            CommsBuffer.Add("Configure " + _devName);
             string[] entries = configStr.Split(':');
             if (entries.Length != writeCmds.Length)
             {

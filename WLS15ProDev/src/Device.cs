@@ -23,7 +23,7 @@ namespace WLS15ProDev
         /// Static, so it is shared by every Device instance. Only VerifyCommWithDevice takes it.
         /// </summary>
         private static readonly object CommsLock = new object();
-        private const string _devName = "WLS15Pro";
+        private readonly string _devName;
         private ISyncComms _commsInterface;
         byte _galdeNoAddr;
         bool _commandConnected;
@@ -31,12 +31,27 @@ namespace WLS15ProDev
 
         // One settings object per position: its name in the text, the command that reads it and the one that
         // writes it.
-        private readonly string[] objNames = { "Mode", "DisInputConfig", "DisSegModeConfig", "GenSegConfig", "Seg1Config", "TimerConfig", "PwmPfmConfig" };
-        private readonly byte[] readCmds = { 0x87, 0xA5, 0xA6, 0x90, 0x91, 0xA3, 0xA4 };
-        private readonly byte[] writeCmds = { 0xC7, 0xE5, 0xE6, 0xB0, 0xB1, 0xE3, 0xE4 };
+        private readonly string[] objNames;
+        private readonly byte[] readCmds;
+        private readonly byte[] writeCmds;
 
-        public Device()
+        public Device() : this("WLS15Pro",
+            new[] { "Mode", "DisInputConfig", "DisSegModeConfig", "GenSegConfig", "Seg1Config", "TimerConfig", "PwmPfmConfig" },
+            new byte[] { 0x87, 0xA5, 0xA6, 0x90, 0x91, 0xA3, 0xA4 },
+            new byte[] { 0xC7, 0xE5, 0xE6, 0xB0, 0xB1, 0xE3, 0xE4 })
         {
+        }
+
+        /// <summary>
+        /// For a device that speaks these records under another name, with its own settings objects and commands
+        /// (ProLC252, LCA130TProDev, BeldeRex).
+        /// </summary>
+        protected Device(string devName, string[] objNames, byte[] readCmds, byte[] writeCmds)
+        {
+            _devName = devName;
+            this.objNames = objNames;
+            this.readCmds = readCmds;
+            this.writeCmds = writeCmds;
             _commsInterface = new Comms();
             _galdeNoAddr = 0;
             _sendList = new List<IMessage>();
