@@ -38,13 +38,6 @@ namespace ProEditor.Tests
             return Enumerable.Repeat(bytes, n).SelectMany(b => b);
         }
 
-        private async Task<T> Connected<T>() where T : IDevice, new()
-        {
-            T dev = new T();
-            Assert.True(await f.Connect(dev));
-            return dev;
-        }
-
         [Theory]
         [InlineData(typeof(SD50ProDev.Device))]
         [InlineData(typeof(K100IndicatorDev.Device))]
@@ -65,7 +58,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task SD50ProWritesModeDisplaySequenceAndStates()
         {
-            SD50ProDev.Device dev = await Connected<SD50ProDev.Device>();
+            SD50ProDev.Device dev = await f.Connected<SD50ProDev.Device>();
             // Truth-table mode: the level, timer and pulse sections are parsed but not sent.
             string states = "Off;_,0;_,0;_,High;_,High;_,Standard;_,Normal;_,;_,Off;_,"
                 + Repeat("Flash;_,3;_,5;_,Low;_,Custom;_,Fast;_,Random;_,HI;_,Siren", 15, ";_,");
@@ -82,7 +75,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K100IndicatorWritesItsStates()
         {
-            K100IndicatorDev.Device dev = await Connected<K100IndicatorDev.Device>();
+            K100IndicatorDev.Device dev = await f.Connected<K100IndicatorDev.Device>();
             Assert.True(dev.Configure("Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off,Off,Continuous 1,0,"
                 + Repeat("Flash,3,5,Low,Med,Fast,SOS,CW,127,Pattern,High,Jingle,127", 15) + ",100,10,121"));
 
@@ -94,7 +87,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task CTL50WritesItsSegmentModeFrames()
         {
-            CTL50.Device dev = await Connected<CTL50.Device>();
+            CTL50.Device dev = await f.Connected<CTL50.Device>();
             string segments = string.Join(",", Enumerable.Range(0, 10).Select(i => $"Chase,SOS,3,Low,5,Custom,Fast,Smooth Tail,Backward,20,Siren,High,{6 * i},6"));
             string discrete = string.Join(",", Enumerable.Range(0, 10).Select(i => 1 << i));
             // Sections: mode, segment, run, level, position, timer, pulse, input, discrete segment.
@@ -111,7 +104,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K100ProBasicRGBWritesItsPulseModeFrames()
         {
-            K100ProBasicRGB.Device dev = await Connected<K100ProBasicRGB.Device>();
+            K100ProBasicRGB.Device dev = await f.Connected<K100ProBasicRGB.Device>();
             string ranges = string.Join(",", Enumerable.Range(0, 16).Select(i => i * 5)) + ",3";
             Assert.True(dev.Configure("1:" + Repeat("Flash,CCW,SOS,Fast,Pattern,2,4,3,Low,5,Custom,High,Jingle", 16)
                 + ":1,0,500,9000,2000,50000,3,4:" + ranges));
@@ -127,7 +120,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task S15LProWritesItsStates()
         {
-            S15LProDev.Device dev = await Connected<S15LProDev.Device>();
+            S15LProDev.Device dev = await f.Connected<S15LProDev.Device>();
             Assert.True(dev.Configure("Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off," + Repeat("Flash,3,5,Low,Med,Fast,SOS,CCW,90,Off", 15) + ",100,10"));
 
             byte[] state = { 0x72, 0x02, 0, 0, 90, 0, 0x43, 0x25 };
@@ -137,7 +130,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task GS60ProWritesModePulseAndStates()
         {
-            GS60ProDev.Device dev = await Connected<GS60ProDev.Device>();
+            GS60ProDev.Device dev = await f.Connected<GS60ProDev.Device>();
             Assert.True(dev.Configure("2:1,0,500,9000,2000,50000,8,25:" + Repeat("Flash,3,5,Low,Med,Fast,SOS,CW,90,Pattern", 16) + ",7,9"));
 
             Assert.Equal(new byte[] { 2 }, f.StandIn.Written(0xB0));
@@ -148,7 +141,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K100OutdoorBeaconWritesItsStatesThenStores()
         {
-            K100OutdoorBeaconDev.Device dev = await Connected<K100OutdoorBeaconDev.Device>();
+            K100OutdoorBeaconDev.Device dev = await f.Connected<K100OutdoorBeaconDev.Device>();
             // Version 1.0: 11 fields and 6 bytes per state (no two-colour flash).
             Assert.True(dev.Configure(Repeat("Flash,CW,SOS,Fast,2,High,Siren,10,20,10,Low", 16) + ",5,6,7"));
 
@@ -159,7 +152,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K30OpticalWritesItsEightFrames()
         {
-            K30ProOpticalDev.Device dev = await Connected<K30ProOpticalDev.Device>();
+            K30ProOpticalDev.Device dev = await f.Connected<K30ProOpticalDev.Device>();
             // Sections: config, animations, trigger table, inputs, outputs, truth table, comms, save byte.
             Assert.True(dev.Configure("16909060,7,1,5:" + Repeat("Chase,3,5,Low,Custom,Fast,SOS,CW,90,Pattern", 32) + ",7,9:"
                 + Repeat("1", 48) + ":" + Repeat("1", 87) + ":" + Repeat("1", 43) + ":" + Repeat("1", 896) + ":1000,2000,3000,4000,1,0:5"));
@@ -178,7 +171,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K50ProIndicatorWritesItsStates()
         {
-            K50ProIndicatorDev.Device dev = await Connected<K50ProIndicatorDev.Device>();
+            K50ProIndicatorDev.Device dev = await f.Connected<K50ProIndicatorDev.Device>();
             Assert.True(dev.Configure(Repeat("Flash,3,5,Low,Custom,Fast,SOS,CCW,90,Pattern", 16) + ",7,9"));
 
             Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0, 0, 90, 0, 0x43, 0x85 }, 16), Ff6, new byte[] { 7, 9, 0 }), f.StandIn.Written(0xC1));
@@ -187,7 +180,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K50ProTouchDisplayWritesItsStates()
         {
-            K50ProTouchDispDev.Device dev = await Connected<K50ProTouchDispDev.Device>();
+            K50ProTouchDispDev.Device dev = await f.Connected<K50ProTouchDispDev.Device>();
             // The colour section after ':' is not sent.
             Assert.True(dev.Configure(Repeat("Flash,3,5,Low,Med,Fast,SOS,CCW,90,Pattern", 32) + ",100,15,300:1,2,0,3"));
 

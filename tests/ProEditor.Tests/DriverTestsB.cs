@@ -22,13 +22,6 @@ namespace ProEditor.Tests
             return string.Join(",", Enumerable.Repeat(field, n));
         }
 
-        private async Task<T> Connected<T>() where T : IDevice, new()
-        {
-            T device = new T();
-            Assert.True(await f.Connect(device));
-            return device;
-        }
-
         // The 0x3D section "305419896,7,1,300" of the K50/S22 touch drivers: id and the packed 1<<16|300, low byte first.
         private static readonly byte[] TouchConfig = { 0x78, 0x56, 0x34, 0x12, 7, 0x2C, 0x01, 0x01, 0x00 };
 
@@ -52,7 +45,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K50PSTouchProWritesEverySection()
         {
-            var dev = await Connected<K50PSTouchPro.Device>();
+            var dev = await f.Connected<K50PSTouchPro.Device>();
             string states = "Flash,3,4,Med,Low,Fast,SOS,CW,50,Pattern," + Rep("0", 310) + ",9,8";
 
             Assert.True(dev.Configure($"305419896,7,1,300:{states}:{Rep("0", 48)}:{Rep("0", 115)}:{Rep("0", 43)}:{Rep("0", 768)}:0"));
@@ -68,7 +61,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K50RGBTouchWritesEverySection()
         {
-            var dev = await Connected<K50RGBTouch.Device>();
+            var dev = await f.Connected<K50RGBTouch.Device>();
             string anim = "Flash,3,5,Low,Med,Fast,Strobe,CCW,Pulsed,On," + Rep("0", 310) + ",1,2";
 
             Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 82)}:{Rep("0", 46)}:{Rep("0", 768)}:3"));
@@ -84,7 +77,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K50TouchAudibleBaseWritesEverySection()
         {
-            var dev = await Connected<K50TouchAudibleBaseDev.Device>();
+            var dev = await f.Connected<K50TouchAudibleBaseDev.Device>();
             string anim = "Flash,3,4,Med,Low,Fast,SOS,CCW,50,Pattern,High,Siren," + Rep("0", 372) + ",5,6,7";
 
             Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 87)}:{Rep("0", 43)}:{Rep("0", 768)}:11,12,13"));
@@ -101,7 +94,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K100ProDispWritesTruthTableMode()
         {
-            var dev = await Connected<K100ProDisp.Device>();
+            var dev = await f.Connected<K100ProDisp.Device>();
             string states = "Flash;_,2;_,5;_,Low;_,Med;_,Fast;_,Strobe;_,High;_,Siren;_,;_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,HELLO"
                 + string.Concat(Enumerable.Repeat(";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,", 14));
 
@@ -119,7 +112,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K100ProDispMarkerWritesTheDisplaySettingsOnly()
         {
-            var dev = await Connected<K100ProDisp.Device>();
+            var dev = await f.Connected<K100ProDisp.Device>();
 
             Assert.True(dev.Configure("###WRITE_DISPLAY_SETTINGS_ONLY###|-:White,Med,CCW,Standard,Disabled,On,Top,Right,Disabled,Enabled,12"));
 
@@ -129,7 +122,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task TL50Usb3SegWritesAdvancedModeProcessData()
         {
-            var dev = await Connected<TL50Usb3Seg.Device>();
+            var dev = await f.Connected<TL50Usb3Seg.Device>();
 
             Assert.True(dev.Configure("3:Flash,2,5,Med,Low,Fast,Strobe,0," + string.Concat(Enumerable.Repeat("Off,0,0,High,High,Slow,Normal,0,", 4)) + "High,Siren"));
 
@@ -140,7 +133,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task TL50Usb3SegMarkerWritesTheOperationModeOnly()
         {
-            var dev = await Connected<TL50Usb3Seg.Device>();
+            var dev = await f.Connected<TL50Usb3Seg.Device>();
 
             Assert.True(dev.Configure("###WRITE_OPERATION_MODE_ONLY###,1"));
 
@@ -150,7 +143,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task WLR95ProWritesLevelMode()
         {
-            var dev = await Connected<WLR95Pro.Device>();
+            var dev = await f.Connected<WLR95Pro.Device>();
             string anim = "Vertical,Chase,5,7,Low,Med,Fast,SOS,CCW,127," + Rep("Off,0,0,High,High,Slow,Normal,CW,0", 15);
 
             Assert.True(dev.Configure($"3:{anim}:1,0,2500,10000,1000,6000,8,5:2 Segments,Horizontal:25,50,75,90,Enabled"));
@@ -166,7 +159,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task S22RGBTouchWritesEverySection()
         {
-            var dev = await Connected<S22RGBTouch.Device>();
+            var dev = await f.Connected<S22RGBTouch.Device>();
             string anim = "Intensity Sweep,3,5,Med,Low,Fast,SOS,CCW,Pulsed,0," + Rep("0", 150) + ",1,4";
 
             Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 55)}:{Rep("0", 18)}:{Rep("0", 128)}"));
@@ -182,7 +175,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task TL100DayLightSendsEachObjectWithItsOwnData()
         {
-            var dev = await Connected<TL100DayLightDev.Device>();
+            var dev = await f.Connected<TL100DayLightDev.Device>();
 
             // The string the view model's segment tower-light write builds, trailing ':' included.
             Assert.True(dev.Configure("Mode;0:DisSegModeConfig;1,2,4,8:Seg1Config;41,17,6:Seg2Config;0,0,0:Seg3Config;0,0,0:Seg4Config;0,0,0:DisInputConfig;0,0:AudioSelectConfig;4,38:"));
@@ -196,7 +189,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task TL100ProSendsEachObjectWithItsOwnData()
         {
-            var dev = await Connected<TL100ProDev.Device>();
+            var dev = await f.Connected<TL100ProDev.Device>();
 
             Assert.True(dev.Configure("Mode;2:GenSegConfig;3,1:Seg2Config;9,8,7"));
 
@@ -208,7 +201,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task TL50ProSel2WritesProcessVisSections()
         {
-            var dev = await Connected<TL50ProSel2.Device>();
+            var dev = await f.Connected<TL50ProSel2.Device>();
             string signals = "3,1,20,Scroll,5,7,Med,Low,Fast,SOS,Down,High,1,0,Jingle," + Rep("0,Off,0,0,High,High,Slow,Normal,Up,Off,0,0,Pulse", 7);
 
             Assert.True(dev.Configure($"305419896,1000,300:PWM/PFM Level:ProcessVis:{signals}"));
@@ -221,7 +214,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task WLS27ProSendsEachObjectWithItsOwnData()
         {
-            var dev = await Connected<WLS27ProDev.Device>();
+            var dev = await f.Connected<WLS27ProDev.Device>();
 
             Assert.True(dev.Configure("Mode;1:Seg1Config;5,6,7:DisSegModeConfig;16,32"));
 

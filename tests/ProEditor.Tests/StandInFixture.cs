@@ -40,6 +40,16 @@ namespace ProEditor.Tests
             return device.ConnectAsync(Address, Parity.None, 1, 19200, 0, "Serial", port ?? PortName, "");
         }
 
+        /// <summary>
+        /// A driver built as ConnDevice builds it, connected to the stand-in.
+        /// </summary>
+        public async Task<T> Connected<T>() where T : SensonixIFCs.IDevice, new()
+        {
+            T device = new T();
+            Assert.True(await Connect(device));
+            return device;
+        }
+
         // Starts socat on a pty pair linked as <dir>/a and <dir>/b and returns the path of a once both exist.
         private string Pair(string a, string b)
         {
