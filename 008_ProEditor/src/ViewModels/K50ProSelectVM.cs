@@ -1571,13 +1571,13 @@ namespace ProEditor.ViewModels
         #endregion
 
         /// <summary>
-        /// Looks only at SelectionsChanged. The per-field flags set in CheckForChanges are not
-        /// consulted.
+        /// True when any per-field flag that CheckForChanges sets is set.
         /// </summary>
         public override bool UnwrittenChanges()
         {
             bool changes = false;
-            foreach (bool bol in this.SelectionsChanged)
+            foreach (bool bol in AnimTypsChanged.Concat(Colors1Changed).Concat(Colors2Changed).Concat(Brightnesses1Changed).Concat(Brightnesses2Changed)
+                .Concat(SpeedsChanged).Concat(PatternsChanged).Concat(DirectionsChanged).Concat(AudiblesChanged).Concat(SequenceChanged))
             {
                 if (bol)
                 {
@@ -2385,6 +2385,7 @@ namespace ProEditor.ViewModels
                             // The freshly read values become the device copy, so no field shows as
                             // changed straight after a read.
                             UpdateSelectedChanges();
+                            CheckForChanges();
 
                             ProcPfmPwmConfigData(pwmPfmReadback);
                             ReadWriteStatus = "Device Read Success";
