@@ -1605,6 +1605,9 @@ namespace TL50ProSel2
             Debug.Assert(this._sendList.Count == 0);
             this._sendList.Clear();
             var writeAnimConfig = new ExtendedGaldeNo(useLRC: false) { TXAddress = _galdeNoAddr, TXCommandEnum = (byte)(test ? 0xe9 : 0xc9) };
+            // res collects every TryParse result. The data is still sent after a parse
+            // failure, but the method then returns false.
+            var res = true;
             {
                 List<byte> tmpList = new List<byte>();
 
@@ -1613,9 +1616,6 @@ namespace TL50ProSel2
                 // Use led colors and brightness values
                 Add8bit(0x00, 0x01, configurationTextValues[1], 0x00, tmpList);
 
-                // res collects every TryParse result. The data is still sent after a parse
-                // failure, but the method then returns false.
-                var res = true;
                 for (int i = 0; i < 8; i++)
                 {
 
@@ -1692,7 +1692,8 @@ namespace TL50ProSel2
             if ((writeAnimConfig == null)
                 || (writeAnimConfig.TXStatus != writeAnimConfig.RXStatus)
                 || (writeAnimConfig.TXStatus != Comms.Errors.ERROR_OK)
-                || (writeAnimConfig.RXDataLength < 0))
+                || (writeAnimConfig.RXDataLength < 0)
+                || !res)
             {
                 Debugger.Break();
                 return false;
@@ -1710,11 +1711,11 @@ namespace TL50ProSel2
             Debug.Assert(this._sendList.Count == 0);
             this._sendList.Clear();
             var writeEngConfig = new ExtendedGaldeNo(useLRC: false) { TXAddress = _galdeNoAddr, TXCommandEnum = (byte)(test ? 0xea : 0xca) };
+            bool res;
             {
                 List<Byte> tmpList = new List<byte>();
 
                 AddEnumAsNumber(animationTypes, configurationTextValues[0], 0x01, tmpList);
-                bool res;
                 byte res2;
                 res = byte.TryParse(configurationTextValues[1], out res2);
                 byte res3;
@@ -1843,7 +1844,8 @@ namespace TL50ProSel2
             if ((writeEngConfig == null)
                 || (writeEngConfig.TXStatus != writeEngConfig.RXStatus)
                 || (writeEngConfig.TXStatus != Comms.Errors.ERROR_OK)
-                || (writeEngConfig.RXDataLength < 0))
+                || (writeEngConfig.RXDataLength < 0)
+                || !res)
             {
                 Debugger.Break();
                 return false;

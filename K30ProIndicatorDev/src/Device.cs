@@ -250,14 +250,6 @@ namespace K30ProIndicatorDev
         }
 
         /// <summary>
-        /// Always returns false and sends nothing.
-        /// </summary>
-        public bool PreviewState(int state, bool tw)
-        {
-            return false;
-        }
-
-        /// <summary>
         /// The address is stored before verification, and VerifyCommWithDevice falls back to it.
         /// Connected is reset to false when the device does not answer.
         /// </summary>

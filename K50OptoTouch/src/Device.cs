@@ -224,10 +224,5 @@ namespace K50OptoTouch
         {
             return false;
         }
-
-        public bool PreviewState(int frame, bool enable)
-        {
-            return false;
-        }
     }
 }

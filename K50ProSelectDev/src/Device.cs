@@ -366,13 +366,6 @@ namespace K50ProSelectDev
 
             return retval;
         }
-        /// <summary>
-        /// Placeholder interface member that always reports failure.
-        /// </summary>
-        public bool PreviewState(int a, bool b)
-        {
-            return false;
-        }
         public async Task<bool> ConnectAsync(byte address, Parity parity, int TimeoutSecs, int baudRate, int retries, string connectionType, string commPort, string protocol)
         {
             bool retval = false;  //default state

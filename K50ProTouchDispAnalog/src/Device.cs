@@ -211,11 +211,6 @@ namespace K50ProTouchDispAnalog
             return retval;
         }
 
-        public bool PreviewState(int state, bool haptics)
-        {
-            return false;
-        }
-
         public async Task<bool> ConnectAsync(byte address, Parity parity, int TimeoutSecs, int baudRate, int retries, string connectionType, string commPort, string protocol)
         {
             bool retval = false;

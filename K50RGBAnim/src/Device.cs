@@ -278,11 +278,6 @@ namespace K50RGBAnim
             return retVal;
         }
 
-        public bool PreviewState(int frame, bool enable)
-        {
-            return false;
-        }
-
         /// <summary>
         /// The bus address is stored and used by every later message. TimeoutSecs is converted to
         /// milliseconds. Connected is cleared again if the device does not answer.

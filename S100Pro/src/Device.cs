@@ -448,12 +448,6 @@ namespace S100Pro
             return retVal;
         }
 
-        public bool PreviewState(int state, bool starting)
-        {
-            bool retVal = false; // assume failure
-            return retVal;
-        }
-
         public async Task<bool> ConnectAsync(byte address, Parity parity, int TimeoutSecs, int baudRate, int retries, String connectionType, String commPort, string protocol)
         {
             bool retval = false;

@@ -211,11 +211,6 @@ namespace S22RGBAnim
             return tmp;
         }
 
-        public bool PreviewState(int stateNum, bool startPrev)
-        {
-            return false;
-        }
-
         /// <summary>
         /// This is a 7-byte payload: a start flag, the four state bytes of PackState, then the fixed
         /// values 100 and 10.

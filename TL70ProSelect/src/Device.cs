@@ -85,14 +85,6 @@ namespace TL70ProSelect
         }
 
         /// <summary>
-        /// Always returns false without sending anything.
-        /// </summary>
-        public bool PreviewState(int stateNum, bool startPrev)
-        {
-            return false;
-        }
-
-        /// <summary>
         /// Always returns false without sending anything: no view model previews this device.
         /// </summary>
         public bool PreviewNewState(string preViewData, bool beginEnd)

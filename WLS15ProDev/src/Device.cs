@@ -202,10 +202,5 @@ namespace WLS15ProDev
         {
             return false;
         }
-
-        public bool PreviewState(int statenum, bool startPrev)
-        {
-            return false;
-        }
     }
 }

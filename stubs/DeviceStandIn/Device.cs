@@ -4,12 +4,15 @@
 // byte sum of everything before it. The reply echoes addr and cmd, and carries an LRC when the request did.
 // Only frames for its own address are answered:
 // - 0x40 gets a 4-byte id (little-endian) and a version byte (major in the high nibble, minor in the low one);
+// - 0x30 gets the model-name record (those five bytes, then the name in UTF-8) when a model name is given, or
+//   the latest 0x31 write;
 // - a request with data is a write: its data is kept, and acked by echoing it, padded with zeros to 5 bytes;
 // - a request without data is a read: it gets the data of the latest write that matches it, or no data.
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Threading;
 
 namespace DeviceStandIn
@@ -17,19 +20,26 @@ namespace DeviceStandIn
     public class Device
     {
         public const byte DefaultAddress = 0x41;
-        private const uint Id = 0x00010001;
-        private const byte Version = 0x10;
+        public const uint DefaultFirmwareID = 0x00010001;
+        public const byte DefaultVersion = 0x10;
 
         private readonly byte _address;
+        private readonly byte[] _identity;
         // The data of each write by its command, in the order written (the latest last).
         private readonly List<KeyValuePair<byte, byte[]>> _writes = new List<KeyValuePair<byte, byte[]>>();
         private SerialPort _port;
         private Thread _thread;
         private volatile bool _running;
 
-        public Device(byte address = DefaultAddress)
+        /// <summary>
+        /// The device at this bus address, with this firmware ID, version byte and model name (none when null).
+        /// </summary>
+        public Device(byte address = DefaultAddress, uint firmwareID = DefaultFirmwareID, byte version = DefaultVersion, string modelName = null)
         {
             _address = address;
+            _identity = BitConverter.GetBytes(firmwareID).Concat(new[] { version }).ToArray();
+            if (modelName != null)
+                _writes.Add(new KeyValuePair<byte, byte[]>(0x31, _identity.Concat(Encoding.UTF8.GetBytes(modelName)).ToArray()));
         }
 
         /// <summary>The data of the last write with this command, or null.</summary>
@@ -96,7 +106,7 @@ namespace DeviceStandIn
         private byte[] Answer(byte command, byte[] data)
         {
             if (command == 0x40 && data.Length == 0)
-                return BitConverter.GetBytes(Id).Concat(new[] { Version }).ToArray();
+                return _identity;
             lock (_writes)
             {
                 if (data.Length > 0)

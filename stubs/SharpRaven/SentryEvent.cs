@@ -1,6 +1,5 @@
 // Stand-in for the error-reporting service client, written from its callers in 008_ProEditor.
 using System;
-using System.Collections.Generic;
 
 namespace SharpRaven.Data
 {
@@ -26,11 +25,6 @@ namespace SharpRaven.Data
         public ErrorLevel Level { get; set; }
 
         public object Extra { get; set; }
-
-        /// <summary>
-        /// The client's tags when the event was captured.
-        /// </summary>
-        public IDictionary<string, string> Tags { get; set; }
     }
 
     public class SentryMessage

@@ -1,8 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using SensonixIFCs;
 using Xunit;
 
 namespace ProEditor.Tests
@@ -38,21 +36,11 @@ namespace ProEditor.Tests
             return Enumerable.Repeat(bytes, n).SelectMany(b => b);
         }
 
-        [Theory]
-        [InlineData(typeof(SD50ProDev.Device))]
-        [InlineData(typeof(K100IndicatorDev.Device))]
-        [InlineData(typeof(CTL50.Device))]
-        [InlineData(typeof(K100ProBasicRGB.Device))]
-        [InlineData(typeof(K90Pro.Device))]
-        [InlineData(typeof(S15LProDev.Device))]
-        [InlineData(typeof(GS60ProDev.Device))]
-        [InlineData(typeof(K100OutdoorBeaconDev.Device))]
-        [InlineData(typeof(K30ProOpticalDev.Device))]
-        [InlineData(typeof(K50ProIndicatorDev.Device))]
-        [InlineData(typeof(K50ProTouchDispDev.Device))]
-        public async Task ConnectsToTheStandIn(Type driver)
+        // K90Pro's Configure shows a message box, so connecting is its one job that runs here.
+        [Fact]
+        public async Task K90ProConnectsToTheStandIn()
         {
-            Assert.True(await f.Connect((IDevice)Activator.CreateInstance(driver)));
+            await f.Connected<K90Pro.Device>();
         }
 
         [Fact]

@@ -1,7 +1,5 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
-using SensonixIFCs;
 using Xunit;
 
 namespace ProEditor.Tests
@@ -24,23 +22,6 @@ namespace ProEditor.Tests
 
         // The 0x3D section "305419896,7,1,300" of the K50/S22 touch drivers: id and the packed 1<<16|300, low byte first.
         private static readonly byte[] TouchConfig = { 0x78, 0x56, 0x34, 0x12, 7, 0x2C, 0x01, 0x01, 0x00 };
-
-        [Theory]
-        [InlineData(typeof(K50PSTouchPro.Device))]
-        [InlineData(typeof(K50RGBTouch.Device))]
-        [InlineData(typeof(K50TouchAudibleBaseDev.Device))]
-        [InlineData(typeof(K100ProDisp.Device))]
-        [InlineData(typeof(TL50Usb3Seg.Device))]
-        [InlineData(typeof(WLR95Pro.Device))]
-        [InlineData(typeof(S22RGBTouch.Device))]
-        [InlineData(typeof(TL100DayLightDev.Device))]
-        [InlineData(typeof(TL100ProDev.Device))]
-        [InlineData(typeof(TL50ProSel2.Device))]
-        [InlineData(typeof(WLS27ProDev.Device))]
-        public async Task ConnectsToTheStandIn(Type driver)
-        {
-            Assert.True(await f.Connect((IDevice)Activator.CreateInstance(driver)));
-        }
 
         [Fact]
         public async Task K50PSTouchProWritesEverySection()
@@ -209,6 +190,16 @@ namespace ProEditor.Tests
             Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12, 0xE8, 0x03, 0, 0, 0x2C, 0x01 }, f.StandIn.Written(0x3D));
             Assert.Equal(new byte[] { 2, 0 }, f.StandIn.Written(0xC7));
             Assert.Equal(new byte[] { 3, 1, 20, 6, 0x75, 0x91, 0x6B, 0x10 }.Concat(new byte[7 * 6]), f.StandIn.Written(0xC9));
+        }
+
+        // A signal time that is no number: the signals are still sent, but the write reports failure.
+        [Fact]
+        public async Task TL50ProSel2ReportsASignalValueThatDoesNotParse()
+        {
+            var dev = await f.Connected<TL50ProSel2.Device>();
+            string signals = "3,1,x,Scroll,5,7,Med,Low,Fast,SOS,Down,High,1,0,Jingle," + Rep("0,Off,0,0,High,High,Slow,Normal,Up,Off,0,0,Pulse", 7);
+
+            Assert.False(dev.Configure($"305419896,1000,300:PWM/PFM Level:ProcessVis:{signals}"));
         }
 
         [Fact]

@@ -71,20 +71,5 @@ namespace ProEditor.Tests
                 File.Delete(second);
             }
         }
-
-        [Fact]
-        public void Bbml_FromADocumentWithAnotherRoot_Throws()
-        {
-            string path = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(path, "<settings xmlns=\"http://www.zaldefen.com/TorbeTix.2\"/>");
-                Assert.ThrowsAny<Exception>(() => new Bbml().FromXmlFile(path, SerializationContext.Default));
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
     }
 }

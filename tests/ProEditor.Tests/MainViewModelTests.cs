@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
@@ -55,13 +54,13 @@ namespace ProEditor.Tests
             vm.GetDeviceInfo(out string modelName, out _, out string firmwareID, out Version firmwareVersion);
             Assert.True(StartSteps.FillIdentity(config, "S15L Pro", modelName, firmwareID, firmwareVersion));
 
-            // The stand-in answers firmware ID 0x00010001, version 1.0, and holds no model-name record yet.
-            Assert.Equal(("S15L Pro", 65537u, 1.0), (config.ModelName, uint.Parse(config.FirmwareID), double.Parse(config.FirmwareVersion, new CultureInfo("en-US"))));
+            // The stand-in holds no model-name record yet.
+            Assert.Equal(("S15L Pro", StandInFixture.FirmwareID, "1.0"), (config.ModelName, uint.Parse(config.FirmwareID), config.FirmwareVersion));
             Assert.True(vm.CorrectDevice());
 
             // Once the device holds a model-name record (0x31 writes it), that name is the model name.
             ExtendedGaldeNo writeName = new ExtendedGaldeNo(false) { TXAddress = config.DeviceAddress, TXCommandEnum = 0x31,
-                TXData = new byte[] { 1, 0, 1, 0, 0x10 }.Concat(System.Text.Encoding.UTF8.GetBytes("K50PTD PULS")).Concat(new byte[4]).ToList() };
+                TXData = BitConverter.GetBytes(StandInFixture.FirmwareID).Append(StandInFixture.Version).Concat(System.Text.Encoding.UTF8.GetBytes("K50PTD PULS")).Concat(new byte[4]).ToList() };
             ViewModelBase._commsInterface.SyncTXRX(new List<IMessage> { writeName });
             vm.GetDeviceInfo(out modelName, out _, out firmwareID, out firmwareVersion);
             Assert.True(StartSteps.FillIdentity(config, "S15L Pro", modelName, firmwareID, firmwareVersion));

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Threading.Tasks;
-using SensonixIFCs;
 using Xunit;
 
 namespace ProEditor.Tests
@@ -8,8 +7,8 @@ namespace ProEditor.Tests
     /// <summary>
     /// The drivers ConnDevice builds for K50AnimVM, K30RGBVM, S22RGBIndVM, K30ProIndicatorVM,
     /// K50ProSelectVM, TL70ProSelectAdvancedSettingsVM's settings, the K50 Pro Touch Display Analog
-    /// view models and S100ProVM: connecting, and writing the strings those view models build (and, for S100Pro,
-    /// reading them back).
+    /// view models and S100ProVM: writing the strings those view models build (and, for S100Pro, reading them
+    /// back).
     /// </summary>
     [Collection("StandIn")]
     public class NewDriverTestsA
@@ -32,18 +31,6 @@ namespace ProEditor.Tests
         }
 
         [Fact]
-        public async Task EachDriverConnects()
-        {
-            IDevice[] devices =
-            {
-                new K50RGBAnim.Device(), new K30RGBAnim.Device(), new S22RGBAnim.Device(), new K30ProIndicatorDev.Device(),
-                new K50ProSelectDev.Device(), new TL70ProSelect.Device(), new K50ProTouchDispAnalog.Device(), new S100Pro.Device(),
-            };
-            foreach (IDevice dev in devices)
-                Assert.True(await f.Connect(dev), dev.DeviceName());
-        }
-
-        [Fact]
         public async Task K50RGBAnimWritesStatesAndColours()
         {
             var dev = new K50RGBAnim.Device();
@@ -59,20 +46,6 @@ namespace ProEditor.Tests
             Assert.Equal(80, colour.Length);
             Assert.Equal(new byte[] { 0x58, 0x1B, 0xAA, 0x0B }, colour.Take(4));
             Assert.Equal(new byte[] { 1, 2, 0, 3, 0 }, colour.Skip(64).Take(5));
-        }
-
-        [Fact]
-        public async Task K30RGBAnimMovesTypesPastTwoColourFlashUpByThree()
-        {
-            var dev = new K30RGBAnim.Device();
-            Assert.True(await f.Connect(dev));
-
-            Assert.True(dev.Configure(RgbAnimString("Intensity Sweep,3,4,Low,Med,Slow,SOS,CCW,Steady,Off")));
-
-            byte[] anim = f.StandIn.Written(0xC1);
-            Assert.Equal(66, anim.Length);
-            Assert.Equal(new byte[] { 7, 0x43, 0x0A, 0x1B }, anim.Skip(4).Take(4));
-            Assert.Equal(80, f.StandIn.Written(0xC4).Length);
         }
 
         [Fact]

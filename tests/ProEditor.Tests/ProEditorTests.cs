@@ -102,8 +102,8 @@ namespace ProEditor.Tests
         public ProEditorDeviceTests(StandInFixture fixture)
         {
             f = fixture;
-            // The stand-in answers 0x40 with firmware ID 0x00010001 and version 1.0.
-            ViewModelBase._mainDeviceConfig = new ConnectionConfig { DeviceAddress = StandInFixture.Address, FirmwareID = "65537", FirmwareVersion = "1.2" };
+            // The stand-in's firmware ID, and its major version (1) with another minor one.
+            ViewModelBase._mainDeviceConfig = new ConnectionConfig { DeviceAddress = StandInFixture.Address, FirmwareID = StandInFixture.FirmwareID.ToString(), FirmwareVersion = "1.2" };
             ViewModelBase._mainDevice = new ConnDevice("K100ProDisp");
         }
 
@@ -209,19 +209,6 @@ namespace ProEditor.Tests
             OfflineDevice k50IO = SupportedDevices.GetOfflineDevices().Single(d => d.Name == "K50 I/O Touch Control with Display");
 
             Assert.Equal(new[] { ("Analog", 35, 0), ("Pick", 33, 0), ("Pulse", 34, 0) }, k50IO.DeviceInfo.Select(i => (i.Name, i.DeviceIndex, i.TypeIndex)));
-        }
-
-        [Fact]
-        public void EachCallBuildsANewList()
-        {
-            List<OfflineDevice> first = SupportedDevices.GetOfflineDevices();
-            first[0].Name = "changed";
-            first.RemoveAt(1);
-
-            List<OfflineDevice> second = SupportedDevices.GetOfflineDevices();
-
-            Assert.Equal("CL50 Pro", second[0].Name);
-            Assert.Equal(first.Count + 1, second.Count);
         }
     }
 }

@@ -19,6 +19,10 @@ namespace ProEditor.Tests
     public sealed class StandInFixture : IDisposable
     {
         public const byte Address = 0x41;
+        // The identity the stand-in answers: drivers lay out their data by the version, so the tests written for 1.0
+        // expect it. It has no model name until a test writes one.
+        public const uint FirmwareID = 0x00010001;
+        public const byte Version = 0x10;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
         private readonly List<Process> _socats = new List<Process>();
 
@@ -31,7 +35,7 @@ namespace ProEditor.Tests
             Directory.CreateDirectory(_dir);
             PortName = Pair("port", "device");
             SilentPortName = Pair("silent", "nobody");
-            StandIn = new DeviceStandIn.Device(Address);
+            StandIn = new DeviceStandIn.Device(Address, FirmwareID, Version);
             StandIn.Start(Path.Combine(_dir, "device"));
         }
 

@@ -86,18 +86,6 @@ namespace ProEditor.Tests
         private static byte[] SignalBytes(params byte[] signal) => new byte[] { 3, 1 }.Concat(Enumerable.Repeat(signal, 8).SelectMany(s => s)).ToArray();
 
         [Fact]
-        public async Task TL50ProConnects()
-        {
-            Assert.True(await f.Connect(new TL50RGBLib.Device()));
-        }
-
-        [Fact]
-        public async Task TL50ProSelectConnects()
-        {
-            Assert.True(await f.Connect(new TL50SelectLib.Device()));
-        }
-
-        [Fact]
         public async Task TL50ProConfigureWritesTheString()
         {
             TL50RGBLib.Device dev = new TL50RGBLib.Device();

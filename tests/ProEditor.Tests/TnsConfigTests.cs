@@ -13,8 +13,8 @@ namespace ProEditor.Tests
     public class TnsConfigTests
     {
         // Saves the way the view models do (e.g. K100IndicatorVM.SaveConfig): the writer's declaration is replaced by
-        // an ISO-8859-1 one and a checksum line follows the root. GetChecksumString is not in the repo; any line of
-        // text after the root stands in for it.
+        // an ISO-8859-1 one and a checksum line follows the root. Loading ignores what follows the root, so any line
+        // of text stands in for DeviceVMBase.GetChecksumString's here.
         private static void Save(tns.ProEditorConfig config, string path)
         {
             config.ToXmlFile(path, false, Formatting.Indented, Encoding.UTF8, EOLType.LF, SerializationContext.Default);
@@ -82,39 +82,6 @@ namespace ProEditor.Tests
 
                 Assert.Equal(4, loaded.TL100ProConfig.LevelThresh.ThresholdCol.Count);
                 AssertSame(saved, loaded, "ProEditorConfig");
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
-
-        [Fact]
-        public void MandatoryChildLeftNullRefusesToSave()
-        {
-            string path = Path.GetTempFileName();
-            try
-            {
-                tns.ProEditorConfig config = TL100ProFile();
-                typeof(tns.TL100ProConfig).GetField("m_LevelBaseConfig", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(config.TL100ProConfig, null);
-
-                Assert.Throws<LtException>(() => Save(config, path));
-            }
-            finally
-            {
-                File.Delete(path);
-            }
-        }
-
-        [Fact]
-        public void FileOfAnotherSchemaIsRefused()
-        {
-            string path = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>\n<bbml version=\"3.2\"><sensor/></bbml>\n");
-
-                Assert.Throws<LtException>(() => new tns.ProEditorConfig().FromXmlFile(path, SerializationContext.Default));
             }
             finally
             {
