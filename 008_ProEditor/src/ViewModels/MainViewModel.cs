@@ -103,8 +103,8 @@ namespace ProEditor.ViewModels
             AddPage(14, null, () => new K50AudibleIndicator());
             AddPage(15, name => new TL100ProVM(name), () => Tabs(new TL100ProViews.TL100ProcessVisControl(), new TL100ProViews.TL100TowerLightControl()));
             AddPage(16, name => new TL100DayLightVM(name), null);
-            AddPage(18, name => new K30ProIndicatorVM(name), null);
-            AddPage(19, name => new K100IndicatorVM(name), null);
+            AddPage(18, name => new K30ProIndicatorVM(name), () => new K30ProIndicator());
+            AddPage(19, name => new K100IndicatorVM(name), () => new K100Indicator());
             AddPage(20, null, () => new K50ProIndicator());
             AddPage(22, null, () => new LCA130TViews.LCA130TMainView());
             AddPage(23, null, () => Tabs(new EVBENORViews.EVBENORMainView(), new EVBENORViews.EVBENOR()));
@@ -131,7 +131,7 @@ namespace ProEditor.ViewModels
             AddPage(37, name => new K100DispProVM(name), null);
             AddPage(38, name => new S100ProVM(name), () => Tabs(new S100ProViews.S100ProMeasureMode(), new S100ProViews.S100ProTimer(),
                 new S100ProViews.S100ProPulseControl(), new S100ProViews.S100ProSequence()));
-            AddPage(39, name => new TL50Usb3SegVM(name), null);
+            AddPage(39, name => new TL50Usb3SegVM(name), () => new TL50Usb3SegView());
         }
 
         public SplashVM Splash { get; }

@@ -2303,8 +2303,12 @@ namespace ProEditor.ViewModels
                     var hardwareCfgs = outerCfgs[2].Split(',');
                     var processDataCfgs = outerCfgs[3].Split(',');
 
-                    // Process color configuration
+                    // Process color configuration; refilling the list resets the colour pickers bound to the
+                    // segments' colour indexes, so those are kept and set again
+                    int[] colorIdxs1 = (int[])AdvColorIdxs1.Clone(), colorIdxs2 = (int[])AdvColorIdxs2.Clone();
                     ProcColorConfigData(colorCfgs);
+                    AdvColorIdxs1 = colorIdxs1;
+                    AdvColorIdxs2 = colorIdxs2;
                     // Process hardware configuration
                     ProcHardwareConfigData(hardwareCfgs);
                     // Process operational configuration based on latest read active mode
@@ -2846,6 +2850,13 @@ namespace ProEditor.ViewModels
                             // UpdateTileHighlighting then clears all tiles.
                             string tileName = configFile.TileInfo != null ? configFile.TileInfo.TileName : string.Empty;
                             UpdateTileHighlighting(tileName);
+                            //Read in color configuration
+                            //if offline, read in color list from config list, before the segments' colour indexes: refilling
+                            //the list resets the colour pickers bound to them
+                            if (IsInOfflineMode)
+                            {
+                                ProcessColorConfigForOfflineMode();
+                            }
                             for (int i = 0; i < NUM_SEGMENTS; i++)
                             {
                                 // Values are written into the existing arrays element by element,
@@ -2867,13 +2878,6 @@ namespace ProEditor.ViewModels
                             // missing, the catch below reports a load failure after the segment
                             // values have already been applied.
                             string ioState = configFile.IndicatorConfig.IoState.Value;
-                            //Read in color configuration
-                            //if offline, read in color list from config list
-                            if (IsInOfflineMode)
-                            {
-                                ProcessColorConfigForOfflineMode();
-                            }
-
                             int colorCount = configFile.ColorConfig.ColorCol.Count;
                             // Keys are the color positions 0..colorCount-1, so Add cannot meet a
                             // duplicate key. Convert.ToByte throws for a mode above 255.
