@@ -52,8 +52,8 @@ namespace ProEditor.ViewModels
         #endregion
 
         /// <summary>
-        /// Reports unwritten edits only through SelectionsChanged. The many individual flags set by
-        /// the Check methods count only if they feed that collection.
+        /// Reports unwritten edits only through SelectionsChanged, which CheckForChanges fills from
+        /// the per-state flags; the threshold, timer and other flags do not count.
         /// </summary>
         public override bool UnwrittenChanges()
         {
@@ -191,6 +191,10 @@ namespace ProEditor.ViewModels
                     // The string != operator compares values, so two different string instances
                     // with the same text are not flagged as changed.
                     DisplayTextsChanged[i] = DisplayTexts[i] != DevDisplayTexts[i];
+                    // UnwrittenChanges reads SelectionsChanged (9 flags a state): the state's first flag
+                    // tells whether any of its settings differs.
+                    SelectionsChanged[i * 9] = AnimTypsChanged[i] || Colors1Changed[i] || Brightnesses1Changed[i] || Colors2Changed[i]
+                        || Brightnesses2Changed[i] || SpeedsChanged[i] || PatternsChanged[i] || VolumesChanged[i] || AudioTypesChanged[i] || DisplayTextsChanged[i];
                 }
                 NotifyAnimPropertiesChanged();
                 CheckLevelThreshChanges();

@@ -119,7 +119,7 @@ namespace ProEditor.ViewModels
             AddPage(27, null, () => new TL50ProSelect2Views.TL50ProSelect2ProcessVisualization());
             AddPage(28, null, () => Tabs(new GS60ProViews.GS60ProBasic(), new GS60ProViews.GS60ProAdvanced(),
                 new GS60ProViews.GS60ProIOBlock(), new GS60ProViews.GS60ProPulseControl()));
-            AddPage(29, name => new SD50ProVM(name), null);
+            AddPage(29, name => new SD50ProVM(name), () => new SD50ProViews.SD50Pro());
             AddPage(30, name => new K50ProTouchDispVM(name), () => new K50ProTouchDisp());
             AddPage(32, null, () => new K50ProSelectTouch());
             AddPage(33, null, () => new K50ProTouchDispPick());
@@ -128,7 +128,7 @@ namespace ProEditor.ViewModels
             AddPage(36, name => new WLR95ProVM(name), () => Tabs(new WLR95ProViews.WLR95ProBasic(), new WLR95ProViews.WLR95ProAdvanced(),
                 new WLR95ProViews.WLR95ProIOBlock(), new WLR95ProViews.WLR95ProPulseControl(), new WLR95ProViews.WLR95ProSegment(),
                 new WLR95ProViews.WLR95ProMeasure()));
-            AddPage(37, name => new K100DispProVM(name), null);
+            AddPage(37, name => new K100DispProVM(name), () => new K100DispProViews.K100DispPro());
             AddPage(38, name => new S100ProVM(name), () => Tabs(new S100ProViews.S100ProMeasureMode(), new S100ProViews.S100ProTimer(),
                 new S100ProViews.S100ProPulseControl(), new S100ProViews.S100ProSequence()));
             AddPage(39, name => new TL50Usb3SegVM(name), null);

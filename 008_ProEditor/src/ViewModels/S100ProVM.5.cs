@@ -363,6 +363,11 @@ namespace ProEditor.ViewModels
                     AudioTypesChanged[i] = AudioTypes[i] != DevAudioTypes[i];
                     DisplayTextsLine1Changed[i] = DisplayTextsLine1[i] != DevDisplayTextsLine1[i];
                     DisplayTextsLine2Changed[i] = DisplayTextsLine2[i] != DevDisplayTextsLine2[i];
+                    // UnwrittenChanges reads these flags from SelectionsChanged, 15 a state.
+                    bool[] stateChanged = { AnimTypsChanged[i], Colors1Changed[i], Colors2Changed[i], Colors3Changed[i], Colors4Changed[i],
+                        SpeedsChanged[i], PatternsChanged[i], DirectionsChanged[i], SequencesChanged[i], SequenceShiftsChanged[i],
+                        ChevronControlsChanged[i], HapticsChanged[i], AudioTypesChanged[i], DisplayTextsLine1Changed[i], DisplayTextsLine2Changed[i] };
+                    stateChanged.CopyTo(SelectionsChanged, i * 15);
                 }
 
                 // The Changed flags are per-state arrays filled in place. Raising the notification

@@ -384,6 +384,10 @@ namespace ProEditor.ViewModels
         //******************************************************
         private ObservableCollection<ColorEntry> _colorList = new ObservableCollection<ColorEntry>();
         private ObservableCollection<ColorEntry> _dispColorList = new ObservableCollection<ColorEntry>();
+        /// <summary>
+        /// The colours the page offers; Colors1, Colors2 and ThreshColorIdxs1 hold positions in it.
+        /// </summary>
+        public ObservableCollection<ColorEntry> ColorList { get { return _dispColorList; } }
         private readonly string STARTPREVIEWSTR = "Start";
         private readonly string STOPPREVIEWSTR = "Stop";
 
