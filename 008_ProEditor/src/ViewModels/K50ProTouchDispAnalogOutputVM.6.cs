@@ -353,6 +353,14 @@ namespace ProEditor.ViewModels
         public string[] DirectionOptions { get; set; }
         public string[] AnalogTypes { get; set; }
 
+        /// <summary>
+        /// The colours a state can take, the first 14 of the device's; a read refills the list in place.
+        /// </summary>
+        public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> ColorList
+        {
+            get { return _dispColorList; }
+        }
+
         public string[][] HapticOptions
         {
             get { return _hapticOptions; }

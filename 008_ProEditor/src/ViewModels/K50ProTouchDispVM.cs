@@ -69,7 +69,7 @@ namespace ProEditor.ViewModels
             get { return NUMWIRES; }
         }
 
-        private readonly int DEVICE_NUMFIELDS = 9; // +1 for new haptic field on Touch device.
+        private readonly int DEVICE_NUMFIELDS = 10; // +1 for new haptic field on Touch device.
         private readonly int FILE_NUMFIELDS = 9; // +1 for new haptic field on Touch device.
         /// <summary>
         /// Saved files use 10 comma fields per state, with haptic last. Loaded files use 9 fields
