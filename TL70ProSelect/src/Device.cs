@@ -1,8 +1,7 @@
 // Follows 026_TL50SelectLib, the TL50 Pro Select family, whose animation configuration (0xC1 written, 0x81
-// read) carries the audible input, type and volume. TL70ProSelectVM, which would build this device's strings,
-// is not in the project; the only settings any view model holds for the device are the five audio bytes of
-// TL70ProSelectAdvancedSettingsVM (AudioInput, AudioType, AudioVolume, AudioFreq1, AudioFreq2). So Configure
-// takes those five numbers, comma-separated in that order, and sends them packed as
+// read) carries the audible input, type and volume. TL70ProSelectVM holds the device's five audio settings
+// (AudioInput, AudioType, AudioVolume, AudioFreq1, AudioFreq2), which TL70ProSelectAdvancedSettingsVM edits:
+// Configure takes those five numbers, comma-separated in that order, and sends them packed as
 // TL70ProSelectSegmentAudibleConfigHeader lays them out; ReadConfiguration gives them back in the same form.
 // No view model previews this device.
 using CommsLib;
@@ -203,11 +202,19 @@ namespace TL70ProSelect
             }
             catch (ArgumentOutOfRangeException)
             {
-                MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
+                ShowReadFailure();
             }
             _sendList.Clear();
 
             return retString;
+        }
+
+        /// <summary>
+        /// Kept out of ReadConfiguration, so that a read runs where there is no WPF (the tests).
+        /// </summary>
+        private static void ShowReadFailure()
+        {
+            MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
         }
     }
 }

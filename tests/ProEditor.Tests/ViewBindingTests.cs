@@ -19,6 +19,9 @@ namespace ProEditor.Tests
         private static readonly Dictionary<string, string[]> Windows = new Dictionary<string, string[]>
         {
             ["MainWindow"] = new[] { "MainViewModel" },
+            ["K30OpticalAdvanced"] = new[] { "K30OpticalAdvancedVM" },
+            ["K50ProTouchDispAnalogPickAdvanced"] = new[] { "K50ProTouchDispAnalogPickAdvancedVM" },
+            ["TL70ProSelectAdvancedSettings"] = new[] { "TL70ProSelectAdvancedSettingsVM" },
         };
 
         private static readonly string Src = Path.Combine(RepoRoot(), "008_ProEditor", "src");

@@ -106,6 +106,7 @@ namespace ProEditor.ViewModels
             AddPage(18, name => new K30ProIndicatorVM(name), null);
             AddPage(19, name => new K100IndicatorVM(name), null);
             AddPage(20, null, () => new K50ProIndicator());
+            AddPage(21, name => new K30OpticalVM(name), () => new K30Optical());
             AddPage(22, null, () => new LCA130TViews.LCA130TMainView());
             AddPage(23, null, () => Tabs(new EVBENORViews.EVBENORMainView(), new EVBENORViews.EVBENOR()));
             AddPage(24, null, () => Tabs(new LC25ProViews.LC25ProcessVisControl(), new LC25ProViews.LC25PositionLight(),
@@ -122,7 +123,7 @@ namespace ProEditor.ViewModels
             AddPage(29, name => new SD50ProVM(name), null);
             AddPage(30, name => new K50ProTouchDispVM(name), () => new K50ProTouchDisp());
             AddPage(32, null, () => new K50ProSelectTouch());
-            AddPage(33, null, () => new K50ProTouchDispPick());
+            AddPage(33, name => new K50ProTouchDispAnalogPickVM(name), () => new K50ProTouchDispPick());
             AddPage(34, name => new K50ProTouchDispAnalogPwmPfmVM(name), () => new K50ProTouchDispPulse());
             AddPage(35, name => new K50ProTouchDispAnalogOutputVM(name), () => new K50ProTouchDispAnalogOutput());
             AddPage(36, name => new WLR95ProVM(name), () => Tabs(new WLR95ProViews.WLR95ProBasic(), new WLR95ProViews.WLR95ProAdvanced(),
@@ -132,6 +133,7 @@ namespace ProEditor.ViewModels
             AddPage(38, name => new S100ProVM(name), () => Tabs(new S100ProViews.S100ProMeasureMode(), new S100ProViews.S100ProTimer(),
                 new S100ProViews.S100ProPulseControl(), new S100ProViews.S100ProSequence()));
             AddPage(39, name => new TL50Usb3SegVM(name), null);
+            AddPage(40, name => new TL70ProSelectVM(name), () => new TL70ProSelectView());
         }
 
         public SplashVM Splash { get; }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Input;
-using System.Runtime.CompilerServices;
 using System.Windows;
 using SharpRaven.Data;
 
