@@ -91,6 +91,33 @@ namespace ProEditor.Tests
                 Assert.Equal(16, config.ColorConfig.ColorCol.Count);
             }
         }
+
+        // Pages 34 and 35 (K50ProTouchDispAnalogPwmPfmVM, K50ProTouchDispAnalogOutputVM) list the four legacy
+        // configurations. Their LoadConfig reads these sections, parses the wire mode as a number, looks the logic
+        // mode up among those both wirings offer, and the advanced settings take the sensitivity as 1 to 3.
+        [Fact]
+        public void EveryLegacyConfigurationHoldsWhatTheAnalogPagesRead()
+        {
+            string[] paths = Directory.GetFiles(RepoPath("LegacyConfigs"));
+            Assert.Equal(4, paths.Length);
+            foreach (string path in paths)
+            {
+                tns.ProEditorConfig config = new tns.ProEditorConfig();
+                config.FromXmlFile(path, DeviceVMBase.myLibraryBContext);
+                Assert.True(vm.CompareChecksums(path), path);
+                Assert.Equal(243057u, config.DeviceConfig.FirmwareID.Value);
+                Assert.Equal(16, config.AnimConfig?.StateCol.Count);
+                Assert.Equal(16, config.AnimConfigMinMaxStrDec?.StateCol.Count);
+                Assert.Equal(16, config.ColorConfig?.ColorCol.Count);
+                Assert.NotNull(config.CustomConfig);
+                Assert.NotNull(config.K50OperationModeConfig);
+                Assert.NotNull(config.K50DisplayConfig);
+                Assert.NotNull(config.SenseConfig?.LatchPersist);
+                Assert.InRange(config.SenseConfig.TouchSensitivity.Value, (sbyte)1, (sbyte)3);
+                Assert.True(int.TryParse(config.SenseConfig.IoWireMode.Value, out _), path);
+                Assert.Contains(config.SenseConfig.LogicMode.Value, new[] { "Three State Advanced Control (F2 Mode)", "Four State Full Logic" });
+            }
+        }
     }
 
     [Collection("StandIn")]

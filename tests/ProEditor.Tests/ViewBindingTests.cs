@@ -19,6 +19,14 @@ namespace ProEditor.Tests
         private static readonly Dictionary<string, string[]> Windows = new Dictionary<string, string[]>
         {
             ["MainWindow"] = new[] { "MainViewModel" },
+            ["K100DispProViews.K100DispProAdvancedSettings"] = new[] { "K100DispProAdvancedSettingsVM" },
+            ["S100ProViews.S100ProAdvancedSettings"] = new[] { "S100ProAdvancedSettingsVM" },
+            ["SD50ProViews.SD50ProAdvancedSettings"] = new[] { "SD50ProAdvancedSettingsVM" },
+            ["K50ProTouchDispAnalogPwmPfmAdvanced"] = new[] { "K50ProTouchDispAnalogPwmPfmAdvancedVM" },
+            ["Views.K50ProTouchDispAnalogOutputAdvanced"] = new[] { "K50ProTouchDispAnalogOutputAdvancedVM" },
+            ["WiringDGWindow"] = new[] { "K100DispProVM", "K50ProSelectVM", "K50ProTouchDispAnalogOutputVM", "K50ProTouchDispAnalogPwmPfmVM",
+                "S100ProVM", "SD50ProVM", "TL100DayLightVM", "TL100ProVM", "TL50Usb3SegVM", "WLR95ProVM" },
+            ["AppUpdateWindow"] = new[] { "AppUpdateVM" },
         };
 
         private static readonly string Src = Path.Combine(RepoRoot(), "008_ProEditor", "src");

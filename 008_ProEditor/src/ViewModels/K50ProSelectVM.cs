@@ -1335,6 +1335,9 @@ namespace ProEditor.ViewModels
             get;
             private set;
         }
+
+        public ICommand WiringWindowLoaded { get; private set; }
+        public ICommand WiringWindowClosing { get; private set; }
         #endregion
 
         #endregion
@@ -1362,6 +1365,8 @@ namespace ProEditor.ViewModels
             IoStateHelpCMD = new ActionCommand(IoStateHelpCMDImpl);
             ApplyFactoryResetCmd = new ActionCommand(this.ApplyFactoryResetCmdImpl);
             ShowPWMPFMWiringDGCmd = new ActionCommand(ShowPWMPFMWiringDGCmdImpl);
+            WiringWindowLoaded = new ActionCommand(WiringWindowLoadedImpl);
+            WiringWindowClosing = new ActionCommand(ResetWiringDiagramWindows);
 
             IoStateOptions = IOSTATESINIT;
             SingleOrMultiWire = IoStateOptions[0];
@@ -3143,6 +3148,20 @@ namespace ProEditor.ViewModels
             }
         }
 
+        /// <summary>
+        /// The diagram window opens 200 units right of and below the main window, as on the other
+        /// pages.
+        /// </summary>
+        public void WiringWindowLoadedImpl(object param)
+        {
+            (param as Window).Left = Application.Current.MainWindow.Left + 200;
+            (param as Window).Top = Application.Current.MainWindow.Top + 200;
+        }
+
+        /// <summary>
+        /// Runs when the diagram window closes, so the next show command opens a new window instead
+        /// of closing a closed one.
+        /// </summary>
         void ResetWiringDiagramWindows()
         {
             pwmPfmDiagWin = null;

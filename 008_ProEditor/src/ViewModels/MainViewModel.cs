@@ -153,8 +153,39 @@ namespace ProEditor.ViewModels
         public DeviceVMBase CurrentVM
         {
             get { return _currentVM; }
-            set { _currentVM = value; NotifyPropertyChanged("CurrentVM"); }
+            set
+            {
+                _currentVM = value;
+                NotifyPropertyChanged("CurrentVM");
+                NotifyPropertyChanged("EnableDeviceMenu");
+                NotifyPropertyChanged("EnableWriteMenu");
+                NotifyPropertyChanged("EnableFactoryResetMenu");
+                NotifyPropertyChanged("EnableProIDMenuItem");
+            }
         }
+
+        #region Device Menu
+        /// <summary>
+        /// The Device menu acts on the page's view model, so a page without one offers none of it.
+        /// </summary>
+        public bool EnableDeviceMenu => CurrentVM != null;
+
+        /// <summary>
+        /// S100ProVM's write needs the mode its page's buttons pass, so its page offers no menu Write.
+        /// </summary>
+        public bool EnableWriteMenu => !(CurrentVM is S100ProVM);
+
+        /// <summary>
+        /// A factory reset goes to a connected device.
+        /// </summary>
+        public bool EnableFactoryResetMenu => _connected;
+
+        /// <summary>
+        /// ProID Menu passes "On", which only K50AnimVM takes; the other pages' SetProIDCMD takes
+        /// their wiring modes from their own buttons.
+        /// </summary>
+        public bool EnableProIDMenuItem => CurrentVM is K50AnimVM;
+        #endregion
 
         public string StatusText
         {
