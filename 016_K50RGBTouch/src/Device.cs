@@ -843,10 +843,18 @@ namespace K50RGBTouch
             catch (ArgumentOutOfRangeException)
             {
                 string dispString = "Failed to read device configuration. Please check the comms connection.";
-                MessageBox.Show(dispString);
+                ShowReadFailure(dispString);
             }
 
             return retStr;
+        }
+
+        /// <summary>
+        /// Kept out of ReadConfiguration, so that a read runs where there is no WPF (the tests).
+        /// </summary>
+        private static void ShowReadFailure(string dispString)
+        {
+            MessageBox.Show(dispString);
         }
 
         /// <summary>

@@ -916,10 +916,18 @@ namespace K50TouchAudibleBaseDev
             }
             catch (ArgumentOutOfRangeException)
             {
-                MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
+                ShowReadFailure();
             }
 
             return outputresult;
+        }
+
+        /// <summary>
+        /// Kept out of ReadConfiguration, so that a read runs where there is no WPF (the tests).
+        /// </summary>
+        private static void ShowReadFailure()
+        {
+            MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
         }
 
         private String ProcessConfigData(List<byte> rXData)

@@ -1,6 +1,6 @@
-// Follows K50RGBTouch (016_K50RGBTouch): the K50 Opto Touch is a K50 touch button like the "K50 Touch", and the
-// catalogue gives both the same 5-Pin/8-Pin variants, so it uses 016's colour (0x84/0xC4) and profile (0x91/0xB1)
-// settings and their ':'-separated, comma-separated text.
+// Follows K50RGBTouch (016_K50RGBTouch): the K50 Opto Touch is a K50 touch button like the "K50 Touch". It speaks
+// what K50OpticalVM reads and writes: 016's input (0x89/0xC9) and output (0x87/0xC7) records and touch profile
+// (0x91/0xB1), as ':'-separated sections of comma-separated fields.
 using CommsLib;
 using SensonixIFCs;
 using System;
@@ -23,15 +23,20 @@ namespace K50OptoTouch
         private bool _commandConnected;
         List<IMessage> _sendList;
 
-        // The sections of the text, in order: colour (32 words, then single bytes) and profile (single bytes).
-        // Each has the command that reads it, the one that writes it, and the byte width of its leading fields,
-        // low byte first; every byte after those is one field.
+        // The sections of the text, in order. Each has the command that reads it, the one that writes it, and the
+        // byte width of its leading fields, low byte first; every byte after those is one field.
         private readonly byte[] readCmds;
         private readonly byte[] writeCmds;
         private readonly int[][] fieldWidths;
 
-        public Device() : this("K50 OptoTouch", new byte[] { 0x84, 0x91 }, new byte[] { 0xC4, 0xB1 },
-            new[] { Enumerable.Repeat(2, 32).ToArray(), new int[0] })
+        // 016's input record: a byte, a word and two bytes, then six groups of a byte, four words and two flag bytes.
+        private static readonly int[] InputWidths = new[] { 1, 2, 1, 1 }.Concat(Enumerable.Repeat(new[] { 1, 2, 2, 2, 2, 1, 1 }, 6).SelectMany(group => group)).ToArray();
+        // 016's output record: two bytes, three groups of two words and a flag byte, three flag bytes, then two groups
+        // of two 32-bit values and two words.
+        private static readonly int[] OutputWidths = { 1, 1, 2, 2, 1, 2, 2, 1, 2, 2, 1, 1, 1, 1, 4, 4, 2, 2, 4, 4, 2, 2 };
+
+        public Device() : this("K50 OptoTouch", new byte[] { 0x89, 0x87, 0x91 }, new byte[] { 0xC9, 0xC7, 0xB1 },
+            new[] { InputWidths, OutputWidths, new int[0] })
         {
         }
 

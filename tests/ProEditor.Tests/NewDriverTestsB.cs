@@ -7,7 +7,7 @@ using Xunit;
 namespace ProEditor.Tests
 {
     /// <summary>
-    /// Connect, write and read jobs of the nine drivers ConnDevice builds that no view model drives, against the
+    /// Connect, write and read jobs of the eight drivers ConnDevice builds that no view model drives, against the
     /// stand-in. Each writes text in the layout its ReadConfiguration builds and reads the same text back.
     /// </summary>
     [Collection("StandIn")]
@@ -31,7 +31,6 @@ namespace ProEditor.Tests
 
         [Theory]
         [InlineData(typeof(WLS15ProDev.Device))]
-        [InlineData(typeof(K50OptoTouch.Device))]
         [InlineData(typeof(K30ProTouchDev.Device))]
         [InlineData(typeof(CL50SelectLib.Device))]
         [InlineData(typeof(K50AudibleIndicatorDev.Device))]
@@ -54,7 +53,6 @@ namespace ProEditor.Tests
                 0x5B, new byte[] { 3, 53 } },
             { typeof(BeldeRex.Device), "Mode;1:DisInputConfig;0,0:Seg1Config;1:Seg2Config;2:Seg3Config;3:Seg4Config;4,5:AudioSelectConfig;0,16",
                 0xB4, new byte[] { 4, 5 } },
-            { typeof(K50OptoTouch.Device), Colors + ":3", 0xC4, ColorBytes },
             { typeof(K30ProTouchDev.Device), Colors + ":1", 0xC4, ColorBytes },
             { typeof(K50PSToFProDev.Device), Colors + ":1,2,3", 0x50, new byte[] { 1, 2, 3 } },
             { typeof(K50AudibleIndicatorDev.Device), "1,2,3,4,5,6,7,8", 0xC1, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 } },

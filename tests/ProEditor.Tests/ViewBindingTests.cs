@@ -19,6 +19,9 @@ namespace ProEditor.Tests
         private static readonly Dictionary<string, string[]> Windows = new Dictionary<string, string[]>
         {
             ["MainWindow"] = new[] { "MainViewModel" },
+            ["Views.K50TouchAdvanced"] = new[] { "K50TouchAdvancedVM" },
+            ["Views.K50OpticalAdvanced"] = new[] { "K50OpticalAdvancedVM" },
+            ["Views.K50TouchAudibleBaseAdvanced"] = new[] { "K50TouchAudibleBaseAdvancedVM" },
         };
 
         private static readonly string Src = Path.Combine(RepoRoot(), "008_ProEditor", "src");

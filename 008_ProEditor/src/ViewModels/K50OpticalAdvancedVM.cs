@@ -1,7 +1,5 @@
 using SharpRaven.Data;
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 

@@ -84,7 +84,7 @@ namespace ProEditor.ViewModels
             // One entry per device page: the ConnDevice index (StartSteps.DeviceName gives its name), its
             // view model, created once here with that name, and its view.
             AddPage(0, name => new K50AnimVM(name), () => new K50Anim());
-            AddPage(1, null, () => new K50Touch());
+            AddPage(1, name => new K50TouchVM(name), () => new K50Touch());
             AddPage(2, name => new K30RGBVM(name), () => new K30RGB());
             AddPage(3, name => new S22RGBIndVM(name), () => new S22RGBInd());
             AddPage(4, null, () => new S22Touch());
@@ -96,10 +96,10 @@ namespace ProEditor.ViewModels
                 new WLS15ProViews.WLS15TwoSegTLControl(), new WLS15ProViews.WLS15ThreeSegTLControl(), new WLS15ProViews.PBThreeSegmentControl(),
                 new WLS15ProViews.PBSevenSegmentControl(), new WLS15ProViews.SegmentBar(), new WLS15ProViews.WLS15PulseControlView()));
             AddPage(8, null, () => new K90Anim());
-            AddPage(9, null, () => new K50Optical());
+            AddPage(9, name => new K50OpticalVM(name), () => new K50Optical());
             AddPage(10, null, () => new TL50ProSelectViews.TL50ProSelectProcessVisualization());
             AddPage(12, null, () => new CL50ProSelectViews.CL50ProSelectMainView());
-            AddPage(13, null, () => new K50TouchAudibleBase());
+            AddPage(13, name => new K50TouchAudibleBaseVM(name), () => new K50TouchAudibleBase());
             AddPage(14, null, () => new K50AudibleIndicator());
             AddPage(15, name => new TL100ProVM(name), () => Tabs(new TL100ProViews.TL100ProcessVisControl(), new TL100ProViews.TL100TowerLightControl()));
             AddPage(16, name => new TL100DayLightVM(name), null);

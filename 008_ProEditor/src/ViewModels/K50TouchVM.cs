@@ -1,0 +1,196 @@
+using System;
+using System.Linq;
+using System.Windows.Input;
+using SensonixIFCs;
+
+namespace ProEditor.ViewModels
+{
+    /// <summary>
+    /// The K50 Touch page (driver K50RGBTouch): latching, output 1, and the touch settings its advanced settings
+    /// dialog (K50TouchAdvancedVM) edits. A read takes them from the device; a write sends them with the rest of the
+    /// configuration as it was read.
+    /// </summary>
+    public class K50TouchVM : DeviceVMBase
+    {
+        #region Fields
+        private const string K50TouchDeviceName = "K50 Touch";
+
+        // The sections K50RGBTouch reads: device, animation, colour, engineering (always empty), input, output, truth
+        // table and touch profile. Its Configure takes the same sections without the engineering one.
+        private const int ANIMATION = 1, INPUT = 4, OUTPUT = 5, PROFILE = 7;
+        private static readonly int[] WrittenSections = { 0, 1, 2, 4, 5, 6, 7 };
+
+        // Configure takes these fields of each of the 32 animation states by name, from its option lists, where the
+        // read gives the number the device holds (null: a number both ways). Each number goes back as the name at
+        // that place of the list, so every state is written with the bits it was read with.
+        private const int NUMSTATES = 32;
+        private static readonly string[] IntensityNames = { "Hi", "Med", "Low", "Off", "Custom" };
+        private static readonly string[][] AnimationFieldNames =
+        {
+            new[] { "Off", "Steady", "Flash", "Two Color Flash", "50/50", "50/50 Rotate", "Chase", "Intensity Sweep", "Demo" },
+            null, null, IntensityNames, IntensityNames,
+            new[] { "Slow", "Standard", "Fast", "Custom" },
+            new[] { "Normal", "Strobe", "3-Pulse", "SOS", "Random" },
+            new[] { "CW", "CCW" },
+            new[] { "Off", "Steady", "Pulsed", "SOS" },
+            new[] { "Off", "On", "Pattern" },
+        };
+
+        private IDevice _connDevice;
+        private string[][] _sections;
+        private bool _isLatching;
+        private bool _outputClosed1;
+        private string _readWriteStatus = "";
+        #endregion Fields
+
+        public K50TouchVM(string name) : base(name)
+        {
+            ReadDeviceCMD = new ActionCommand(ReadDeviceCMDImpl);
+            WriteDeviceCMD = new ActionCommand(WriteDeviceCMDImpl);
+        }
+
+        #region Bindable Properties
+        public ICommand ReadDeviceCMD { get; private set; }
+        public ICommand WriteDeviceCMD { get; private set; }
+
+        public bool IsConnected { get; private set; }
+
+        public string ReadWriteStatus
+        {
+            get { return _readWriteStatus; }
+            set { _readWriteStatus = value; NotifyPropertyChanged("ReadWriteStatus"); }
+        }
+        public bool IsLatching
+        {
+            get { return _isLatching; }
+            set { _isLatching = value; NotifyPropertyChanged("IsLatching"); }
+        }
+        public bool OutputClosed1
+        {
+            get { return _outputClosed1; }
+            set { _outputClosed1 = value; NotifyPropertyChanged("OutputClosed1"); }
+        }
+
+        /// <summary>
+        /// Reported with the advanced settings; nothing tells a haptic model, so it stays false.
+        /// </summary>
+        public bool ShowHaptic { get; private set; }
+
+        // The advanced settings, which the dialog copies and sets on confirm. TouchSensitivity is 1 to 3 (low,
+        // standard, high; standard until a read), where the device counts from 0.
+        public ushort SenseOnDelay { get; set; }
+        public ushort SenseOffDelay { get; set; }
+        public int TouchSensitivity { get; set; } = 2;
+        public bool LatchPersist { get; set; }
+
+        // Their values on the device, which the dialog compares with.
+        public ushort DevSenseOnDelay { get; private set; }
+        public ushort DevSenseOffDelay { get; private set; }
+        public int DevTouchSensitivity { get; private set; }
+        public bool DevLatchPersist { get; private set; }
+        #endregion Bindable Properties
+
+        #region Events
+        public void OnConnected(object sender, EventArgs e)
+        {
+            if (_mainDevice.DevName.Equals(K50TouchDeviceName))
+            {
+                IsConnected = true;
+                EnableAdvancedSettingsMenu = true;
+                _connDevice = _mainDevice.TheDevice;
+                ReadDeviceCMDImpl();
+            }
+        }
+
+        public void OnDisconnected(object sender, EventArgs e)
+        {
+            if (_mainDevice.DevName.Equals(K50TouchDeviceName))
+            {
+                IsConnected = false;
+                EnableAdvancedSettingsMenu = false;
+            }
+        }
+        #endregion Events
+
+        #region Methods
+        public override void ShowAdvancedSettings()
+        {
+            new Views.K50TouchAdvanced { DataContext = new K50TouchAdvancedVM(this) }.ShowDialog();
+        }
+
+        /// <summary>
+        /// The input section holds latch persistence (field 3), the on and off delays (7, 8) and latching (12), the
+        /// output section output 1 (26) and the touch profile the sensitivity (0). A sensitivity past high reads as
+        /// standard.
+        /// </summary>
+        private void ReadDeviceCMDImpl()
+        {
+            string readData = CorrectDevice("read") == true ? _connDevice.ReadConfiguration() : string.Empty;
+            if (readData == string.Empty)
+            {
+                ReadWriteStatus = "Device Read Failure";
+                return;
+            }
+            _sections = readData.Split(':').Select(section => section.Split(',')).ToArray();
+            DevLatchPersist = _sections[INPUT][3] == "1";
+            DevSenseOnDelay = ushort.Parse(_sections[INPUT][7]);
+            DevSenseOffDelay = ushort.Parse(_sections[INPUT][8]);
+            DevTouchSensitivity = int.Parse(_sections[PROFILE][0]) + 1;
+            if (DevTouchSensitivity > 3)
+                DevTouchSensitivity = 2;
+            IsLatching = _sections[INPUT][12] == "1";
+            OutputClosed1 = _sections[OUTPUT][26] == "1";
+
+            SenseOnDelay = DevSenseOnDelay;
+            SenseOffDelay = DevSenseOffDelay;
+            TouchSensitivity = DevTouchSensitivity;
+            LatchPersist = DevLatchPersist;
+            HighlightAdvancedSettingsMenu = false;
+            ReadWriteStatus = "Device Read Success";
+        }
+
+        /// <summary>
+        /// Puts the settings into the sections read last and sends those; nothing is sent before a read succeeded.
+        /// </summary>
+        private void WriteDeviceCMDImpl()
+        {
+            if (_sections == null || CorrectDevice("write") != true)
+            {
+                ReadWriteStatus = "Device Write Failure";
+                return;
+            }
+            _sections[INPUT][3] = LatchPersist ? "1" : "0";
+            _sections[INPUT][7] = SenseOnDelay.ToString();
+            _sections[INPUT][8] = SenseOffDelay.ToString();
+            _sections[INPUT][12] = IsLatching ? "1" : "0";
+            _sections[OUTPUT][26] = OutputClosed1 ? "1" : "0";
+            _sections[PROFILE][0] = (TouchSensitivity - 1).ToString();
+
+            string configStr = string.Join(":", WrittenSections.Select(i => string.Join(",", i == ANIMATION ? AnimationByName(_sections[i]) : _sections[i])));
+            if (_connDevice.Configure(configStr))
+            {
+                DevSenseOnDelay = SenseOnDelay;
+                DevSenseOffDelay = SenseOffDelay;
+                DevTouchSensitivity = TouchSensitivity;
+                DevLatchPersist = LatchPersist;
+                HighlightAdvancedSettingsMenu = false;
+                ReadWriteStatus = "Device Write Success";
+            }
+            else
+            {
+                ReadWriteStatus = "Device Write Failure";
+            }
+        }
+
+        /// <summary>
+        /// The read animation section as Configure takes it; a number past an option list goes as an empty field.
+        /// </summary>
+        private static string[] AnimationByName(string[] animation)
+        {
+            int fields = AnimationFieldNames.Length;
+            return animation.Select((field, i) => i < NUMSTATES * fields && AnimationFieldNames[i % fields] != null
+                ? AnimationFieldNames[i % fields].ElementAtOrDefault(int.Parse(field)) : field).ToArray();
+        }
+        #endregion Methods
+    }
+}
