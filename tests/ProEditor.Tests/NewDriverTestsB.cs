@@ -7,9 +7,9 @@ using Xunit;
 namespace ProEditor.Tests
 {
     /// <summary>
-    /// Write and read jobs of the nine drivers ConnDevice builds that no view model drives, against the stand-in,
-    /// through their two implementations (the other seven derive from WLS15ProDev or K50OptoTouch). Each writes
-    /// text in the layout its ReadConfiguration builds and reads the same text back.
+    /// Write and read jobs of the eight drivers ConnDevice builds that no view model drives, against the stand-in,
+    /// through their two implementations: WLS15ProDev, and K50OptoTouch as K30ProTouchDev (the others derive from
+    /// these). Each writes text in the layout its ReadConfiguration builds and reads the same text back.
     /// </summary>
     [Collection("StandIn")]
     public class NewDriverTestsB
@@ -34,7 +34,7 @@ namespace ProEditor.Tests
         {
             { typeof(WLS15ProDev.Device), "Mode;2:DisInputConfig;1,0:DisSegModeConfig;3:GenSegConfig;0,1,2,3:Seg1Config;1,0,255:TimerConfig;10,0:PwmPfmConfig;7,8",
                 0xB1, new byte[] { 1, 0, 255 } },
-            { typeof(K50OptoTouch.Device), Colors + ":3", 0xC4, ColorBytes },
+            { typeof(K30ProTouchDev.Device), Colors + ":1", 0xC4, ColorBytes },
         };
 
         [Theory]
