@@ -110,7 +110,7 @@ namespace ProEditor.Tests
         public async Task K50TouchAudibleBaseWritesItsAdvancedSettingsWithTheConfigurationAsRead()
         {
             // A state (Flash, SOS, CCW, Fast, haptic pattern, 50, Med 3, Low 4, Siren high), then the record's trailing
-            // bytes: custom audible type 2, sweep 3, frequency 1 2 and frequency 2 1 (0x6E) in the third.
+            // bytes.
             byte[] animation = new byte[298];
             new byte[] { 0x72, 0x0A, 0, 0, 50, 0, 0x23, 0x44, 0x17 }.CopyTo(animation, 0);
             new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 7, 5, 0x6E }.CopyTo(animation, 288);
@@ -129,16 +129,13 @@ namespace ProEditor.Tests
             K50TouchAudibleBaseVM vm = new K50TouchAudibleBaseVM("K50TouchAudibleBase");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal(((ushort)300, (ushort)50, 2, true, true), (vm.DevSenseOnDelay, vm.DevSenseOffDelay, vm.DevTouchSensitivity, vm.IsLatching, vm.OutputClosed1));
-            Assert.Equal((2, 3, 2, 1), (vm.CustomAudibleType, vm.CustomSweepType, vm.CustomFrequency1, vm.CustomFrequency2));
 
-            // As K50TouchAudibleBaseAdvancedVM's confirm sets them: sensitivity "Low" (index 0, so 1), frequency 2 "High".
+            // As K50TouchAudibleBaseAdvancedVM's confirm sets it: sensitivity "Low" (index 0, so 1).
             vm.TouchSensitivity = 1;
-            vm.CustomFrequency2 = 3;
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
             Assert.Equal(new byte[] { 0, 9 }, f.StandIn.Written(0x50));
-            animation[296] = 0xEE;
             Assert.Equal(animation, f.StandIn.Written(0xC1));
             Assert.Equal(colors.Concat(new byte[10]), f.StandIn.Written(0xC4));
             Assert.Equal(input, f.StandIn.Written(0xC9));

@@ -39,10 +39,6 @@ namespace ProEditor.ViewModels
             new[] { "Pulse", "Wobble", "Strobe", "Whoop", "Stacatto", "Siren", "Continuous1", "Continuous2", "", "Jingle", "Melody1", "Melody2", "Melody3", "Custom" },
         };
 
-        // The custom audible settings are one byte after the states, the third of the animation record's trailing
-        // bytes (field 385 of the section), packed as K100IndicatorVM packs them: type in bits 0-1, sweep in 2-3,
-        // frequency 1 in 4-5 and frequency 2 in 6-7.
-        private const int CUSTOM_AUDIBLE = NUMSTATES * 12 + 1;
 
         private IDevice _connDevice;
         private string[][] _sections;
@@ -87,7 +83,7 @@ namespace ProEditor.ViewModels
         // The advanced settings, which the dialog copies and sets on confirm. TouchSensitivity is 1 to 3 (low,
         // standard, high; standard until a read), where the device counts from 0. The device's input section has no
         // latch persistence (its field 3 is a placeholder that Configure skips), so LatchPersist is not written and
-        // reads as off.
+        // reads as off. The driver has no field for the custom audible settings either, so they are kept here only.
         public ushort SenseOnDelay { get; set; }
         public ushort SenseOffDelay { get; set; }
         public int TouchSensitivity { get; set; } = 2;
@@ -153,11 +149,6 @@ namespace ProEditor.ViewModels
                 DevTouchSensitivity = 2;
             IsLatching = _sections[INPUT][12] == "1";
             OutputClosed1 = _sections[OUTPUT][26] == "1";
-            int customAudible = int.Parse(_sections[ANIMATION][CUSTOM_AUDIBLE]);
-            CustomAudibleType = customAudible & 3;
-            CustomSweepType = (customAudible >> 2) & 3;
-            CustomFrequency1 = (customAudible >> 4) & 3;
-            CustomFrequency2 = (customAudible >> 6) & 3;
 
             SenseOnDelay = DevSenseOnDelay;
             SenseOffDelay = DevSenseOffDelay;
@@ -182,7 +173,6 @@ namespace ProEditor.ViewModels
             _sections[INPUT][12] = IsLatching ? "1" : "0";
             _sections[OUTPUT][26] = OutputClosed1 ? "1" : "0";
             _sections[PROFILE][0] = (TouchSensitivity - 1).ToString();
-            _sections[ANIMATION][CUSTOM_AUDIBLE] = (CustomFrequency2 << 6 | CustomFrequency1 << 4 | CustomSweepType << 2 | CustomAudibleType).ToString();
 
             string configStr = string.Join(":", WrittenSections.Select(i => string.Join(",",
                 i == ANIMATION ? AnimationByName(_sections[i]) : i == COLOR ? ColorsAsWritten(_sections[i]) : _sections[i])));
