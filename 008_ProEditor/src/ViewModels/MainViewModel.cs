@@ -102,7 +102,7 @@ namespace ProEditor.ViewModels
             AddPage(13, null, () => new K50TouchAudibleBase());
             AddPage(14, null, () => new K50AudibleIndicator());
             AddPage(15, name => new TL100ProVM(name), () => Tabs(new TL100ProViews.TL100ProcessVisControl(), new TL100ProViews.TL100TowerLightControl()));
-            AddPage(16, name => new TL100DayLightVM(name), null);
+            AddPage(16, name => new TL100DayLightVM(name), () => new TL100DayLight());
             AddPage(18, name => new K30ProIndicatorVM(name), null);
             AddPage(19, name => new K100IndicatorVM(name), null);
             AddPage(20, null, () => new K50ProIndicator());

@@ -481,6 +481,21 @@ namespace ProEditor.ViewModels
         public string[] DominanceList { get => _dominanceList; set { _dominanceList = value; NotifyPropertyChanged(); } }
         public string[] ControlInputList { get => _controlInputList; set { _controlInputList = value; NotifyPropertyChanged(); } }
         public string[] AutoResetInputList { get => _autoResetInputList; set { _autoResetInputList = value; NotifyPropertyChanged(); } }
+        /// <summary>
+        /// The choices the views offer: a setting holds its index in its list, except a percent,
+        /// which holds the value chosen from PercentVals or EndPercents.
+        /// </summary>
+        public string[] Intensities { get => _intensities; }
+        public string[] Speeds { get => _speeds; }
+        public string[] Patterns { get => _patterns; }
+        public string[] Volumes { get => _volumes; }
+        public string[] AudiblePatterns { get => _audiblePatterns; }
+        public string[] ThreshTypes { get => _threshTypes; }
+        public string[] PwmPfmTypes { get => _pwmPfmTypes; }
+        public string[] CountDirTypes { get => _countDirTypes; }
+        public string[] MarkerDominanceList { get => _markerDominanceArray; }
+        public int[] PercentVals { get => _percentVals; }
+        public byte[] EndPercents { get => _endPercents; }
 
         public bool[] RunFlashEnabled { get => _runFlashEnabled; set { _runFlashEnabled = value; NotifyPropertyChanged(); } }
         public bool[] RunEndsFlashEnabled { get => _runEndsFlashEnabled; set { _runEndsFlashEnabled = value; NotifyPropertyChanged(); } }

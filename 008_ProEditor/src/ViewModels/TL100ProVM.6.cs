@@ -977,8 +977,9 @@ namespace ProEditor.ViewModels
 
         /// <summary>
         /// The colour section holds 21 x,y pairs, one per colour slot of the device, then the 21
-        /// colour modes. The list is built anew and then assigned, because this runs off the UI
-        /// thread.
+        /// colour modes. The list is built anew off the UI thread and assigned on it, before the
+        /// sections that hold the chosen colours are read: a colour choice bound to the list loses
+        /// its selection when the list is replaced, and those sections then choose again.
         /// </summary>
         void ProcColorConfigData(string tmpStr)
         {
@@ -1001,7 +1002,7 @@ namespace ProEditor.ViewModels
             {
                 _colorModes.Add(byte.Parse(configValStrSplit[i]));
             }
-            ColorList = colors;
+            Application.Current.Dispatcher.Invoke(() => ColorList = colors);
         }
 
         /// <summary>
