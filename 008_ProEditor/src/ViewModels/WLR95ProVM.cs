@@ -1297,14 +1297,15 @@ namespace ProEditor.ViewModels
 
         public override bool UnwrittenChanges()
         {
-            // True as soon as any of the 16*7 selection flags is set. An all-false array means
-            // there is nothing unwritten.
+            // True as soon as any of the 16*7 selection flags is set, or a pulse, segment or level
+            // setting differs from the device.
             foreach(bool value in SelectionsChanged)
                 if (value)
                 {
                     return true;
                 }
-            return false;
+            return ThreshPercentSelChanged.Contains(true) || DominanceSelChanged || PwmPfmTypeSelChanged || PwmLowValueSelChanged || PwmHighValueSelChanged
+                || PfmLowValueSelChanged || PfmHighValueSelChanged || PwmPfmRangeValueSelChanged || SegLayoutSelChanged || SegOrientationSelChanged;
         }
 
         /// <summary>
@@ -1570,6 +1571,10 @@ namespace ProEditor.ViewModels
                     PatternsChanged[i] = (Patterns[i] != DevPatterns[i]);
                     DirectionsChanged[i] = (Directions[i] != DevDirections[i]);
                     SequencesChanged[i] = (Sequences[i] != DevSequences[i]);
+                    // UnwrittenChanges reads SelectionsChanged: the state's first flag tells whether any
+                    // of its settings differs.
+                    SelectionsChanged[i * DEVICE_NUMFIELDS] = AnimTypsChanged[i] || Colors1Changed[i] || Brightnesses1Changed[i] || Colors2Changed[i]
+                        || Brightnesses2Changed[i] || SpeedsChanged[i] || PatternsChanged[i] || DirectionsChanged[i] || SequencesChanged[i];
                 }
                 NotifyAnimPropertiesChanged();
 
@@ -2661,6 +2666,9 @@ namespace ProEditor.ViewModels
                     ProcPfmPwmConfigData(pwmConfigData);
                     ProcSegmentConfigData(segConfigData);
                     ProcLevelConfigData(threshConfigData);
+                    // The pickers bound to the values ran CheckForChanges while they were replaced, before
+                    // the device snapshot above; the flags are set again against it.
+                    CheckForChanges();
                     ReadWriteStatus = "Device Read Success";
                 }
             }
