@@ -918,11 +918,19 @@ namespace K30ProOpticalDev
             catch (ArgumentOutOfRangeException)
             {
                 string message = "Failed to read device configuration. Please check the comms connection.";
-                MessageBox.Show(message);
+                ShowReadFailure(message);
             }
 
             return ROKdevConfig
                 ;
+        }
+
+        /// <summary>
+        /// Kept out of ReadConfiguration, so that a read runs where there is no WPF (the tests).
+        /// </summary>
+        private static void ShowReadFailure(string message)
+        {
+            MessageBox.Show(message);
         }
 
         /// <summary>

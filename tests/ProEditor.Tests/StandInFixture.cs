@@ -3,8 +3,13 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
+using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using CommsLib;
+using ProEditor.Model;
+using ProEditor.ViewModels;
 using Xunit;
 
 namespace ProEditor.Tests
@@ -52,6 +57,28 @@ namespace ProEditor.Tests
             T device = new T();
             Assert.True(await Connect(device));
             return device;
+        }
+
+        /// <summary>
+        /// The stand-in holds these records (by the command that writes each, and the model-name record 0x31 where a
+        /// model name is given); then the device is connected as the program's start connects it (MainViewModel), with
+        /// the identity the stand-in gives.
+        /// </summary>
+        public async Task ConnectAsTheProgram(string devName, string modelName, params (byte Command, byte[] Data)[] records)
+        {
+            ConnectionConfig config = new ConnectionConfig { Port = PortName };
+            ViewModelBase._commsInterface.ConfigureComms(Comms.TimeoutPolicy.RETRY, 15, config.Port, Comms.ConnectionType.RS232,
+                config.Retries, config.BaudRate, (int)(config.Timeout * 1000), config.Parity, CancellationToken.None);
+            if (modelName != null)
+                records = records.Append(((byte)0x31, BitConverter.GetBytes(FirmwareID).Append(Version).Concat(Encoding.UTF8.GetBytes(modelName)).ToArray())).ToArray();
+            ViewModelBase._commsInterface.SyncTXRX(records.Select(r => (IMessage)new ExtendedGaldeNo(false)
+                { TXAddress = config.DeviceAddress, TXCommandEnum = r.Command, TXData = r.Data.ToList() }).ToList());
+
+            ViewModelBase._mainDevice = new ConnDevice(devName);
+            ViewModelBase._mainDeviceConfig = config;
+            Assert.True(await Connect(ViewModelBase._mainDevice.TheDevice, config.Port));
+            new TestDeviceVM().GetDeviceInfo(out string model, out _, out string firmwareID, out Version firmwareVersion);
+            Assert.True(StartSteps.FillIdentity(config, devName, model, firmwareID, firmwareVersion));
         }
 
         // Starts socat on a pty pair linked as <dir>/a and <dir>/b and returns the path of a once both exist.

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
-using CommsLib;
-using ProEditor.Model;
 using ProEditor.ViewModels;
 using Xunit;
 
@@ -21,20 +18,6 @@ namespace ProEditor.Tests
         public TouchVMTests(StandInFixture fixture)
         {
             f = fixture;
-        }
-
-        // The stand-in holds these records (by the command that writes each); then the device is connected as the
-        // program's start connects it, with the identity the stand-in gives.
-        private async Task Connect(string devName, params (byte Command, byte[] Data)[] records)
-        {
-            ConnectionConfig config = new ConnectionConfig(firmwareVersionIn: "1.0", firmwareIDIn: "65537") { Port = f.PortName };
-            ViewModelBase._commsInterface.ConfigureComms(Comms.TimeoutPolicy.RETRY, 15, config.Port, Comms.ConnectionType.RS232,
-                config.Retries, config.BaudRate, (int)(config.Timeout * 1000), config.Parity, CancellationToken.None);
-            ViewModelBase._commsInterface.SyncTXRX(records.Select(r => (IMessage)new ExtendedGaldeNo(false)
-                { TXAddress = config.DeviceAddress, TXCommandEnum = r.Command, TXData = r.Data.ToList() }).ToList());
-            ViewModelBase._mainDeviceConfig = config;
-            ViewModelBase._mainDevice = new ConnDevice(devName);
-            Assert.True(await f.Connect(ViewModelBase._mainDevice.TheDevice));
         }
 
         // 016's input record with latch persistence on, delays 300 and 50 and latching on; its output record with
@@ -64,7 +47,7 @@ namespace ProEditor.Tests
             new byte[] { 2, 0x53, 0x8A, 0x69 }.CopyTo(animation, 0);
             animation[129] = 7;
             byte[] input = Input();
-            await Connect("K50 Touch", (0x3D, new byte[9]), (0xC1, animation), (0xC4, new byte[80]), (0xC5, new byte[1]),
+            await f.ConnectAsTheProgram("K50 Touch", null, (0x3D, new byte[9]), (0xC1, animation), (0xC4, new byte[80]), (0xC5, new byte[1]),
                 (0xC9, input), (0xC7, Output()), (0xC8, new byte[448]), (0xB1, new byte[] { 1 }));
             K50TouchVM vm = new K50TouchVM("K50 Touch");
             vm.OnConnected(null, EventArgs.Empty);
@@ -89,7 +72,7 @@ namespace ProEditor.Tests
         public async Task K50OpticalWritesItsAdvancedSettingsWithTheSectionsAsRead()
         {
             byte[] input = Input();
-            await Connect("K50 OptoTouch", (0xC9, input), (0xC7, Output()), (0xB1, new byte[] { 0 }));
+            await f.ConnectAsTheProgram("K50 OptoTouch", null, (0xC9, input), (0xC7, Output()), (0xB1, new byte[] { 0 }));
             K50OpticalVM vm = new K50OpticalVM("K50 OptoTouch");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal(((ushort)300, (ushort)50, 1, true, true, true), (vm.DevSenseOnDelay, vm.DevSenseOffDelay, vm.DevTouchSensitivity, vm.DevLatchPersist, vm.IsLatching, vm.OutputClosed1));
@@ -124,7 +107,7 @@ namespace ProEditor.Tests
             input[13] = 0x08;
             byte[] output = new byte[30];
             output[14] = 1;
-            await Connect("K50TouchAudibleBase", (0x3D, new byte[9]), (0xC1, animation), (0xC4, colors), (0xC5, new byte[1]),
+            await f.ConnectAsTheProgram("K50TouchAudibleBase", null, (0x3D, new byte[9]), (0xC1, animation), (0xC4, colors), (0xC5, new byte[1]),
                 (0xC9, input), (0xC7, output), (0xC8, new byte[448]), (0x50, new byte[] { 1, 9 }));
             K50TouchAudibleBaseVM vm = new K50TouchAudibleBaseVM("K50TouchAudibleBase");
             vm.OnConnected(null, EventArgs.Empty);
