@@ -15,7 +15,8 @@ namespace ProEditor.Tests
     /// </summary>
     public class ViewBindingTests
     {
-        // The windows and their DataContext (the view models that open them); the device pages come from AddPage.
+        // The windows and their DataContext: a dialog's own view model, or the pages' view models that open the window.
+        // The device pages come from AddPage.
         private static readonly Dictionary<string, string[]> Windows = new Dictionary<string, string[]>
         {
             ["MainWindow"] = new[] { "MainViewModel" },
