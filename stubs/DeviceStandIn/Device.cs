@@ -131,6 +131,7 @@ namespace DeviceStandIn
             if (read == 0x84) writes.Add(0x4E);
             if (read == 0x73) writes.Add(0x50);
             if (read == 0x7A) writes.Add(0x5B);
+            if (read == 0xF2) writes.Add(0xF3);
             return writes.Where(w => w <= 0xFF).Select(w => (byte)w).ToArray();
         }
 

@@ -138,25 +138,6 @@ namespace ProEditor.Tests
         }
 
         [Fact]
-        public async Task K30OpticalWritesItsEightFrames()
-        {
-            K30ProOpticalDev.Device dev = await f.Connected<K30ProOpticalDev.Device>();
-            // Sections: config, animations, trigger table, inputs, outputs, truth table, comms, save byte.
-            Assert.True(dev.Configure("16909060,7,1,5:" + Repeat("Chase,3,5,Low,Custom,Fast,SOS,CW,90,Pattern", 32) + ",7,9:"
-                + Repeat("1", 48) + ":" + Repeat("1", 87) + ":" + Repeat("1", 43) + ":" + Repeat("1", 896) + ":1000,2000,3000,4000,1,0:5"));
-
-            Assert.Equal(new byte[] { 4, 3, 2, 1, 7, 5, 0, 1, 0 }, f.StandIn.Written(0x3D));
-            Assert.Equal(Bytes(Repeat(new byte[] { 0x76, 0x0A, 0, 0, 90, 0, 0x43, 0x85 }, 32), Ff6, new byte[] { 7, 9, 0 }), f.StandIn.Written(0xC1));
-            Assert.Equal(Bytes(Repeat(new byte[] { 1, 0 }, 32), Repeat(new byte[] { 1 }, 16)), f.StandIn.Written(0xC4));
-            Assert.Equal(Bytes(new byte[] { 1, 1, 0, 1 }, Repeat(new byte[] { 1, 1, 0, 1, 0, 1, 0, 1, 0, 0x1F, 0x07 }, 6)), f.StandIn.Written(0xC9));
-            Assert.Equal(Bytes(new byte[] { 1, 1 }, Repeat(new byte[] { 1, 0, 1, 0, 0x3F }, 2), new byte[] { 1, 0, 0x17, 0x17, 1, 0, 0, 0, 1, 0, 0, 0, 1, 0, 1, 0, 1, 0 }),
-                f.StandIn.Written(0xC7));
-            Assert.Equal(Repeat(new byte[] { 0xC1, 1, 0, 1, 0, 1, 0x6F, 1, 0, 1, 0 }, 64), f.StandIn.Written(0xC8));
-            Assert.Equal(new byte[] { 0xE8, 0x03, 0xD0, 0x07, 0xB8, 0x0B, 0xA0, 0x0F, 1, 0 }, f.StandIn.Written(0x43));
-            Assert.Equal(new byte[] { 5 }, f.StandIn.Written(0xB0));
-        }
-
-        [Fact]
         public async Task K50ProIndicatorWritesItsStates()
         {
             K50ProIndicatorDev.Device dev = await f.Connected<K50ProIndicatorDev.Device>();

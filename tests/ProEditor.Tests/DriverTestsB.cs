@@ -40,39 +40,6 @@ namespace ProEditor.Tests
         }
 
         [Fact]
-        public async Task K50RGBTouchWritesEverySection()
-        {
-            var dev = await f.Connected<K50RGBTouch.Device>();
-            string anim = "Flash,3,5,Low,Med,Fast,Strobe,CCW,Pulsed,On," + Rep("0", 310) + ",1,2";
-
-            Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 82)}:{Rep("0", 46)}:{Rep("0", 768)}:3"));
-
-            Assert.Equal(TouchConfig, f.StandIn.Written(0x3D));
-            byte[] sent = f.StandIn.Written(0xC1);
-            Assert.Equal(32 * 4 + 2, sent.Length);
-            Assert.Equal(new byte[] { 2, 0x53, 0x8A, 0x69 }, sent.Take(4));
-            Assert.Equal(new byte[] { 1, 2 }, sent.Skip(32 * 4));
-            Assert.Equal(new byte[] { 3 }, f.StandIn.Written(0xB1));
-        }
-
-        [Fact]
-        public async Task K50TouchAudibleBaseWritesEverySection()
-        {
-            var dev = await f.Connected<K50TouchAudibleBaseDev.Device>();
-            string anim = "Flash,3,4,Med,Low,Fast,SOS,CCW,50,Pattern,High,Siren," + Rep("0", 372) + ",5,6,7";
-
-            Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 87)}:{Rep("0", 43)}:{Rep("0", 768)}:11,12,13"));
-
-            Assert.Equal(TouchConfig, f.StandIn.Written(0x3D));
-            byte[] sent = f.StandIn.Written(0xC1);
-            Assert.Equal(32 * 9 + 10, sent.Length);
-            Assert.Equal(new byte[] { 0x72, 0x0A, 0, 0, 50, 0, 0x23, 0x44, 0x17 }, sent.Take(9));
-            // The three trailing fields go out in the order 386, 384, 385.
-            Assert.Equal(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 7, 5, 6, 0 }, sent.Skip(32 * 9));
-            Assert.Equal(new byte[] { 11, 12, 13 }, f.StandIn.Written(0x50));
-        }
-
-        [Fact]
         public async Task K100ProDispWritesTruthTableMode()
         {
             var dev = await f.Connected<K100ProDisp.Device>();

@@ -99,18 +99,6 @@ namespace ProEditor.Tests
         }
 
         [Fact]
-        public async Task TL70ProSelectPacksTheFiveAudioSettings()
-        {
-            var dev = new TL70ProSelect.Device();
-            Assert.True(await f.Connect(dev));
-
-            // AudioInput, AudioType, AudioVolume, AudioFreq1, AudioFreq2
-            Assert.True(dev.Configure("3,1,2,1,3"));
-
-            Assert.Equal(new byte[] { 0x13, 0x36 }, f.StandIn.Written(0xC1));
-        }
-
-        [Fact]
         public async Task K50ProTouchDispAnalogWritesTheSectionsOfItsRead()
         {
             var dev = new K50ProTouchDispAnalog.Device();

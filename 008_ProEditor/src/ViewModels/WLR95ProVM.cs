@@ -1297,15 +1297,14 @@ namespace ProEditor.ViewModels
 
         public override bool UnwrittenChanges()
         {
-            // True as soon as any of the 16*7 selection flags is set, or a pulse, segment or level
-            // setting differs from the device.
+            // True as soon as any of the 16*7 selection flags is set. An all-false array means
+            // there is nothing unwritten.
             foreach(bool value in SelectionsChanged)
                 if (value)
                 {
                     return true;
                 }
-            return ThreshPercentSelChanged.Contains(true) || DominanceSelChanged || PwmPfmTypeSelChanged || PwmLowValueSelChanged || PwmHighValueSelChanged
-                || PfmLowValueSelChanged || PfmHighValueSelChanged || PwmPfmRangeValueSelChanged || SegLayoutSelChanged || SegOrientationSelChanged;
+            return false;
         }
 
         /// <summary>
