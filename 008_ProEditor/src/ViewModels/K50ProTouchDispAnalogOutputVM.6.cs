@@ -650,7 +650,7 @@ namespace ProEditor.ViewModels
                                       "{0},{1},{2},{3},{4},0,0,0,{5},0,0,{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19}",
                                       Array.IndexOf(AnimationTypes, AnimTyps[i]), Array.IndexOf(DirectionOptions, Directions[i]),
                                       Array.IndexOf(PatternOptions, Patterns[i]), Array.IndexOf(SpeedOptions, Speeds[i]),
-                                      Array.IndexOf(_hapticOptionsPattern, Haptics[i]), Sequences[i],
+                                      Array.IndexOf(_hapticOptionsPattern, Haptics[i]), ScaleUp(Sequences[i]),
                                       GetColorIndex(Colors1[i]), Array.IndexOf(IntensityOptions, Brightnesses1[i]),
                                       GetColorIndex(Colors2[i]), Array.IndexOf(IntensityOptions, Brightnesses2[i]),
                                       ConvertVoltageDataBack(VoltageMins[i]), ConvertVoltageDataBack(VoltageMaxs[i]),
@@ -698,7 +698,16 @@ namespace ProEditor.ViewModels
 
             return string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}", AnimTyps[index], GetColorIndex(Colors1[index]),
                 GetColorIndex(Colors2[index]), Brightnesses1[index], Brightnesses2[index], Speeds[index], Patterns[index],
-                Directions[index], Sequences[index], Haptics[index]);
+                Directions[index], ScaleUp(Sequences[index]), Haptics[index]);
+        }
+
+        /// <summary>
+        /// Converts a 0..100 percent to 0..255, for example "50" gives round(127.5) = 128.
+        /// </summary>
+        private string ScaleUp(string value)
+        {
+            // Adjust % scale to program scale
+            return System.Math.Round((double.Parse(value) / 100) * 255).ToString();
         }
 
         /// <summary>

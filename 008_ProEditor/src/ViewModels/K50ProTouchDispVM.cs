@@ -1224,12 +1224,12 @@ namespace ProEditor.ViewModels
                         // colour that is not in the list becomes an empty field.
                         configStr.AppendFormat((i > 0 ? "," : "") + "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}",
                             AnimTyps[i - 1], ColorToString(Colors1[i - 1]), ColorToString(Colors2[i - 1]), Brightnesses1[i-1], Brightnesses2[i - 1], Speeds[i - 1], Patterns[i - 1],
-                            Directions[i - 1], Sequences[i - 1], Haptics[i - 1]);
+                            Directions[i - 1], ScaleUp(Sequences[i - 1]), Haptics[i - 1]);
                     }
                     else
                         configStr.AppendFormat((i > 0 ? "," : "") + "{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}",
                             AnimTyps[i], ColorToString(Colors1[i]), ColorToString(Colors2[i]), Brightnesses1[i], Brightnesses2[i], Speeds[i], Patterns[i],
-                            Directions[i], Sequences[i], Haptics[i]);
+                            Directions[i], ScaleUp(Sequences[i]), Haptics[i]);
                 }
 
             }
