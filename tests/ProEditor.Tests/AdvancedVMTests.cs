@@ -35,11 +35,14 @@ namespace ProEditor.Tests
             K30OpticalVM vm = new K30OpticalVM("K30Optical");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal("Device Read Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
 
             vm.SenseOnDelay = 300; // K30OpticalAdvancedVM's confirm
+            Assert.True(vm.UnwrittenChanges());
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
             Assert.Equal(new byte[] { 0x2C, 0x01 }, f.StandIn.Written(0xC9).Skip(9).Take(2));
             Assert.Equal(states, f.StandIn.Written(0xC1));
         }
@@ -53,13 +56,16 @@ namespace ProEditor.Tests
             K50ProTouchDispAnalogPickVM vm = new K50ProTouchDispAnalogPickVM("K50 Pro Touch Display Analog");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal("Device Read Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
 
             // K50ProTouchDispAnalogPickAdvancedVM's confirm
             vm.SenseOnDelay = 300;
             vm.TouchSensitivity = 3;
+            Assert.True(vm.UnwrittenChanges());
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
             Assert.Equal(new byte[] { 0x2C, 0x01 }, f.StandIn.Written(0xC9).Skip(10).Take(2));
             Assert.Equal(new byte[] { 2 }, f.StandIn.Written(0x50));
         }
@@ -72,11 +78,14 @@ namespace ProEditor.Tests
             TL70ProSelectVM vm = new TL70ProSelectVM("TL70ProSelect");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal("Device Read Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
 
             vm.AudioVolume = 2; // TL70ProSelectAdvancedSettingsVM's confirm
+            Assert.True(vm.UnwrittenChanges());
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
             Assert.Equal(new byte[] { 0x13, 0x32 }, f.StandIn.Written(0xC1));
         }
     }

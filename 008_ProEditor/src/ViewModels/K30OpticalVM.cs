@@ -155,6 +155,15 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
+        /// True while a setting the dialog sets differs from its device copy.
+        /// </summary>
+        public override bool UnwrittenChanges()
+        {
+            return SenseOnDelay != DevSenseOnDelay || SenseOffDelay != DevSenseOffDelay || IsLatching != DevIsLatching ||
+                OutputClosed1 != DevOutputClosed1;
+        }
+
+        /// <summary>
         /// The input and output sections hold the touch settings where the K50 touch view models
         /// read them: input fields 7 and 8 the on and off delays and 12 latching, output field 26
         /// the first output's closed state.

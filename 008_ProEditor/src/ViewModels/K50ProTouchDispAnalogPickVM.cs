@@ -30,7 +30,7 @@ namespace ProEditor.ViewModels
         private ushort _senseOnDelay, _senseOffDelay, _devSenseOnDelay, _devSenseOffDelay;
         // Standard until a read, so that the dialog always finds the sensitivity among its options.
         private int _touchSensitivity = 2, _devTouchSensitivity = 2;
-        private bool _latchPersist, _devLatchPersist, _isLatching, _outputClosed1, _showHaptic;
+        private bool _latchPersist, _devLatchPersist, _isLatching, _devIsLatching, _outputClosed1, _devOutputClosed1, _showHaptic;
 
         public K50ProTouchDispAnalogPickVM(string devName) : base(devName)
         {
@@ -163,6 +163,15 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
+        /// True while a setting the page or its dialog sets differs from its device copy.
+        /// </summary>
+        public override bool UnwrittenChanges()
+        {
+            return SenseOnDelay != DevSenseOnDelay || SenseOffDelay != DevSenseOffDelay || TouchSensitivity != DevTouchSensitivity ||
+                LatchPersist != DevLatchPersist || IsLatching != _devIsLatching || OutputClosed1 != _devOutputClosed1;
+        }
+
+        /// <summary>
         /// The touch settings sit where the Pulse and Analog variants read them: input fields 3
         /// (latch persist), 7 and 8 (the delays) and 12 (latching), output field 26 and the first
         /// touch profile field (the sensitivity less one; out of range reads as 2).
@@ -188,8 +197,8 @@ namespace ProEditor.ViewModels
             SenseOffDelay = DevSenseOffDelay;
             TouchSensitivity = DevTouchSensitivity;
             LatchPersist = DevLatchPersist;
-            IsLatching = input[12] == "1";
-            OutputClosed1 = devSections[5].Split(',')[26] == "1";
+            IsLatching = _devIsLatching = input[12] == "1";
+            OutputClosed1 = _devOutputClosed1 = devSections[5].Split(',')[26] == "1";
             HighlightAdvancedSettingsMenu = false;
             ReadWriteStatus = "Device Read Success";
         }
@@ -223,6 +232,8 @@ namespace ProEditor.ViewModels
                 DevSenseOffDelay = SenseOffDelay;
                 DevTouchSensitivity = TouchSensitivity;
                 DevLatchPersist = LatchPersist;
+                _devIsLatching = IsLatching;
+                _devOutputClosed1 = OutputClosed1;
                 HighlightAdvancedSettingsMenu = false;
                 ReadWriteStatus = "Device Write Success";
             }

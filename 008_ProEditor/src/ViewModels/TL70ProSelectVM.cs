@@ -150,6 +150,15 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
+        /// True while a setting the dialog sets differs from its device copy.
+        /// </summary>
+        public override bool UnwrittenChanges()
+        {
+            return AudioInput != DevAudioInput || AudioType != DevAudioType || AudioVolume != DevAudioVolume || AudioFreq1 != DevAudioFreq1 ||
+                AudioFreq2 != DevAudioFreq2;
+        }
+
+        /// <summary>
         /// The driver reads the five settings as "input,type,volume,freq1,freq2".
         /// </summary>
         private void ReadDeviceCMDImpl()
