@@ -52,14 +52,17 @@ namespace ProEditor.Tests
             K50TouchVM vm = new K50TouchVM("K50 Touch");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal(((ushort)300, (ushort)50, 2, true, true, true), (vm.DevSenseOnDelay, vm.DevSenseOffDelay, vm.DevTouchSensitivity, vm.DevLatchPersist, vm.IsLatching, vm.OutputClosed1));
+            Assert.False(vm.UnwrittenChanges());
 
             // As K50TouchAdvancedVM's confirm sets them: on delay, sensitivity "High" (index 2, so 3), latch persistence.
             vm.SenseOnDelay = 1000;
             vm.TouchSensitivity = 3;
             vm.LatchPersist = false;
+            Assert.True(vm.UnwrittenChanges());
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
             input[4] = 0;
             input[10] = 0xE8;
             input[11] = 0x03;
@@ -76,6 +79,11 @@ namespace ProEditor.Tests
             K50OpticalVM vm = new K50OpticalVM("K50 OptoTouch");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal(((ushort)300, (ushort)50, 1, true, true, true), (vm.DevSenseOnDelay, vm.DevSenseOffDelay, vm.DevTouchSensitivity, vm.DevLatchPersist, vm.IsLatching, vm.OutputClosed1));
+            Assert.False(vm.UnwrittenChanges());
+
+            // Output 1 unchecked on the page.
+            vm.OutputClosed1 = false;
+            Assert.True(vm.UnwrittenChanges());
 
             // As K50OpticalAdvancedVM's confirm sets them: off delay and sensitivity "Standard" (index 1, so 2).
             vm.SenseOffDelay = 80;
@@ -83,9 +91,10 @@ namespace ProEditor.Tests
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
             input[12] = 80;
             Assert.Equal(input, f.StandIn.Written(0xC9));
-            Assert.Equal(Output(), f.StandIn.Written(0xC7));
+            Assert.Equal(new byte[44], f.StandIn.Written(0xC7));
             Assert.Equal(new byte[] { 1 }, f.StandIn.Written(0xB1));
         }
 
@@ -112,12 +121,19 @@ namespace ProEditor.Tests
             K50TouchAudibleBaseVM vm = new K50TouchAudibleBaseVM("K50TouchAudibleBase");
             vm.OnConnected(null, EventArgs.Empty);
             Assert.Equal(((ushort)300, (ushort)50, 2, true, true), (vm.DevSenseOnDelay, vm.DevSenseOffDelay, vm.DevTouchSensitivity, vm.IsLatching, vm.OutputClosed1));
+            Assert.False(vm.UnwrittenChanges());
+
+            // Latching unchecked on the page.
+            vm.IsLatching = false;
+            Assert.True(vm.UnwrittenChanges());
 
             // As K50TouchAudibleBaseAdvancedVM's confirm sets it: sensitivity "Low" (index 0, so 1).
             vm.TouchSensitivity = 1;
             vm.WriteDeviceCMD.Execute(null);
 
             Assert.Equal("Device Write Success", vm.ReadWriteStatus);
+            Assert.False(vm.UnwrittenChanges());
+            input[13] = 0;
             Assert.Equal(new byte[] { 0, 9 }, f.StandIn.Written(0x50));
             Assert.Equal(animation, f.StandIn.Written(0xC1));
             Assert.Equal(colors.Concat(new byte[10]), f.StandIn.Written(0xC4));

@@ -77,6 +77,10 @@ namespace ProEditor.ViewModels
         public ushort DevSenseOffDelay { get; private set; }
         public int DevTouchSensitivity { get; private set; }
         public bool DevLatchPersist { get; private set; }
+
+        // The page's values on the device.
+        public bool DevIsLatching { get; private set; }
+        public bool DevOutputClosed1 { get; private set; }
         #endregion Bindable Properties
 
         #region Events
@@ -108,6 +112,15 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
+        /// True while a value of the page or its dialog that a write sends differs from the device's.
+        /// </summary>
+        public override bool UnwrittenChanges()
+        {
+            return IsLatching != DevIsLatching || OutputClosed1 != DevOutputClosed1 || SenseOnDelay != DevSenseOnDelay
+                || SenseOffDelay != DevSenseOffDelay || TouchSensitivity != DevTouchSensitivity || LatchPersist != DevLatchPersist;
+        }
+
+        /// <summary>
         /// A sensitivity past high reads as standard.
         /// </summary>
         private void ReadDeviceCMDImpl()
@@ -125,12 +138,14 @@ namespace ProEditor.ViewModels
             DevTouchSensitivity = int.Parse(_sections[PROFILE][0]) + 1;
             if (DevTouchSensitivity > 3)
                 DevTouchSensitivity = 2;
-            IsLatching = (int.Parse(_sections[INPUT][9]) & 0x08) != 0;
-            OutputClosed1 = (int.Parse(_sections[OUTPUT][11]) & 0x01) != 0;
+            DevIsLatching = (int.Parse(_sections[INPUT][9]) & 0x08) != 0;
+            DevOutputClosed1 = (int.Parse(_sections[OUTPUT][11]) & 0x01) != 0;
 
             SenseOnDelay = DevSenseOnDelay;
             SenseOffDelay = DevSenseOffDelay;
             TouchSensitivity = DevTouchSensitivity;
+            IsLatching = DevIsLatching;
+            OutputClosed1 = DevOutputClosed1;
             LatchPersist = DevLatchPersist;
             HighlightAdvancedSettingsMenu = false;
             ReadWriteStatus = "Device Read Success";
@@ -158,6 +173,8 @@ namespace ProEditor.ViewModels
                 DevSenseOnDelay = SenseOnDelay;
                 DevSenseOffDelay = SenseOffDelay;
                 DevTouchSensitivity = TouchSensitivity;
+                DevIsLatching = IsLatching;
+                DevOutputClosed1 = OutputClosed1;
                 DevLatchPersist = LatchPersist;
                 HighlightAdvancedSettingsMenu = false;
                 ReadWriteStatus = "Device Write Success";

@@ -88,6 +88,10 @@ namespace ProEditor.ViewModels
         public ushort DevSenseOffDelay { get; private set; }
         public int DevTouchSensitivity { get; private set; }
         public bool DevLatchPersist { get; private set; }
+
+        // The page's values on the device.
+        public bool DevIsLatching { get; private set; }
+        public bool DevOutputClosed1 { get; private set; }
         #endregion Bindable Properties
 
         #region Events
@@ -119,6 +123,15 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
+        /// True while a value of the page or its dialog that a write sends differs from the device's.
+        /// </summary>
+        public override bool UnwrittenChanges()
+        {
+            return IsLatching != DevIsLatching || OutputClosed1 != DevOutputClosed1 || SenseOnDelay != DevSenseOnDelay
+                || SenseOffDelay != DevSenseOffDelay || TouchSensitivity != DevTouchSensitivity || LatchPersist != DevLatchPersist;
+        }
+
+        /// <summary>
         /// The input section holds latch persistence (field 3), the on and off delays (7, 8) and latching (12), the
         /// output section output 1 (26) and the touch profile the sensitivity (0). A sensitivity past high reads as
         /// standard.
@@ -138,12 +151,14 @@ namespace ProEditor.ViewModels
             DevTouchSensitivity = int.Parse(_sections[PROFILE][0]) + 1;
             if (DevTouchSensitivity > 3)
                 DevTouchSensitivity = 2;
-            IsLatching = _sections[INPUT][12] == "1";
-            OutputClosed1 = _sections[OUTPUT][26] == "1";
+            DevIsLatching = _sections[INPUT][12] == "1";
+            DevOutputClosed1 = _sections[OUTPUT][26] == "1";
 
             SenseOnDelay = DevSenseOnDelay;
             SenseOffDelay = DevSenseOffDelay;
             TouchSensitivity = DevTouchSensitivity;
+            IsLatching = DevIsLatching;
+            OutputClosed1 = DevOutputClosed1;
             LatchPersist = DevLatchPersist;
             HighlightAdvancedSettingsMenu = false;
             ReadWriteStatus = "Device Read Success";
@@ -172,6 +187,8 @@ namespace ProEditor.ViewModels
                 DevSenseOnDelay = SenseOnDelay;
                 DevSenseOffDelay = SenseOffDelay;
                 DevTouchSensitivity = TouchSensitivity;
+                DevIsLatching = IsLatching;
+                DevOutputClosed1 = OutputClosed1;
                 DevLatchPersist = LatchPersist;
                 HighlightAdvancedSettingsMenu = false;
                 ReadWriteStatus = "Device Write Success";
