@@ -588,10 +588,10 @@ namespace lornerex
 
         /// <summary>
         /// Bootloader_Address is one number or a comma-separated list such as 12, 200, 7. Each item
-        /// is one to three digits, but the three-digit forms only allow 100 to 199 and 200 to 255
-        /// with each later digit no higher than 5, so 205 passes while 210 and 249 are rejected.
+        /// is one to three digits, and the three-digit forms allow 100 to 255, so 205, 210 and 249
+        /// all pass.
         /// </summary>
-        [AttributeInfoPrimitive("Bootloader_Address", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, @"((2[0-5][0-5])|(1[0-9][0-9])|([0-9][0-9])|([0-9]))(,\s*((2[0-5][0-5])|(1[0-9][0-9])|([0-9][0-9])|([0-9])))*", -1, -1, "", "", "", "", -1, -1, -1, null)]
+        [AttributeInfoPrimitive("Bootloader_Address", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, @"((25[0-5])|(2[0-4][0-9])|(1[0-9][0-9])|([0-9][0-9])|([0-9]))(,\s*((25[0-5])|(2[0-4][0-9])|(1[0-9][0-9])|([0-9][0-9])|([0-9])))*", -1, -1, "", "", "", "", -1, -1, -1, null)]
         public String Bootloader_Address
         {
             get { return this.m_Bootloader_Address; }
