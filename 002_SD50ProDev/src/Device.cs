@@ -1006,7 +1006,17 @@ namespace SD50ProDev
             // Marked connected before the check so the verify exchange can run. It is reset to
             // false when the device does not answer correctly.
             Connected = true;
-            if (await Task.Run(() => VerifyCommWithDevice()) == false)       //Check that we are able to at least get a version number back
+            bool verified = false;
+            try
+            {
+                verified = await Task.Run(() => VerifyCommWithDevice());
+            }
+            catch
+            {
+                Connected = false;
+                throw;
+            }
+            if (verified == false)       //Check that we are able to at least get a version number back
             {
                 Connected = false;                                          //Connection or UART or device error
             }
@@ -1041,7 +1051,15 @@ namespace SD50ProDev
                 msg.TXCommandEnum = 0x40;
                 _sendList.Add(msg);
 
-                _commsInterface.SyncTXRX(_sendList);
+                try
+                {
+                    _commsInterface.SyncTXRX(_sendList);
+                }
+                catch
+                {
+                    _commsInterface.HandleTimeouts = Comms.TimeoutPolicy.DoNotThrow;
+                    throw;
+                }
 
                 if (msg != null && msg.TXStatus == Comms.Errors.Success && msg.RXStatus == Comms.Errors.Success && msg.RXDataLength >= 5)
                 {
@@ -1076,7 +1094,7 @@ namespace SD50ProDev
                     }
                     else
                     {
-                        _supportsPulsePro = verNum >= Double.Parse("1.3", provider) ? true : false;
+                        _supportsPulsePro = readVersion >= new Version(1, 3) ? true : false;
                         _supportsAudible = false;
                         _supportsOutput = false;
                     }
