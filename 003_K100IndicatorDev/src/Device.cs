@@ -347,9 +347,9 @@ namespace K100IndicatorDev
             for (int i = 0; i < NUM_STATE; i++)
             {
                 byte isEnableByte = (byte)DisabledEnabled.Disabled;
-                // Entries 0 through the count are enabled, so a count of 3 enables four entries
-                // (0–3).
-                if (i <= inputRangeCount)
+                // Entries below the count are enabled, so a count of 3 enables three entries
+                // (0–2).
+                if (i < inputRangeCount)
                 {
                     isEnableByte = (byte)DisabledEnabled.Enabled;
                 }
@@ -700,8 +700,9 @@ namespace K100IndicatorDev
                     }
                 }
             }
-            catch(ArgumentOutOfRangeException)
+            catch(Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException || ex is EndOfStreamException)
             {
+                retVal = string.Empty;
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
             return retVal;
