@@ -50,7 +50,7 @@ namespace tns
         return "http://www.devicevendor.example/ProEditor_Config_v1.0" ;
       }
     }
-    [AttributeInfoPrimitive("value","",LiquidTechnologies.Runtime.Conversions.ConversionType.ctDateTime,null,WhitespaceUtils.WhitespaceRule.prCollapse,"",-1,-1,"","","","",-1,-1,-1,null)]
+    [AttributeInfoPrimitive("value","",LiquidTechnologies.Runtime.Conversions.ConversionType.ctString,null,WhitespaceUtils.WhitespaceRule.prCollapse,"",-1,-1,"","","","",-1,-1,-1,null)]
     
     public string Value
     {

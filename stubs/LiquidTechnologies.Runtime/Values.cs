@@ -23,7 +23,7 @@ namespace LiquidTechnologies.Runtime
 			XmlSchemaUnsignedByte, TS_UINT32, UnsignedInt, Bool, ConvertToString, Xml_UShort, Word, Boolean,
 			XmlSchemaUnsignedShort, Sbyte, UInt, Decimal, ConvertUnsignedShort, CONVERSIONTYPE_AS_BOOL,
 			CONVERSIONTYPE_AS_STRING, UInt16, PrimitiveString, ConvertToDateTime, Unsigned_16, Xml_Ns_String,
-			ctDateTime, Base64Binary,
+			ctString, Base64Binary,
 			HexByte = 100,
 		}
 	}
