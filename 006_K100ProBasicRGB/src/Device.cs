@@ -359,15 +359,15 @@ namespace K100ProBasicRGB
 
 			List<byte> data = new List<byte>();
 
-			// The last entry holds the count of selected ranges. Slots 0 to that count are flagged
-			// enabled, which is count+1 slots.
+			// The last entry holds the count of selected ranges. Slots below that count are flagged
+			// enabled, which is count slots.
 			int numSelectedPwmPfmRanges = int.Parse(configurationTextValues[configurationTextValues.Length - 1]);
 
 			for (int i = 0; i < NUM_STATE; i++)
 			{
 				byte enabled = 0;
 
-				if (i <= numSelectedPwmPfmRanges)
+				if (i < numSelectedPwmPfmRanges)
 				{
 					enabled = (byte)DisabledEnabled.Enabled;
 				}
@@ -873,7 +873,7 @@ namespace K100ProBasicRGB
 					retval = retval + ProcessTruthtableConfigData(TruthtableConfig_Rq.RXData) + ":";
 				}
 			}
-			catch (ArgumentOutOfRangeException)
+			catch (Exception ex) when (ex is ArgumentOutOfRangeException || ex is IndexOutOfRangeException)
 			{
 				MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
 			}
@@ -979,9 +979,9 @@ namespace K100ProBasicRGB
 					int Type = ConvertData(reg8, 0x3F, 2);
 
 					// vol is two bits (0-3), so it always indexes volumeOptions; Type is six bits
-					// (0-63) and throws IndexOutOfRangeException for values of 14 or more.
+					// (0-63); values of 14 or more have no name and are treated as empty.
 					string volume = volumeOptions[vol];
-					string audible = fullAudibleOptions[Type];
+					string audible = (Type < fullAudibleOptions.Length) ? fullAudibleOptions[Type] : string.Empty;
 
 					// The device indexes are converted to the shorter editor lists; an empty or
 					// unknown name is reported as 0.
