@@ -108,14 +108,14 @@ namespace K90Pro
             try
             {
                 // The result is four segments joined by ':' in the order identity, states,
-                // colours, extra colours. If parsing throws ArgumentOutOfRangeException, only the
-                // segments built before the throw are returned.
+                // colours, extra colours. If parsing throws ArgumentOutOfRangeException or
+                // IndexOutOfRangeException, only the segments built before the throw are returned.
                 returnData = ProcessConfigData(reportInfo.RXData) + ":";
                 returnData += ProcessAnimConfigData(reportSettings.RXData) + ":";
                 returnData += ProcessColorConfigData(reportColors.RXData) + ":";
                 returnData += ProcessEngConfigData(reportEngColors.RXData);
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentOutOfRangeException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
