@@ -46,7 +46,7 @@ namespace ProEditor.Model
                 foreach (var line in lines)
                 {
                     var curArr = line.Split(',');
-                    string curKey = curArr[0];
+                    string curKey = curArr[0].Trim();
                     if(!K50PSLookup.ContainsKey(curKey) && !string.IsNullOrEmpty(curKey))
                     {
                         var listItems = new List<string>();
