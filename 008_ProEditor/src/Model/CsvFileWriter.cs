@@ -36,9 +36,12 @@ namespace ProEditor.Model
                 // Add separator if this isn't the first value
                 if (!firstColumn)
                     builder.Append(',');
-                // Values are joined in list order exactly as given, for example "a","b","c" gives
-                // a,b,c. An empty row writes an empty line.
-                builder.Append(value);
+                // Values are joined in list order, for example "a","b","c" gives a,b,c; a value
+                // containing a comma, quote or line break is quoted. An empty row writes an empty line.
+                if (value != null && value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) != -1)
+                    builder.AppendFormat("\"{0}\"", value.Replace("\"", "\"\""));
+                else
+                    builder.Append(value);
                 firstColumn = false;
             }
             row.LineText = builder.ToString();
