@@ -473,22 +473,28 @@ namespace ProEditor.ViewModels
                     {
                         _isCheckedTmp[i] = false;
                     }
-                    IsChecked = _isCheckedTmp;
-                    ItemChecked = false;
-
-                    string configStr = GatherConfigData(false, 0);
+                    // The editor arrays are read, rewritten and announced on the UI thread.
+                    string configStr = Application.Current.Dispatcher.Invoke(() =>
+                    {
+                        IsChecked = _isCheckedTmp;
+                        ItemChecked = false;
+                        return GatherConfigData(false, 0);
+                    });
                     // Local copies are updated only after the device accepts the configuration, so
                     // a failed write leaves the pending-change markers in place.
                     if (_connDevice.Configure(configStr))
                     {
                         // need to update the local data we have to match what was sent!
-                        UpdateSelectedChanges();
-                        UpdateLevelThreshConfigChanges();
-                        UpdateTimerConfigChanges();
-                        UpdatePwmPfmConfigChanges();
-                        UpdateDisplayConfigChanges();
-                        UpdateSequenceModeConfigChanges();
-                        CheckForChanges();
+                        Application.Current.Dispatcher.Invoke(() =>
+                        {
+                            UpdateSelectedChanges();
+                            UpdateLevelThreshConfigChanges();
+                            UpdateTimerConfigChanges();
+                            UpdatePwmPfmConfigChanges();
+                            UpdateDisplayConfigChanges();
+                            UpdateSequenceModeConfigChanges();
+                            CheckForChanges();
+                        });
 
                         // now send a message to the dev team to verify it worked 
                         string logMsg = string.Format("Write to {0}", ViewModelBase._mainDevice.DevName);
