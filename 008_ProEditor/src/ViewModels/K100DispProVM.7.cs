@@ -156,10 +156,9 @@ namespace ProEditor.ViewModels
         public void UpdateGUIFromConfigFile(string fileIoState = "Advanced")
         {
             // Populate the animation configuration controls on the Config Menu
-            int count = configFile.AnimConfig.StateCol.Count;
+            int count = configFile.K100ProDispConfig.StateConfig.StateCol.Count;
 
-            // The loop count comes from AnimConfig, while the entries are read from
-            // K100ProDispConfig, so both collections are expected to have the same length.
+            // The loop count and the entries both come from K100ProDispConfig.
             for (int i = 0; i < count; i++)
             {
                 StateL state = configFile.K100ProDispConfig.StateConfig.StateCol[i];
