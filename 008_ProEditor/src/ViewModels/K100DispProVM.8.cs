@@ -373,6 +373,7 @@ namespace ProEditor.ViewModels
 
 
                         TimerValue = configFile.K100ProDispConfig.TimerConfig.Value;
+                        TimerUnits = configFile.K100ProDispConfig.TimerConfig.TimeUnits;
                         CountDirection = configFile.K100ProDispConfig.TimerConfig.CountingDir;
                         ResetInputFunction = configFile.K100ProDispConfig.TimerConfig.ResetInput;
                         // Only ClockDecInput is read back, and it is reduced to 0 or 1. On save,
