@@ -1234,6 +1234,9 @@ namespace ProEditor.ViewModels
                     break;
                 }
             }
+            if (PwmPfmTypeSelChanged || PwmLowValueSelChanged || PwmHighValueSelChanged || PfmLowValueSelChanged ||
+                PfmHighValueSelChanged || PwmPfmRangeValueSelChanged || RangePercentSelChanged.Any(x => x))
+                changesFound = true;
             return changesFound;
         }
 
@@ -1578,6 +1581,8 @@ namespace ProEditor.ViewModels
             // dispatcher.
             Task.Run(() =>
             {
+                try
+                {
                 bool? correctDevice = CorrectDevice();
                 if (correctDevice == true)
                 {
@@ -1626,8 +1631,16 @@ namespace ProEditor.ViewModels
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     });
                 }
-                ShowSpinner = false;
-                EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
         }
 
@@ -1915,7 +1928,7 @@ namespace ProEditor.ViewModels
             StringBuilder stringBuilder = new StringBuilder();
             for (int i = 0; i < NUMSTATES; i++)
                 stringBuilder.AppendFormat("{0},", RangePercents[i]);
-            stringBuilder.AppendFormat("{0}", PwmPfmRangeValue);
+            stringBuilder.AppendFormat("{0}", NumStatesOptions[PwmPfmRangeValue]);
             return stringBuilder.ToString();
         }
 
@@ -1966,6 +1979,7 @@ namespace ProEditor.ViewModels
         {
             //Parse animations
             int animStates = newConfigFile.AnimConfig.StateCol.Count;
+            AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "Intensity Sweep", "Color Sweep", "Wave", "Double Wave" };
            
             for (int index = 0; index < animStates; index++)
             {
@@ -2033,6 +2047,7 @@ namespace ProEditor.ViewModels
                     // Each state occupies NUM_CONFIG_PER_STATE (12) entries in the read string,
                     // and the offsets below select fields within that block. Offset 8 is the
                     // colour-2 share on the 0–255 scale.
+                    AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "Intensity Sweep", "Color Sweep", "Wave", "Double Wave" };
                     int arrOffset = NUM_CONFIG_PER_STATE;
                     int percentSum = 0;
                     for (int i = 0; i < NUMSTATES; i++)
