@@ -217,8 +217,8 @@ namespace ProEditor.ViewModels
             _devSpeeds = new string[NUMSTATES];
             _devPatterns = new string[NUMSTATES];
 
-            // Direction and audible are not set by a read, so every state starts at "CW" and
-            // "Off".
+            // Every state starts at direction "CW" and audible "Off" until a read or load sets
+            // them.
             for (int i = 0; i < NUMSTATES; i++)
             {
                 _directions[i] = "CW";
@@ -824,6 +824,8 @@ namespace ProEditor.ViewModels
             NotifyPropertyChanged("Brightnesses2");
             NotifyPropertyChanged("Speeds");
             NotifyPropertyChanged("Patterns");
+            NotifyPropertyChanged("Directions");
+            NotifyPropertyChanged("Audibles");
         }
 
         private void PreviewLiveUpdate()
@@ -1358,7 +1360,6 @@ namespace ProEditor.ViewModels
         {
             // Each byte is used directly as an index into the option arrays. A value past the end
             // throws IndexOutOfRangeException, for example animType 6 with six animation types.
-            // Direction and audible are received but not applied here.
             AnimTyps[index] = AnimationTypes[animType];
             // Colour numbers index _colorList, which must already be filled from the device or the
             // offline file.
@@ -1369,6 +1370,8 @@ namespace ProEditor.ViewModels
             Brightnesses2[index] = IntensityOptions[c2Intens];
             Speeds[index] = SpeedOptions[speed];
             Patterns[index] = PatternOptions[pattern];
+            Directions[index] = DirectionOptions[direction];
+            Audibles[index] = AudibleOptions[audible];
         }
 
         /// <summary>
