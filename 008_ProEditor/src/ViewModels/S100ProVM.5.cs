@@ -397,6 +397,7 @@ namespace ProEditor.ViewModels
                         PreviewSpeed != Speeds[previewIndex] ||
                         PreviewPattern != Patterns[previewIndex] ||
                         PreviewDirection != Directions[previewIndex] ||
+                        PreviewSequence != Sequences[previewIndex].ToString() ||
                         PreviewSequenceShift != SequenceShifts[previewIndex] ||
                         PreviewChevronControl != ChevronControls[previewIndex] ||
                         PreviewHaptic != Haptics[previewIndex].ToString() ||
