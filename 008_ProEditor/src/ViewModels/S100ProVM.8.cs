@@ -434,7 +434,7 @@ namespace ProEditor.ViewModels
                     string firstPart = $"{AnimTyps[0]};_," +
                         $"{Speeds[0]};_," +
                         $"{Patterns[0]};_," +
-                        $"{Sequences[0]};_," +
+                        $"{SequenceScaler(Sequences[0])};_," +
                         $"{SequenceShifts[0]};_," +
                         $"{ChevronControls[0]};_," +
                         $"{Colors1[0]};_," +
