@@ -900,6 +900,8 @@ namespace ProEditor.ViewModels
             ShowSpinner = true;
             Task.Run(() =>
             {
+                try
+                {
                 bool? correctDevice = CorrectDevice("");
                 if (correctDevice == true)
                 {
@@ -948,6 +950,15 @@ namespace ProEditor.ViewModels
                         ShowSpinner = false;
                         EnableReadWrite = true;
                         MessageBox.Show(exceptionMsg);
+                    });
+                }
+                }
+                catch (Exception ex)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                    System.Windows.Application.Current.Dispatcher.Invoke(() =>
+                    {
+                        MessageBox.Show(string.Format("Write failed: {0}", ex.Message));
                     });
                 }
                 // These run after both branches; in the failure branch they repeat what the
