@@ -61,7 +61,7 @@ namespace ProEditor.ViewModels
 		public void UpdateGUIFromConfigFile(string fileIoState = "Advanced")
 		{
 			// Update the items on each animation tab
-			for (int animCount = configFile.AnimConfig.StateCol.Count, animIndex = 0; animIndex < animCount; animIndex++)
+			for (int animCount = configFile.SD50ProConfig.StateConfig.StateCol.Count, animIndex = 0; animIndex < animCount; animIndex++)
 			{
 				StateJ anim = configFile.SD50ProConfig.StateConfig.StateCol[animIndex];
 				byte audioType = 0;
