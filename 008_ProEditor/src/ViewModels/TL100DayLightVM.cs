@@ -45,6 +45,7 @@ namespace ProEditor.ViewModels
         private bool[] _directionRunVis;
         private bool[] _endPercentSegVis;
         private bool[] _directionSegVis;
+        private bool[] _animationVis;
         public bool IsInPreview { get => IsInSegmentPreview; }
         /// <summary>
         /// Preview counts as running when any segment's button shows "Stop".
@@ -677,7 +678,7 @@ namespace ProEditor.ViewModels
         public bool[] EndPercentSegVis { get => _endPercentSegVis; set { _endPercentSegVis = value; NotifyPropertyChanged(); } }
         public bool[] DirectionSegVis { get => _directionSegVis; set { _directionSegVis = value; NotifyPropertyChanged(); } }
 
-        public bool[] AnimationVis { get => _directionRunVis; set { _directionRunVis = value; NotifyPropertyChanged(); } }
+        public bool[] AnimationVis { get => _animationVis; set { _animationVis = value; NotifyPropertyChanged(); } }
         public string ReadWriteStatus { get => _readWriteStatus; set { _readWriteStatus = value; NotifyPropertyChanged(); } }
 
         public string HeaderText { get => _headerText; set { _headerText = value; NotifyPropertyChanged(); } }
@@ -1270,6 +1271,7 @@ namespace ProEditor.ViewModels
             _segColor2SelChanged = new bool[NUM_SEGMENTS];
             _segModeColor1IntSelChanged = new bool[NUM_SEGMENTS];
             _segModeColor2IntSelChanged = new bool[NUM_SEGMENTS];
+            _segModeDirectionSelChanged = new bool[NUM_SEGMENTS];
 
             _segBackground = 0;
             _segBackgroundIntensity = 0;
@@ -1294,6 +1296,7 @@ namespace ProEditor.ViewModels
 
             _threshEnable = new bool[NUM_THRESHOLDS];
             _threshPercent = new int[NUM_THRESHOLDS];
+            _counterPulseValues = new int[NUM_THRESHOLDS];
             _threshAudTypes = new int[NUM_THRESHOLDS];
             _threshAudVols = new int[NUM_THRESHOLDS];
             _threshAnimIndexes = new int[NUM_THRESHOLDS];
@@ -3824,9 +3827,10 @@ namespace ProEditor.ViewModels
                 newConfigFile.TL100DayLightConfig.Mode.Value = curMode;
                 newConfigFile.TL100DayLightConfig.DiscInputConfig.AnalogSelection = analogSel;
                 newConfigFile.TL100DayLightConfig.DiscInputConfig.StyleInput = styleInput;
-                // Offline there was no device read to fill discSegData, so the one-hot masks are
-                // rebuilt from the UI input indexes.
-                if (IsInOfflineMode)
+                // Offline there was no device read to fill discSegData, and while connected the UI
+                // input indexes may differ from the last read, so the one-hot masks are rebuilt
+                // from the UI input indexes.
+                if (IsInOfflineMode || IsConnected)
                 {
                     for (int i = 0; i < NUM_SEGMENTS; i++)
                     {
@@ -3857,7 +3861,8 @@ namespace ProEditor.ViewModels
                 newConfigFile.TL100DayLightConfig.LevelGenConfig.AnalogSegments = (byte)levelGeneralData[1];
                 newConfigFile.TL100DayLightConfig.LevelGenConfig.Filtering = (byte)levelGeneralData[2];
                 newConfigFile.TL100DayLightConfig.LevelGenConfig.Hysteresis = (byte)levelGeneralData[3];
-                newConfigFile.TL100DayLightConfig.LevelGenConfig.FullScaleLevel = levelGeneralData[4];
+                newConfigFile.TL100DayLightConfig.LevelGenConfig.NumberofSegments = (byte)levelGeneralData[4];
+                newConfigFile.TL100DayLightConfig.LevelGenConfig.FullScaleLevel = levelGeneralData[5];
 
                 newConfigFile.TL100DayLightConfig.TimerConfig.Value = (ushort)TimerSecondValue;
                 newConfigFile.TL100DayLightConfig.TimerConfig.TimeUnits = (byte)timerData[2];
