@@ -110,10 +110,8 @@ namespace ProEditor.ViewModels
                 // 14. Changing either constant moves which entries are saved.
                 newConfigFile.TL100ProConfig.LevelGenConfig.AuxFilterLevel = (byte) levelGeneralData[NUM_STATES_DATA];
                 newConfigFile.TL100ProConfig.LevelGenConfig.AuxHystLevel = (byte) levelGeneralData[CUSTOM_COLOR];
-                // The byte cast keeps only the low 8 bits before widening to ushort. Any
-                // full-scale value above 255 wraps, and this differs from the main level, which is
-                // not cast.
-                newConfigFile.TL100ProConfig.LevelGenConfig.AuxFullScaleLevel = (ushort) (byte) levelGeneralData[14];
+                // The full-scale value is kept whole, as for the main level.
+                newConfigFile.TL100ProConfig.LevelGenConfig.AuxFullScaleLevel = (ushort) levelGeneralData[14];
                 newConfigFile.TL100ProConfig.LevelGenConfig.AuxTickMarkType = (byte) levelGeneralData[15];
 
                 newConfigFile.TL100ProConfig.LevelBaseConfig.MainAnim = levelBaseData[0];
