@@ -2095,6 +2095,8 @@ namespace ProEditor.ViewModels
             Task.Run(() =>
             {
                 //Async write
+                try
+                {
                 var verifyNotNull = CorrectDevice();
                 if (verifyNotNull == true)
                 {
@@ -2151,6 +2153,20 @@ namespace ProEditor.ViewModels
                         EnableReadWrite = true;
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     });
+                }
+
+                }
+                catch (Exception e)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                    try
+                    {
+                        ViewModelBase.ravenClient.Capture(new SharpRaven.Data.SentryEvent(e));
+                    }
+                    catch (Exception)
+                    {
+
+                    }
                 }
 
                 // This is reached on every path, including success, so the controls are re-enabled
