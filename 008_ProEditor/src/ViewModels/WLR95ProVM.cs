@@ -1297,14 +1297,15 @@ namespace ProEditor.ViewModels
 
         public override bool UnwrittenChanges()
         {
-            // True as soon as any of the 16*7 selection flags is set. An all-false array means
-            // there is nothing unwritten.
+            // True as soon as any of the 16*7 selection flags is set, or a pulse, segment or level
+            // setting differs from the device.
             foreach(bool value in SelectionsChanged)
                 if (value)
                 {
                     return true;
                 }
-            return false;
+            return ThreshPercentSelChanged.Contains(true) || DominanceSelChanged || PwmPfmTypeSelChanged || PwmLowValueSelChanged || PwmHighValueSelChanged
+                || PfmLowValueSelChanged || PfmHighValueSelChanged || PwmPfmRangeValueSelChanged || SegLayoutSelChanged || SegOrientationSelChanged;
         }
 
         /// <summary>
