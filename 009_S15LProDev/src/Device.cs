@@ -496,7 +496,7 @@ namespace S15LProDev
                     retval += ProcessEngConfigData(sendMsg4.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
@@ -546,7 +546,7 @@ namespace S15LProDev
                 if (mode > 5)
                 {
                     //overlap similar functions
-                    string modestr = animationTypes[mode];
+                    string modestr = mode < animationTypes.Length ? animationTypes[mode] : null;
                     mode = Array.IndexOf(displayedAnimationTypes, modestr);
                     if (mode == -1)
                     {
