@@ -665,7 +665,7 @@ namespace GS60ProDev
                     configurationString += ProcessEngConfigData(msgConfigGetEngineeringConfig.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
                 return configurationString;
