@@ -565,7 +565,7 @@ namespace K100OutdoorBeaconDev
 
         /// <summary>
         /// Sends both reads in one batch. It returns "config:anim:" on success, or an empty string
-        /// if either reply is empty or decoding throws ArgumentOutOfRangeException.
+        /// if either reply is empty or decoding throws ArgumentException or IndexOutOfRangeException.
         /// </summary>
         public String ReadConfiguration()
         {
@@ -595,7 +595,7 @@ namespace K100OutdoorBeaconDev
                     retval += ProcessAnimConfigData(nettxnetRxAnimData.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
