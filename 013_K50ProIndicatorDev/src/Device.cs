@@ -643,10 +643,10 @@ namespace K50ProIndicatorDev
                         currentCheckSum += this.ProcessEngConfigData(engineerMsg.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
-                // Only an out-of-range index from parsing a short reply is caught; it leaves an
-                // empty result.
+                // Only an out-of-range index or argument from parsing a short reply is caught; it
+                // leaves an empty result.
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
 
@@ -742,7 +742,7 @@ namespace K50ProIndicatorDev
             StringBuilder sb = new StringBuilder();
 
             // 28 little-endian 16-bit values from bytes 0..55, then 14 single bytes from 56..69; a
-            // reply shorter than 70 bytes throws ArgumentOutOfRangeException.
+            // reply shorter than 70 bytes throws ArgumentException or IndexOutOfRangeException.
             for (int i = 0; i < 56; i += 2)
             {
                 ushort colors = BitConverter.ToUInt16(colorDataArray, i);
