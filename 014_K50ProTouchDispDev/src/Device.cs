@@ -504,8 +504,9 @@ namespace K50ProTouchDispDev
 
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
+                retVal = string.Empty;
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
             return retVal;
