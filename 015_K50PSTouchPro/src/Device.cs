@@ -260,7 +260,7 @@ namespace K50PSTouchPro
 
             // A trailer follows the 64 states: six 0xFF bytes, then two values from fields 320 and
             // 321, then a zero byte. ProcessAnimConfigData reads the same two values back at
-            // offsets 262 and 263.
+            // offsets 518 and 519.
             parms.Add((byte)0xFF);
             parms.Add((byte)0xFF);
             parms.Add((byte)0xFF);
@@ -322,9 +322,8 @@ namespace K50PSTouchPro
             parms.Add(byte.Parse(inputsParms[2])); //active level
             for (int i = 0; i < NUM_CHANNELS; i++)
             {
-                // Each channel occupies NUM_COLORS (14) fields, starting at field 4. The stride is
-                // one less than the span 4..16, so the last field of a channel (16) is also the
-                // first field of the next (4).
+                // Each channel occupies NUM_COLORS (14) fields, fields 4 to 17 of its record. Field 17
+                // is not sent.
                 byte colorCd = byte.Parse(inputsParms[i * NUM_COLORS + 4]);
                 parms.Add(colorCd); //color
                 for (int j = 0; j < 4; j++)
@@ -753,8 +752,7 @@ namespace K50PSTouchPro
             {
                 _commsInterface.SyncTXRX(_sendList);
                 // The lengths are only checked to be non-zero. A short reply makes a decoder index
-                // past the end, which is caught below as ArgumentOutOfRangeException only if that
-                // is the type thrown.
+                // past the end, which is caught below.
                 if ((readStatesA.RXDataLength > 0)
                     && (readStatesB.RXDataLength > 0)
                     && (readStatesC.RXDataLength > 0)
@@ -774,7 +772,7 @@ namespace K50PSTouchPro
                     retval += ProcessTProfileData(readTProfile.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string msg = "Failed to read device configuration. Please check the comms connection.";
                 MessageBox.Show(msg);
@@ -852,7 +850,7 @@ namespace K50PSTouchPro
                     option1,
                     option0Brightness);
             }
-            sb.AppendFormat("{0},{1}", arrData[NUM_STATES_FROM_PRO_EDITOR * 8 + 6], arrData[NUM_STATES_FROM_PRO_EDITOR * 8 + 7]);
+            sb.AppendFormat("{0},{1}", arrData[NUM_STATES * 8 + 6], arrData[NUM_STATES * 8 + 7]);
             retval = sb.ToString();
             return retval;
         }
@@ -866,16 +864,16 @@ namespace K50PSTouchPro
             ushort color;
 
 
-            // This yields 28 16-bit colours from the first 56 bytes, then 14 single bytes from
-            // 56-69. The split differs from the 32/16 split Configure writes.
-            for (int i = 0; i < (NUM_COLORS * 4); i += 2)
+            // This yields 32 16-bit colours from the first 64 bytes, then 16 single bytes from
+            // 64-79, matching the 32/16 split Configure writes.
+            for (int i = 0; i < (NUM_STATES_FROM_PRO_EDITOR * 2); i += 2)
             {
                 color = BitConverter.ToUInt16(arrData, i);
                 sb.AppendFormat("{0},", color);
             }
-            for (int i = NUM_COLORS * 4; i < 70; i++)
+            for (int i = NUM_STATES_FROM_PRO_EDITOR * 2; i < 80; i++)
             {
-                if (i == 69)
+                if (i == 79)
                     sb.AppendFormat("{0}", arrData[i]);
                 else
                     sb.AppendFormat("{0},", arrData[i]);
@@ -910,7 +908,8 @@ namespace K50PSTouchPro
             {
                 // Each channel is read as an 11-byte record starting at offset 4, the same size
                 // Configure writes. The low 4 bits of the first flag byte are split out
-                // individually, and the second flag byte's upper bits are decoded from bit 3.
+                // individually; the second flag byte gives bits 0 and 1, bits 2-7 as Configure
+                // packs them, and bits 3-7 as a last field that Configure does not send.
                 sb.AppendFormat("{0},", arrData[11 * i + 4]);
                 sb.AppendFormat("{0},", BitConverter.ToUInt16(arrData, 11 * i + 5));
                 sb.AppendFormat("{0},", BitConverter.ToUInt16(arrData, 11 * i + 7));
@@ -923,7 +922,7 @@ namespace K50PSTouchPro
                 sb.AppendFormat("{0},", (arrData[11 * i + 13] & 0xF0) >> 4);
                 sb.AppendFormat("{0},", arrData[11 * i + 14] & 0x01);
                 sb.AppendFormat("{0},", (arrData[11 * i + 14] & 0x02) >> 1);
-                sb.AppendFormat("{0},", (arrData[11 * i + 14] & 0x04) >> 2);
+                sb.AppendFormat("{0},", (arrData[11 * i + 14] & 0xFC) >> 2);
                 sb.AppendFormat("{0}" + ((i == (NUM_CHANNELS - 1)) ? "" : ","), (arrData[11 * i + 14] & 0xF8) >> 3);
             }
             retval = sb.ToString();
