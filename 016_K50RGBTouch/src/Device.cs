@@ -840,7 +840,7 @@ namespace K50RGBTouch
                     retStr += ProcessTProfileData(tProfileInfoMsg.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string dispString = "Failed to read device configuration. Please check the comms connection.";
                 ShowReadFailure(dispString);
@@ -1071,7 +1071,7 @@ namespace K50RGBTouch
             return outStr;
         }
         /// <summary>
-        /// Only the first byte is reported. An empty reply throws ArgumentOutOfRangeException,
+        /// Only the first byte is reported. An empty reply throws IndexOutOfRangeException,
         /// which ReadConfiguration catches.
         /// </summary>
         private string ProcessTProfileData(List<byte> rXData)
