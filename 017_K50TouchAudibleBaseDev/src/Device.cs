@@ -1120,7 +1120,7 @@ namespace K50TouchAudibleBaseDev
                 tmpResult.AppendFormat("{0},", ((inputdata[11 * dio + 13]) & 0xF0) >> 4);
                 tmpResult.AppendFormat("{0},", ((inputdata[11 * dio + 14]) & 0x1));
                 tmpResult.AppendFormat("{0},", ((inputdata[11 * dio + 14]) & 0x2) >> 1);
-                tmpResult.AppendFormat("{0},", ((inputdata[11 * dio + 14]) & 0x4) >> 2);
+                tmpResult.AppendFormat("{0},", ((inputdata[11 * dio + 14]) & 0xFC) >> 2);
                 // Each of the six groups uses 11 bytes starting at offset 4, so the reply must be
                 // at least 70 bytes. Only the last field has no trailing comma.
                 tmpResult.AppendFormat("{0}" + (dio == 5 ? "" : ","), ((inputdata[11 * dio + 14]) & 0xF8) >> 3);
@@ -1162,8 +1162,8 @@ namespace K50TouchAudibleBaseDev
             {
                 tmpResult.AppendFormat("{0},", (outputdata[inputs + 14]) & 0x1);
                 tmpResult.AppendFormat("{0},", ((outputdata[inputs + 14]) & 0x2) >> 1);
-                // This masks with 0xC0 and shifts right by 2, so the output is 0, 16, 32 or 48.
-                tmpResult.AppendFormat("{0},", ((outputdata[inputs + 14]) & 0xC0) >> 2);
+                // This masks with 0x0C and shifts right by 2, so the output is 0 to 3.
+                tmpResult.AppendFormat("{0},", ((outputdata[inputs + 14]) & 0x0C) >> 2);
                 tmpResult.AppendFormat("{0},", ((outputdata[inputs + 14]) & 0xF0) >> 4);
 
             }
