@@ -305,8 +305,7 @@ namespace K100ProDisp
                 // example, "Siren" (5) at "High" (3) gives 0x17.
                 byte val5 = (byte)(audioTypeByte | volumeByte);
                 tmpList.Add(val5);
-                // The display text is padded with zeros to 29 bytes. Text longer than 29 one-byte
-                // characters is not truncated, which would shift every following state.
+                // The display text is padded with zeros, or cut, to 29 bytes.
                 foreach (Byte b in GetDisplayTextBytes(animConfigItems[i + 9], NUM_BYTES_PER_DISPLAY_TEXT))
                 {
                     tmpList.Add(b);
@@ -1362,8 +1361,8 @@ namespace K100ProDisp
         {
             List<byte> retval = new List<byte>();
             // Encoding.Unicode produces UTF-16LE. Dropping every zero byte keeps one byte per
-            // Latin-1 character. Any character with a non-zero high byte contributes two bytes, so
-            // the output length changes.
+            // Latin-1 character. Any character with a non-zero high byte contributes two bytes, and
+            // the result is cut to numBytesToWrite.
             foreach (byte charByte in Encoding.Unicode.GetBytes(displayText))
             {
                 // remove all zeros, since we just need the LSB
@@ -1371,6 +1370,10 @@ namespace K100ProDisp
                 {
                     retval.Add(charByte);
                 }
+            }
+            if (retval.Count > numBytesToWrite)
+            {
+                retval.RemoveRange(numBytesToWrite, retval.Count - numBytesToWrite);
             }
             // Fill out the rest of the text with 0
             for (int i = retval.Count; i < numBytesToWrite; i++)
