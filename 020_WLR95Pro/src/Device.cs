@@ -756,7 +756,7 @@ namespace WLR95Pro
                 _commsInterface.SyncTXRX(_sendList);
                 // If any checked reply is empty, the result is an empty string.
                 if (ebb.RXDataLength > 0 && ab.RXDataLength > 0 && cd.RXDataLength > 0 &&
-                ef.RXDataLength > 0 && gh.RXDataLength > 0 && kl.RXDataLength > 0)
+                ef.RXDataLength > 0 && gh.RXDataLength > 0 && ij.RXDataLength > 0 && kl.RXDataLength > 0)
                 {
                     // The output order differs from the request order: info, colours, mode,
                     // animations, PWM/PFM, segment, level, joined by ':'.
