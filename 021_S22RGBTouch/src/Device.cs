@@ -177,6 +177,7 @@ namespace S22RGBTouch
                 tmp.Add(ub);
 
                 // 1 Brightness
+                ub = 0;
                 if (intensityOptions.Contains(anconfig[i + 3]))
                 {
                     // The first brightness takes bits 0-2, the second bits 3-5 and speed bits 6-7.
@@ -204,6 +205,7 @@ namespace S22RGBTouch
                 tmp.Add(ub);
 
                 // pattern
+                lb = 0;
                 if (patternOptions.Contains(anconfig[i + 6]))
                 {
                     lb = (byte)Array.IndexOf(patternOptions, anconfig[i + 6]);
@@ -541,6 +543,7 @@ namespace S22RGBTouch
                 tmp.Add(ub);
 
                 // 1 Brightness
+                ub = 0;
                 if (intensityOptions.Contains(inpconfig[3]))
                 {
                     ub = (byte)Array.IndexOf(intensityOptions, inpconfig[3]);
@@ -566,6 +569,7 @@ namespace S22RGBTouch
                 tmp.Add(ub);
 
                 // pattern
+                lb = 0;
                 if (patternOptions.Contains(inpconfig[6]))
                 {
                     lb = (byte)Array.IndexOf(patternOptions, inpconfig[6]);
@@ -764,7 +768,7 @@ namespace S22RGBTouch
                     retVal += ProcessTruthTableConfigData(tttMsg.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string msgTxt = "Failed to read device configuration. Please check the comms connection.";
                 System.Windows.MessageBox.Show(msgTxt);
