@@ -73,8 +73,8 @@ namespace TL100DayLightDev
         #region ConfigurationDownload
 
         /// <summary>
-        /// The result comes from ConfigureDevice, which sets it to true before sending and never
-        /// changes it, so it does not reflect whether the device accepted the settings.
+        /// The result comes from ConfigureDevice, which returns false if a message fails to send
+        /// or get a good reply.
         /// </summary>
         public bool Configure(string configStr)
         {
@@ -101,9 +101,10 @@ namespace TL100DayLightDev
                 dataList = new List<byte>();
                 ExtendedGaldeNo msgObject = new ExtendedGaldeNo();
                 String[] subStrings = obj.Split(';'); // Split into component settings.
-                // A name that is not in the table gives command code 0x00, and the message is
-                // still queued.
+                // A name that is not in the table gives command code 0x00, and the entry is
+                // skipped.
                 byte cmdCode = GetAddrForObj(subStrings[0]);
+                if (cmdCode == 0x00) continue;
                 msgObject.TXAddress = _galdeNoAddr;
                 msgObject.TXCommandEnum = cmdCode;
                 try
@@ -122,6 +123,11 @@ namespace TL100DayLightDev
                 _sendList.Add(msgObject);
             }
             _commsInterface.SyncTXRX(_sendList);
+            foreach (ExtendedGaldeNo sentMsg in _sendList)
+            {
+                if (sentMsg.TXStatus != Comms.Errors.EverythingWorked || sentMsg.RXStatus != Comms.Errors.EverythingWorked)
+                    retval = false;
+            }
             return retval;
         }
 
@@ -377,9 +383,9 @@ namespace TL100DayLightDev
                     seg1Data = CmdCodeObject_3.RXData;
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
-                // This message only appears for ArgumentOutOfRangeException. In that case the
+                // This message appears when a reply is too short to parse. In that case the
                 // method returns an empty string.
                 System.Windows.MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
