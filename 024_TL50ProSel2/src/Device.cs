@@ -1655,7 +1655,7 @@ namespace TL50ProSel2
                     {
                         res2 = (byte)Array.IndexOf(patternOptions, configurationTextValues[index + 7]);
                     }
-                    // Direction goes in bit 3, volume from bit 5, and the two 0/1 flags in bits 6
+                    // Direction goes in bit 3, volume in bits 4–5, and the two 0/1 flags in bits 6
                     // and 7.
                     if (directionOptions.Contains(configurationTextValues[index + 8]))
                     {
@@ -1663,7 +1663,7 @@ namespace TL50ProSel2
                     }
                     if (audibleVolumeOptions.Contains(configurationTextValues[index + 9]))
                     {
-                        res2 |= (byte)(Array.IndexOf(audibleVolumeOptions, configurationTextValues[index + 9])<<5);
+                        res2 |= (byte)(Array.IndexOf(audibleVolumeOptions, configurationTextValues[index + 9])<<4);
                     }
                     byte numRes2;
                     res &= byte.TryParse(configurationTextValues[index + 10], out numRes2);
