@@ -299,13 +299,11 @@ namespace TL50RGBLib
         private static void Add8bit(byte min, byte max, string val, byte defaultVal, List<byte> tmpList)
         {
             byte value = defaultVal;
-            // byte.TryParse overwrites value with 0 when the text does not parse, so unparsable
-            // text sends 0 rather than defaultVal; an out-of-range number such as "300" also fails
-            // to parse and becomes 0.
-            byte.TryParse(val, out value);
-            // This range test looks at defaultVal, not the parsed value, so a parsed number
-            // outside min..max is still sent as is.
-            if ((defaultVal < min) || (defaultVal > max))
+            // Text that does not parse, including an out-of-range number such as "300", sends
+            // defaultVal.
+            if (!byte.TryParse(val, out value)) value = defaultVal;
+            // A parsed number outside min..max is replaced by defaultVal.
+            if ((value < min) || (value > max))
             {
                 Debugger.Break();
                 value = defaultVal;
@@ -353,12 +351,11 @@ namespace TL50RGBLib
         private static void Add32bit(uint min, uint max, string val, uint defaultVal, List<byte> tmpList)
         {
             uint value = defaultVal;
-            // uint.TryParse writes 0 on failure, so an empty or non-numeric field sends 0 even
-            // when defaultVal is nonzero.
-            uint.TryParse(val, out value);
-            // The min/max test applies to defaultVal, so a parsed value such as 500 still goes out
-            // against a 1000..100000 range.
-            if ((defaultVal < min) || (defaultVal > max))
+            // An empty or non-numeric field sends defaultVal.
+            if (!uint.TryParse(val, out value)) value = defaultVal;
+            // A parsed value outside min..max, such as 500 against a 1000..100000 range, is
+            // replaced by defaultVal.
+            if ((value < min) || (value > max))
             {
                 Debugger.Break();
                 value = defaultVal;
