@@ -136,9 +136,7 @@ namespace TL50SelectLib
         static private void Add8bit(byte min, byte max, string val, byte defaultVal, List<byte> tmpList)
         {
             byte bVal = (byte)defaultVal;
-            byte.TryParse(val, out bVal);
-
-            if (defaultVal < min || defaultVal > max)
+            if (!byte.TryParse(val, out bVal) || bVal < min || bVal > max)
             {
                 Debugger.Break();
                 bVal = (byte)defaultVal;
@@ -153,9 +151,7 @@ namespace TL50SelectLib
         static private void Add16bit(ushort min, ushort max, string val, ushort defaultVal, List<byte> tmpList)
         {
             ushort uVal = (ushort)defaultVal;
-            ushort.TryParse(val, out uVal);
-
-            if (defaultVal < min || defaultVal > max)
+            if (!ushort.TryParse(val, out uVal) || uVal < min || uVal > max)
             {
                 Debugger.Break();
                 uVal = (ushort)defaultVal;
@@ -173,9 +169,7 @@ namespace TL50SelectLib
         static private void Add32bit(uint min, uint max, string val, uint defaultVal, List<byte> tmpList)
         {
             uint uVal = defaultVal;
-            uint.TryParse(val, out uVal);
-
-            if (defaultVal < min || defaultVal > max)
+            if (!uint.TryParse(val, out uVal) || uVal < min || uVal > max)
             {
                 Debugger.Break();
                 uVal = defaultVal;
@@ -735,10 +729,11 @@ namespace TL50SelectLib
                     retString = "";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
-                // Shown when a reply is shorter than a parser expects and a list index or
-                // BitConverter throws this exception. The method then returns "".
+                retString = "";
+                // Shown when a reply is shorter than a parser expects and a list index, array
+                // index or BitConverter throws. The method then returns "".
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection."); 
             }
             finally
