@@ -506,8 +506,9 @@ namespace WLS27ProDev
                     seg1Data = getSeg1CfgOut.RXData;
                 }
             }
-            catch (ArgumentOutOfRangeException ex)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
+                retVal = string.Empty;
                 System.Windows.MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
             return retVal;
