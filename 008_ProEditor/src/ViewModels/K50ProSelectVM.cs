@@ -2300,12 +2300,11 @@ namespace ProEditor.ViewModels
         #endregion
         #region Read/Write helpers
         /// <summary>
-        /// The loop count comes from AnimConfig, but the data comes from K50ProSelectConfig. Both
-        /// must hold the same number of states.
+        /// The loop count and the data both come from K50ProSelectConfig.
         /// </summary>
         public void UpdateGUIFromConfigFile(string fileIoState = "Advanced")
         {
-            int numStates = this.configFile.AnimConfig.StateCol.Count;
+            int numStates = this.configFile.K50ProSelectConfig.StateConfig.StateCol.Count;
             for (int i = 0; i < numStates; i++)
             {
                 tns.StateH state = this.configFile.K50ProSelectConfig.StateConfig.StateCol[i];
