@@ -335,6 +335,7 @@ namespace ProEditor.ViewModels
                     
                     // Timer / Counter / Sequence Mode tab variables
                     TimerValue = configFile.S100ProConfig.TimerConfig.Value;
+                    TimerUnits = configFile.S100ProConfig.TimerConfig.TimeUnits;
                     CountDirection = configFile.S100ProConfig.TimerConfig.CountingDir;
 
                     // Any nonzero reset input is collapsed to 1, and the same applies to the clock
