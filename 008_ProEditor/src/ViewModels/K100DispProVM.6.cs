@@ -465,6 +465,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 if (CorrectDevice("") == true)
                 {
                     // All state checkboxes are cleared before the write.
@@ -532,9 +534,16 @@ namespace ProEditor.ViewModels
                         MessageBox.Show(exceptionMsg);
                     });
                 }
-
-                ShowSpinner = false;
-                EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
         }
 
