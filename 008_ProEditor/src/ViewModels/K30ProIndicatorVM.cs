@@ -893,6 +893,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 bool? match = CorrectDevice("");
                 if (match == true)
                 {
@@ -952,8 +954,16 @@ namespace ProEditor.ViewModels
                         MessageBox.Show(exceptionMsg);
                     });
                 }
-                ShowSpinner = false;
-                EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
         }
 
