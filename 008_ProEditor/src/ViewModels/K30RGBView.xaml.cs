@@ -1002,6 +1002,8 @@ namespace ProEditor.ViewModels
             // the worker thread.
             Task.Run(() =>
              {
+                 try
+                 {
                  if (CorrectDevice() == true)
                  {
                      // Check boxes are cleared before the write, whether or not Configure
@@ -1045,8 +1047,16 @@ namespace ProEditor.ViewModels
                          Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                      });
                  }
-                 ShowSpinner = false;
-                 EnableReadWrite = true;
+                 }
+                 catch (Exception)
+                 {
+                     ReadWriteStatus = "Device Write Failure";
+                 }
+                 finally
+                 {
+                     ShowSpinner = false;
+                     EnableReadWrite = true;
+                 }
              });
         }
 
