@@ -965,6 +965,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 bool? wasSwapped = CorrectDevice();
                 if (wasSwapped == true)
                 {
@@ -1032,10 +1034,16 @@ namespace ProEditor.ViewModels
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     });
                 }
-
-                ShowSpinner = false;
-                EnableReadWrite = true;
-
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
            
 
