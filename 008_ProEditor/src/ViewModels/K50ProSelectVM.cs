@@ -1965,6 +1965,8 @@ namespace ProEditor.ViewModels
             // notifications from that thread, and message boxes go through the dispatcher.
             Task.Run(() =>
             {
+                try
+                {
                 switch (CorrectDevice())
                 {
                     case true:
@@ -2034,10 +2036,18 @@ namespace ProEditor.ViewModels
                         });
                         break;
                 }
-                // Runs after every branch, so the spinner and read/write buttons are always
-                // restored.
-                ShowSpinner = false;
-                EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    // Runs after every branch, so the spinner and read/write buttons are always
+                    // restored.
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
         }
 
