@@ -683,6 +683,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 bool? correctDevice = CorrectDevice("write");
 
                 if (correctDevice == true)
@@ -769,8 +771,15 @@ namespace ProEditor.ViewModels
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     }));
                 }
-
-                ShowSpinner = false;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                }
             });
         }
 
