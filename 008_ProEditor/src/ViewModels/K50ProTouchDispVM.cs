@@ -1065,6 +1065,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 bool? correctDevice = CorrectDevice("write");
 
                 if (correctDevice == true)
@@ -1140,9 +1142,15 @@ namespace ProEditor.ViewModels
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     }));
                 }
-
-                ShowSpinner = false;
-
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                }
             });
         }
 
