@@ -506,6 +506,8 @@ namespace ProEditor.ViewModels
             this.ShowSpinner = true;
             System.Threading.Tasks.Task.Run(() =>
             {
+                try
+                {
                 // Make sure it is still connected
                 var correctDevice = CorrectDevice();
                 if (correctDevice == true)
@@ -584,10 +586,18 @@ namespace ProEditor.ViewModels
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     });
                 }
-                // Runs after every outcome, so the spinner always ends hidden and read/write
-                // always ends enabled, even if the device is disconnected.
-                this.ShowSpinner = false;
-                this.EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    // Runs after every outcome, so the spinner always ends hidden and read/write
+                    // always ends enabled, even if the device is disconnected.
+                    this.ShowSpinner = false;
+                    this.EnableReadWrite = true;
+                }
             });
         }
         #endregion
