@@ -651,12 +651,9 @@ namespace ProEditor.ViewModels
                 _connDevice = ViewModelBase._mainDevice.TheDevice;
                 _currentFirmwareID = int.Parse(ViewModelBase._mainDeviceConfig.FirmwareID);
 
-                // The firmware version is parsed with en-US culture so a '.' decimal separator is
-                // read the same way on any system locale. The pulse range comes with version 1.3,
-                // or with the firmware ID that has every feature.
-                CultureInfo culture = new CultureInfo("en-US");
-                double currFwVer = Double.Parse(ViewModelBase._mainDeviceConfig.FirmwareVersion, culture);
-                SupportsPulsePro = _currentFirmwareID == SD50ProFirmwareID || currFwVer >= 1.3;
+                // The pulse range comes with version 1.3 (compared as a version, so 1.10 is above
+                // it), or with the firmware ID that has every feature.
+                SupportsPulsePro = _currentFirmwareID == SD50ProFirmwareID || new Version(ViewModelBase._mainDeviceConfig.FirmwareVersion) >= new Version(1, 3);
 
                 // The device settings are read before the wiring selection is forced to "Advanced"
                 // below.
