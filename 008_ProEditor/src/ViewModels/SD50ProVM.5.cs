@@ -518,6 +518,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 if (CorrectDevice("") == true)
                 {
                     // All state checkboxes are cleared before the write.
@@ -569,6 +571,11 @@ namespace ProEditor.ViewModels
                         EnableReadWrite = true;
                         MessageBox.Show(exceptionMsg);
                     });
+                }
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
                 }
 
                 ShowSpinner = false;
