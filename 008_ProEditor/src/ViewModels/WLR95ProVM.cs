@@ -2254,6 +2254,8 @@ namespace ProEditor.ViewModels
             // error message box is marshalled back through the Dispatcher.
             Task.Run(() =>
             {
+                try
+                {
                 Nullable<bool> correctDeviceResult = CorrectDevice();
                 if (correctDeviceResult == true)
                 {
@@ -2307,6 +2309,11 @@ namespace ProEditor.ViewModels
                         EnableReadWrite = true;
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     });
+                }
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
                 }
                 // These run after both the success and failure paths, so the spinner always ends
                 // hidden and read/write enabled.
