@@ -1202,8 +1202,9 @@ namespace SD50ProDev
                     retval += ProcessEngConfigData(engCfgMsg.RXData) + objSplStr;
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException || ex is EndOfStreamException)
             {
+                retval = string.Empty;
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
 
@@ -1228,8 +1229,7 @@ namespace SD50ProDev
 
         /// <summary>
         /// Decodes 16 states of 32 bytes (33 with the audible feature) into the 9-item StateOffset
-        /// order. A reply shorter than 16 states throws EndOfStreamException from BinaryReader,
-        /// which the ArgumentOutOfRangeException handler in the caller does not catch.
+        /// order. A reply shorter than 16 states throws EndOfStreamException from BinaryReader.
         /// </summary>
         private string ProcessAnimConfigData(List<byte> rXData)
         {
@@ -1491,8 +1491,7 @@ namespace SD50ProDev
                     // The device stores the display-value flag inverted relative to the editor: 0
                     // becomes 1 and any non-zero becomes 0.
                     displayValueGen = (byte)(displayValueGen == 0 ? 1 : 0);  //reverse logic in the PE
-                    // A device orientation byte of 4 or more throws IndexOutOfRangeException here,
-                    // which the caller's handler does not catch.
+                    // A device orientation byte of 4 or more throws IndexOutOfRangeException here.
                     string tmpVal = barGraphOrientationOptions[(int)orientationGen];
                     int orientationGenProEditor = Array.IndexOf(proEditorBarGraphOrientationOptions, tmpVal);
 
