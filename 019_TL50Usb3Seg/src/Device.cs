@@ -759,8 +759,9 @@ namespace TL50Usb3Seg
                     devConfigString += this.ProcessProcessData(processData.RXData, curOpModeVal);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException || ex is EndOfStreamException)
             {
+                devConfigString = string.Empty;
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
 
@@ -873,8 +874,7 @@ namespace TL50Usb3Seg
             using (BinaryReader reader = new BinaryReader(ms))
             {
                 // Expects NUM_SEGMENTS x 4 bytes plus one audio byte, which is 21 in all. A
-                // shorter reply makes BinaryReader throw EndOfStreamException, and
-                // ReadConfiguration does not catch that.
+                // shorter reply makes BinaryReader throw EndOfStreamException.
                 for (var i = 0; i < NUM_SEGMENTS; i++)
                 {
                     byte anim = reader.ReadByte();
