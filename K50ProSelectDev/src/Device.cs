@@ -506,8 +506,9 @@ namespace K50ProSelectDev
                     result += this.ProcessPwmPfmConfigData(pwmPfmMsg.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException || ex is EndOfStreamException)
             {
+                result = string.Empty;
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
 
