@@ -32,9 +32,10 @@ namespace ProEditor.ViewModels
                 newConfigFile.TL100ProConfig.DiscInputConfig.AnalogSelection = analogSel;
                 newConfigFile.TL100ProConfig.DiscInputConfig.StyleInput = styleInput;
 
-                // In offline mode there is no device data, so each segment input is rebuilt from
-                // its selected index as a one-bit mask. For example, index 2 gives 4.
-                if (IsInOfflineMode == true)
+                // In offline mode there is no device data, and while connected the selected indexes
+                // may differ from the last read, so each segment input is rebuilt from its selected
+                // index as a one-bit mask. For example, index 2 gives 4.
+                if (IsInOfflineMode == true || IsConnected)
                 {
                     for (int i = 0; i < 4; i++)
                        discSegData[i] = (byte) Math.Pow(2, SegInputIndexes[i]);
