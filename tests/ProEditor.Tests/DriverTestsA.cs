@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
@@ -6,7 +8,7 @@ using Xunit;
 namespace ProEditor.Tests
 {
     /// <summary>
-    /// Connect and write jobs of drivers 002-014 against the stand-in (version 1.0, so no optional features).
+    /// Connect and write jobs of drivers 002-014 against the stand-in (version 1.0, so no optional features, unless a test runs it at another version).
     /// The strings follow the view model that writes the device where there is one (003, 009, 014), else the
     /// layout the driver's Configure parses.
     /// </summary>
@@ -36,6 +38,24 @@ namespace ProEditor.Tests
             return Enumerable.Repeat(bytes, n).SelectMany(b => b);
         }
 
+        // Runs the job against a stand-in with this version byte in the place of the fixture's one.
+        private async Task WithVersion(byte version, Func<DeviceStandIn.Device, Task> job)
+        {
+            string devicePort = Path.Combine(Path.GetDirectoryName(f.PortName), "device");
+            DeviceStandIn.Device standIn = new DeviceStandIn.Device(StandInFixture.Address, StandInFixture.FirmwareID, version);
+            f.StandIn.Stop();
+            standIn.Start(devicePort);
+            try
+            {
+                await job(standIn);
+            }
+            finally
+            {
+                standIn.Stop();
+                f.StandIn.Start(devicePort);
+            }
+        }
+
         // K90Pro's Configure shows a message box, so connecting is its one job that runs here.
         [Fact]
         public async Task K90ProConnectsToTheStandIn()
@@ -60,6 +80,21 @@ namespace ProEditor.Tests
             Assert.Equal(Bytes(new byte[] { 0x00, 0x08, 0x00 }, new byte[29], Repeat(state, 15)), f.StandIn.Written(0xC1));
         }
 
+        // Version 1.10 is above 1.3, so the pulse frame carries its last byte.
+        [Fact]
+        public async Task SD50ProAtVersion1_10WritesThePulseByte()
+        {
+            await WithVersion(0x1A, async standIn =>
+            {
+                SD50ProDev.Device dev = await f.Connected<SD50ProDev.Device>();
+                string states = "Off;_,0;_,0;_,High;_,High;_,Standard;_,Normal;_,;_,Off;_,"
+                    + Repeat("Flash;_,3;_,5;_,Low;_,Custom;_,Fast;_,Random;_,HI;_,Siren", 15, ";_,");
+                Assert.True(dev.Configure("4|-:Black,Low,Toward Connector,Fast,On,Left,Center,Enabled|-:|-:|-:1,0,0,10000,1000,6000,3|-:1,2,3,5|-:" + states));
+
+                Assert.Equal(new byte[] { 1, 0, 0, 0, 0x10, 0x27, 0xE8, 0x03, 0, 0, 0x70, 0x17, 0, 0, 3 }, standIn.Written(0xE4));
+            });
+        }
+
         [Fact]
         public async Task K100IndicatorWritesItsStates()
         {
@@ -70,6 +105,22 @@ namespace ProEditor.Tests
             byte[] state = { 0x72, 0x0A, 0, 0, 127, 0, 0x43, 0x25, 0x27 };
             Assert.Equal(Bytes(new byte[] { 0x10, 0x01, 0, 0, 0, 0, 0, 0, 0x18 }, Repeat(state, 15), Ff6, new byte[] { 100, 10, 121, 0 }),
                 f.StandIn.Written(0xC1));
+        }
+
+        // From version 1.1 the pulse input goes out too; a range count of 3 enables the first three ranges.
+        [Fact]
+        public async Task K100IndicatorWithPulseInputEnablesAsManyRangesAsItsCount()
+        {
+            await WithVersion(0x11, async standIn =>
+            {
+                K100IndicatorDev.Device dev = await f.Connected<K100IndicatorDev.Device>();
+                Assert.True(dev.Configure("Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off,Off,Continuous 1,0,"
+                    + Repeat("Flash,3,5,Low,Med,Fast,SOS,CW,127,Pattern,High,Jingle,127", 15) + ",100,10,121"
+                    + ":1:0,0,0,10000,1000,6000,0,0:10,20,30," + Repeat("0", 13) + ",3"));
+
+                Assert.Equal(Bytes(new byte[] { 21, 0, 41, 2, 61, 4 }, Enumerable.Range(3, 13).SelectMany(i => new byte[] { 0, (byte)(i << 1) })),
+                    standIn.Written(0xE5));
+            });
         }
 
         [Fact]
