@@ -709,7 +709,7 @@ namespace GS60ProDev
                 int onZero = (first & 0x10) >> 4;
                 int flavor = (first & 0xE0) >> 5;       // Pattern(0,1,2,3,4) = normal, strobe, 3 pulse, SOS, random
 
-                string loadString = animationTypes[animationType];
+                string loadString = animationType < animationTypes.Length ? animationTypes[animationType] : null;
                 // The device ordinal is mapped to its index in the five-entry editor list. Any
                 // animation outside that list reports as 0 ("Off").
                 animationType = Array.IndexOf(proEditorAnimationTypes, loadString);
