@@ -1692,7 +1692,7 @@ namespace CTL50
                     allData += ProcessHWConfigData(RxHardwareConfigPacket.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 System.Windows.MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
@@ -1827,9 +1827,8 @@ namespace CTL50
 
                 // The device index refers to fullSegModeOptions but is returned as an index into
                 // proEditorSegModeOptions. Modes missing from the latter ("8" to "10") come out as
-                // 0. Example: AutoSpan is device 11 and editor 8. A mode byte above 11 throws
-                // IndexOutOfRangeException.
-                if(proEditorSegModeOptions.Contains(fullSegModeOptions[segmentMode]))
+                // 0, as does a mode byte above 11. Example: AutoSpan is device 11 and editor 8.
+                if(segmentMode < fullSegModeOptions.Length && proEditorSegModeOptions.Contains(fullSegModeOptions[segmentMode]))
                 {
                     fullSegIndex = Array.IndexOf(proEditorSegModeOptions, fullSegModeOptions[segmentMode]);
                 }
