@@ -833,8 +833,8 @@ namespace K30ProOpticalDev
         /// Sends nine queries in one batch. Text is built only if the first eight replies are
         /// non-empty; the measurement-config reply is not checked. Sections are joined with ':',
         /// and their position is the only key a reader has. Replies shorter than the parsers' fixed
-        /// offsets throw. Only ArgumentOutOfRangeException is caught and shown in a box; other
-        /// exceptions reach the caller.
+        /// offsets throw. Only ArgumentException and IndexOutOfRangeException are caught and shown
+        /// in a box; other exceptions reach the caller.
         /// </summary>
         private string ReadDeviceConfiguration()
         {
@@ -915,7 +915,7 @@ namespace K30ProOpticalDev
                     ROKdevConfig += ProcessMeasurementCfg(aMeasCmd.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string message = "Failed to read device configuration. Please check the comms connection.";
                 ShowReadFailure(message);
