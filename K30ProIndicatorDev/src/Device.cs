@@ -361,7 +361,7 @@ namespace K30ProIndicatorDev
                     ROKdevConfig += ProcessColorConfigData(aColorCmd.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string message = "Failed to read device configuration. Please check the comms connection.";
                 MessageBox.Show(message);
