@@ -332,8 +332,9 @@ namespace K50ProTouchDispAnalog
                     retVal += ProcessDisplayConfigData(packets[8].RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
+                retVal = string.Empty;
                 ShowReadFailure();
             }
             return retVal;
