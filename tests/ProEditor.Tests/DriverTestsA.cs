@@ -152,7 +152,7 @@ namespace ProEditor.Tests
             Assert.Equal(Bytes(Repeat(new byte[] { 0x72, 0x0A, 0, 0, 2, 4, 0x43, 0x85, 0x27 }, 16), Ff6, new byte[] { 0, 0x64, 0x0A, 0 }),
                 f.StandIn.Written(0xC1));
             Assert.Equal(new byte[] { 1, 0, 0xF4, 0x01, 0x28, 0x23, 0xD0, 0x07, 0, 0, 0x50, 0xC3, 0, 0, 3, 4 }, f.StandIn.Written(0xE4));
-            Assert.Equal(Enumerable.Range(0, 16).SelectMany(i => new[] { (byte)(i * 5 << 1 | (i <= 3 ? 1 : 0)), (byte)(i << 1) }),
+            Assert.Equal(Enumerable.Range(0, 16).SelectMany(i => new[] { (byte)(i * 5 << 1 | (i < 3 ? 1 : 0)), (byte)(i << 1) }),
                 f.StandIn.Written(0xE5));
         }
 
