@@ -914,7 +914,7 @@ namespace K50TouchAudibleBaseDev
                     outputresult += ProcessTProfileData(getTruthProfileTableCommand.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 ShowReadFailure();
             }
