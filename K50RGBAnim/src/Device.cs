@@ -404,7 +404,7 @@ namespace K50RGBAnim
                     retStr += ProcessColorConfigData(colorInfoMsg.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string dispString = "Failed to read device configuration. Please check the comms connection.";
                 MessageBox.Show(dispString);
