@@ -1031,7 +1031,7 @@ namespace K100ProDisp
                     configStr += ProcessEngConfigData(readGenEngCfgBB.RXData) + objSplStr;
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
