@@ -540,7 +540,7 @@ namespace S100Pro
                     retVal = string.Join(objSplStr, readBBs.Select((bb, i) => processors[i](bb.RXData.ToArray())));
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 ShowReadFailure();
             }
