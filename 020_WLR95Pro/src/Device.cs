@@ -775,7 +775,7 @@ namespace WLR95Pro
                     returnStr += ProcessLevelConfigData(kl.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
