@@ -114,8 +114,12 @@ namespace ProEditor.Tests
             input[10] = 0x01;
             input[11] = 50;
             input[13] = 0x08;
+            // The first group's 6-bit field in bits 2-7 and the second output's 2-bit field in bits 2-3, which a write
+            // sends back as read.
+            input[14] = 0x14;
             byte[] output = new byte[30];
             output[14] = 1;
+            output[15] = 0x0C;
             await f.ConnectAsTheProgram("K50TouchAudibleBase", null, (0x3D, new byte[9]), (0xC1, animation), (0xC4, colors), (0xC5, new byte[1]),
                 (0xC9, input), (0xC7, output), (0xC8, new byte[448]), (0x50, new byte[] { 1, 9 }));
             K50TouchAudibleBaseVM vm = new K50TouchAudibleBaseVM("K50TouchAudibleBase");
