@@ -44,7 +44,8 @@ namespace ProEditor.Tests
         {
             var dev = await f.Connected<K100ProDisp.Device>();
             string states = "Flash;_,2;_,5;_,Low;_,Med;_,Fast;_,Strobe;_,High;_,Siren;_,;_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,HELLO"
-                + string.Concat(Enumerable.Repeat(";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,", 14));
+                + ";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789"
+                + string.Concat(Enumerable.Repeat(";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,", 13));
 
             Assert.True(dev.Configure("0|-:Black,Low,CW,Fast,Enabled,Off,Right,Center,Enabled,Disabled,7|-:|-:|-:|-:1,2,3,4|-:" + states));
 
@@ -55,6 +56,8 @@ namespace ProEditor.Tests
             Assert.Equal(16 * 33, anim.Length);
             Assert.Equal(new byte[] { 0x22, 0x32, 0x15, 0x17 }.Concat(new byte[29]), anim.Take(33));
             Assert.Equal(new byte[] { 0, 0, 0, 0, 0x48, 0x45, 0x4C, 0x4C, 0x4F }.Concat(new byte[24]), anim.Skip(33).Take(33));
+            // A text longer than 29 characters is cut to 29 bytes.
+            Assert.Equal("ABCDEFGHIJKLMNOPQRSTUVWXYZ012".Select(c => (byte)c), anim.Skip(2 * 33 + 4).Take(29));
         }
 
         [Fact]
