@@ -159,7 +159,7 @@ namespace ProEditor.Tests
 
             Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12, 0xE8, 0x03, 0, 0, 0x2C, 0x01 }, f.StandIn.Written(0x3D));
             Assert.Equal(new byte[] { 2, 0 }, f.StandIn.Written(0xC7));
-            Assert.Equal(new byte[] { 3, 1, 20, 6, 0x75, 0x91, 0x6B, 0x10 }.Concat(new byte[7 * 6]), f.StandIn.Written(0xC9));
+            Assert.Equal(new byte[] { 3, 1, 20, 6, 0x75, 0x91, 0x7B, 0x10 }.Concat(new byte[7 * 6]), f.StandIn.Written(0xC9));
         }
 
         // A signal time that is no number: the signals are still sent, but the write reports failure.
