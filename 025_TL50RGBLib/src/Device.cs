@@ -323,12 +323,10 @@ namespace TL50RGBLib
         private static void Add16bit(ushort min, ushort max, string val, ushort defaultVal, List<byte> tmpList)
         {
             ushort value = defaultVal;
-            // ushort.TryParse writes 0 on failure, so text like "abc" or "70000" sends 0, not
-            // defaultVal.
-            ushort.TryParse(val, out value);
-            // Only defaultVal is range-checked here; the parsed value reaches the wire without a
-            // min/max check.
-            if ((defaultVal < min) || (defaultVal > max))
+            // Text like "abc" or "70000" sends defaultVal.
+            if (!ushort.TryParse(val, out value)) value = defaultVal;
+            // A parsed value outside min..max is replaced by defaultVal.
+            if ((value < min) || (value > max))
             {
                 Debugger.Break();
                 value = defaultVal;
