@@ -925,7 +925,7 @@ namespace TL50ProSel2
 
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 var errmsg = "Failed to read device configuration. Please check the comms connection.";
                 System.Windows.MessageBox.Show(errmsg);
