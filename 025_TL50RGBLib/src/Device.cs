@@ -1058,7 +1058,7 @@ namespace TL50RGBLib
                     output += ProcessPwmPfmInputConfig(pwmPfmInputConfigResponse.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string errorString = "Failed to read device configuration. Please check the comms connection.";
                 MessageBox.Show(errorString);
