@@ -374,7 +374,7 @@ namespace S22RGBAnim
                     retVal += ProcessColorConfigData(colorMsg.RXData);
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string msgTxt = "Failed to read device configuration. Please check the comms connection.";
                 MessageBox.Show(msgTxt);
