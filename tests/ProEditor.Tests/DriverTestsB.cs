@@ -111,7 +111,7 @@ namespace ProEditor.Tests
         public async Task S22RGBTouchWritesEverySection()
         {
             var dev = await f.Connected<S22RGBTouch.Device>();
-            string anim = "Intensity Sweep,3,5,Med,Low,Fast,SOS,CCW,Pulsed,0," + Rep("0", 150) + ",1,4";
+            string anim = "Intensity Sweep,3,5,Med,Low,Fast,SOS,CCW,Pulsed,0,Steady,3,5,0,0,Fast,0,CW,Off,0," + Rep("0", 140) + ",1,4";
 
             Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 55)}:{Rep("0", 18)}:{Rep("0", 128)}"));
 
@@ -120,6 +120,8 @@ namespace ProEditor.Tests
             Assert.Equal(16 * 4 + 2, sent.Length);
             // Animation names past index 3 are sent 3 higher: "Intensity Sweep" (4) goes out as 7.
             Assert.Equal(new byte[] { 7, 0x53, 0x91, 0x2B }, sent.Take(4));
+            // Brightness and pattern fields that name no option leave their bits 0, not the colour or speed bits.
+            Assert.Equal(new byte[] { 1, 0x53, 0x80, 0 }, sent.Skip(4).Take(4));
             Assert.Equal(new byte[] { 1, 4 }, sent.Skip(16 * 4));
         }
 
@@ -135,6 +137,16 @@ namespace ProEditor.Tests
             Assert.Equal(new byte[] { 1, 2, 4, 8 }, f.StandIn.Written(0xE6));
             Assert.Equal(new byte[] { 41, 17, 6 }, f.StandIn.Written(0xB1));
             Assert.Equal(new byte[] { 4, 38 }, f.StandIn.Written(0x5B));
+        }
+
+        // A device that does not answer: the write reports failure.
+        [Fact]
+        public async Task TL100DayLightReportsAWriteTheDeviceDoesNotAnswer()
+        {
+            var dev = new TL100DayLightDev.Device();
+            Assert.False(await f.Connect(dev, f.SilentPortName));
+
+            Assert.False(dev.Configure("Mode;0"));
         }
 
         [Fact]
