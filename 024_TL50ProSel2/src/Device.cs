@@ -1532,6 +1532,7 @@ namespace TL50ProSel2
                     res |= (byte)byte.Parse(configurationTextValues[3 + i + 2]);
                     tmpList.Add(res);
                     // PT Subsegment intensity (0x38), speed(0xc0), animation intensity(0x07) - 6
+                    res = 0;
                     if (intensityOptions.Contains(configurationTextValues[3 + i + 4]))
                     {
                         res = (byte)Array.IndexOf(intensityOptions, configurationTextValues[3 + i + 4]);
@@ -1556,6 +1557,7 @@ namespace TL50ProSel2
 
                     tmpList.Add(res);
                     // Animation Pattern (0x07), Audible Volume(0x18) - 7
+                    tempres = 0;
                     if (patternOptions.Contains(configurationTextValues[3 + i + 7]))
                     {
                         tempres = (byte)Array.IndexOf(patternOptions, configurationTextValues[3 + i + 7]);
