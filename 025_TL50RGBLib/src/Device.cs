@@ -1584,6 +1584,7 @@ namespace TL50RGBLib
                 TXList.Add(foo);
 
                 // this bit is messy, but its done before so it is easier to use an existing method to finish construction than it is to unify everything
+                foo = 0;
                 if (intensityOptions.Contains(configurationTextValues[3 + i + 4]))
                 {
                     foo = (byte)Array.IndexOf(intensityOptions, configurationTextValues[3 + i + 4]);
@@ -1608,8 +1609,7 @@ namespace TL50RGBLib
                 foo |= bar;
                 TXList.Add(foo);
 
-                // If the pattern is unknown, bar still holds the speed bits shifted by 6 and they
-                // become the pattern byte.
+                bar = 0;
                 if (patternOptions.Contains(configurationTextValues[3 + i + 7]))
                 {
                     bar = (byte)Array.IndexOf(patternOptions, configurationTextValues[3 + i + 7]);
