@@ -1192,6 +1192,7 @@ namespace TL50SelectLib
                 bVal |= byte.Parse(configurationTextValues[(subOffset) + i+ 2]);
                 dataBytesList.Add(bVal);
 
+                bVal = 0;
                 if (intensityOptions.Contains(configurationTextValues[(subOffset) + i+ 4]))
                 {
                     bVal = (byte)Array.IndexOf(intensityOptions, configurationTextValues[(subOffset) + i + 4]);
@@ -1214,6 +1215,7 @@ namespace TL50SelectLib
                 bVal |= bVal2;
                 dataBytesList.Add(bVal);
 
+                bVal2 = 0;
                 if (patternOptions.Contains(configurationTextValues[(subOffset) + i + 7]))
                 {
                     bVal2 = (byte)Array.IndexOf(patternOptions, configurationTextValues[(subOffset) + i + 7]);
