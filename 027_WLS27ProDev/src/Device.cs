@@ -102,8 +102,8 @@ namespace WLS27ProDev
         /// <summary>
         /// Each object has the form "Name;b0,b1,...". The name picks the command byte, and every
         /// value after ';' is one data byte. All messages are queued first and then sent in one
-        /// SyncTXRX call, in input order. The method always returns true, whatever the device
-        /// answers.
+        /// SyncTXRX call, in input order. The method returns false if a message fails to send or
+        /// get a good reply.
         /// </summary>
         private bool ConfigureDevice(string[] objectsToProc)
         {
@@ -121,6 +121,7 @@ namespace WLS27ProDev
                 var substrs = str.Split(';');
                 byte addr = GetAddrForObj(substrs[0]);
                 var dataStrs = substrs[1].Split(',');
+                if (addr == 0x00) continue;
                 newMsg.TXAddress = _galdeNoAddr;
                 newMsg.TXCommandEnum = addr;
                 foreach (var dataStr in dataStrs)
@@ -134,12 +135,17 @@ namespace WLS27ProDev
                 _sendList.Add(newMsg);
             }
             _commsInterface.SyncTXRX(_sendList);
+            foreach (ExtendedGaldeNo sentMsg in _sendList)
+            {
+                if (sentMsg.TXStatus != Comms.Errors.NOERROR || sentMsg.RXStatus != Comms.Errors.NOERROR)
+                    retval = false;
+            }
             return retval;
         }
 
         /// <summary>
         /// Maps an object name to the command byte that writes it. Names are case sensitive. Any
-        /// name not listed returns 0, and a message is still built and sent with command 0.
+        /// name not listed returns 0, and that object is skipped.
         /// </summary>
         private byte GetAddrForObj(string objectName)
         {
