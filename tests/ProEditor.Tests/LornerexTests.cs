@@ -28,7 +28,7 @@ namespace ProEditor.Tests
             bbml.Author = "tester";
             bbml.Description = "two\n  lines";
             bbml.Settings.Sensor.Comm.Baudrate = 9600;
-            var data = new base_.DataType { Name = "d1", PrimitiveValue = "42" };
+            var data = new base_.DataType { Name = "d1", PrimitiveValue = "42", Gui = "log,display" };
             var reference = new BaseXRType_Type_Choice { Xdata = data };
             var obj = new ObjectType { Name = "speed", Iol_index = 7 };
             obj.BaseXRType_Type_ChoiceCol.Add(reference);
@@ -59,6 +59,7 @@ namespace ProEditor.Tests
                 Assert.Equal("speed", loadedObj.Name);
                 Assert.Equal((ushort)7, loadedObj.Iol_index);
                 Assert.Equal("42", loadedObj.BaseXRType_Type_ChoiceCol[0].Xdata.PrimitiveValue);
+                Assert.Equal("log,display", loadedObj.BaseXRType_Type_ChoiceCol[0].Xdata.Gui);
                 Assert.Equal("m", loaded.Bbml_ChoiceCol[1].Map.Name);
                 Assert.Equal("map", loaded.Bbml_ChoiceCol[1].ChoiceSelectedElement);
 
