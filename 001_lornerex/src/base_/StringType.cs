@@ -754,7 +754,7 @@ namespace base_
         * <br/>Pattern: ((DISPLAY|STATS|THRESHOLD|HEADER|LOG|IGNORE)(,(DISPLAY|STATS|THRESHOLD|HEADER|LOG))*)?
         *
         */
-        [AttributeInfoPrimitiveAttribute("gui", "", true, LiquidTechnologies.Runtime.Net45.Conversions.ConversionType.PT_STRING, null, WhitespaceUtils.WhitespaceRule.WSR_COLLAPSE, "(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([D][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1, -1, "", "", "", "", -1, -1, -1, null )]
+        [AttributeInfoPrimitiveAttribute("gui", "", true, LiquidTechnologies.Runtime.Net45.Conversions.ConversionType.PT_STRING, null, WhitespaceUtils.WhitespaceRule.WSR_COLLAPSE, "(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1, -1, "", "", "", "", -1, -1, -1, null )]
         public String Gui
         {
             get
@@ -768,9 +768,8 @@ namespace base_
                 {
                     m_Gui = null;
                 } else { 
-                    // The gui pattern lets IGNORE appear only as the first entry. Entries after a
-                    // comma must start with an upper-case D for DISPLAY, while the other keywords
-                    // accept any case.
+                    // The gui pattern lets IGNORE appear only as the first entry. Every keyword
+                    // accepts any case.
                     this.CheckAttributeRestriction(18, value);
                     value = WhitespaceUtils.Collapse(value);
                     m_Gui = value;
