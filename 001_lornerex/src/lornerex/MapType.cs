@@ -177,10 +177,9 @@ namespace lornerex
 
 		/// <summary>
 		/// A comma-separated list with no spaces, e.g. "display,log". The first entry may also be
-		/// "ignore", later entries may not, and their first letter must be an upper-case D when it
-		/// is "display". The whole group is optional, so an empty string matches.
+		/// "ignore", later entries may not. The whole group is optional, so an empty string matches.
 		/// </summary>
-		[AttributeInfoPrimitiveAttribute(@"gui", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.collapse, @"(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([D][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1, -1, @"", @"", @"", @"", -1, -1, -1, null)]
+		[AttributeInfoPrimitiveAttribute(@"gui", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.collapse, @"(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1, -1, @"", @"", @"", @"", -1, -1, -1, null)]
 		public string Gui
 		{
 			set
