@@ -174,10 +174,9 @@ namespace lornerex
 		}
 
 		/// <summary>
-		/// "ignore" is allowed only as the first entry, and a later "display" must start with an
-		/// upper-case D; an empty string passes.
+		/// "ignore" is allowed only as the first entry; an empty string passes.
 		/// </summary>
-		[AttributeInfoPrimitiveAttribute(@"gui", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.collapse, @"(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([D][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1, -1, @"", @"", @"", @"", -1, -1, -1, null)]
+		[AttributeInfoPrimitiveAttribute(@"gui", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.collapse, @"(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1, -1, @"", @"", @"", @"", -1, -1, -1, null)]
 		public string Gui
 		{
 			set
