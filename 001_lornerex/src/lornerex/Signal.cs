@@ -922,11 +922,10 @@ namespace lornerex
 
         /// <summary>
         /// The value is a comma list of GUI roles, and the whole list is optional, so an empty
-        /// string matches. "ignore" is allowed only as the first item. In later items "display"
-        /// must start with an uppercase D. For example, "log,Display" passes, while "log,display"
-        /// and "log,ignore" fail.
+        /// string matches. "ignore" is allowed only as the first item. For example, "log,display"
+        /// passes, while "log,ignore" fails.
         /// </summary>
-        [AttributeInfoPrimitive("gui", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([D][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1L, -1L, "", "", "", "", -1L, -1L, -1L, null)]
+        [AttributeInfoPrimitive("gui", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?", -1L, -1L, "", "", "", "", -1L, -1L, -1L, null)]
         public string Gui
         {
             get
