@@ -469,7 +469,7 @@ namespace lornerex
         /// <summary>
         /// This variable contains the value of the attribute 'Gui'
         /// </summary>  
-        [AttributeInfoPrimitive( "gui",@"",true,Conversions.ConversionType.stringConvert,null, WhitespaceUtils.WhitespaceRule.collapse,@"(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([D][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?",-1, -1,@"", @"", @"", @"",-1,-1, -1, null)]
+        [AttributeInfoPrimitive( "gui",@"",true,Conversions.ConversionType.stringConvert,null, WhitespaceUtils.WhitespaceRule.collapse,@"(([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]|[Ii][Gg][Nn][Oo][Rr][Ee])(,([Dd][Ii][Ss][Pp][Ll][Aa][Yy]|[Ss][Tt][Aa][Tt][Ss]|[Tt][Hh][Rr][Ee][Ss][Hh][Oo][Ll][Dd]|[Hh][Ee][Aa][Dd][Ee][Rr]|[Ll][Oo][Gg]))*)?",-1, -1,@"", @"", @"", @"",-1,-1, -1, null)]
         public string Gui
 	        {
             get
