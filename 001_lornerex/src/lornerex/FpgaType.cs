@@ -393,7 +393,7 @@ namespace lornerex
 		
 		[AttributeInfoPrimitive("Bootloader_Address", "", true, Conversions.ConversionType.str, 
 					(string)null, WhitespaceUtils.WhitespaceRule.collapse,  
-					@"((2[0-5][0-5])|(1[0-9][0-9])|([0-9][0-9])|([0-9]))(,\s*((2[0-5][0-5])|(1[0-9][0-9])|([0-9][0-9])|([0-9])))*",
+					@"((25[0-5])|(2[0-4][0-9])|(1[0-9][0-9])|([0-9][0-9])|([0-9]))(,\s*((25[0-5])|(2[0-4][0-9])|(1[0-9][0-9])|([0-9][0-9])|([0-9])))*",
 					-1, -1, "", "", "", "", 
 					-1, -1, -1, (string)null)]
 		public string Bootloader_Address
