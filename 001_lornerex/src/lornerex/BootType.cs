@@ -352,7 +352,7 @@ public class BootType : FensaVex.XmlCommonBase
 	/// The pattern allows one decimal number or a comma-separated list of them, with optional
 	/// whitespace after each comma, e.g. "16" or "16, 32, 255". Numbers have one to three digits.
 	/// </summary>
-	[global::LiquidTechnologies.Runtime.Net45.AttributeInfoPrimitiveAttribute("Bootloader_Address", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, @"((2[0-5][0-5])|(1[0-9][0-9])|([0-9][0-9])|([0-9]))(,\s*((2[0-5][0-5])|(1[0-9][0-9])|([0-9][0-9])|([0-9])))*", -1, -1, "", "", "", "", -1, -1, -1, null)]
+	[global::LiquidTechnologies.Runtime.Net45.AttributeInfoPrimitiveAttribute("Bootloader_Address", "", true, Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, @"((25[0-5])|(2[0-4][0-9])|(1[0-9][0-9])|([0-9][0-9])|([0-9]))(,\s*((25[0-5])|(2[0-4][0-9])|(1[0-9][0-9])|([0-9][0-9])|([0-9])))*", -1, -1, "", "", "", "", -1, -1, -1, null)]
 	public string Bootloader_Address
 	{
 		set {
