@@ -1006,7 +1006,17 @@ namespace SD50ProDev
             // Marked connected before the check so the verify exchange can run. It is reset to
             // false when the device does not answer correctly.
             Connected = true;
-            if (await Task.Run(() => VerifyCommWithDevice()) == false)       //Check that we are able to at least get a version number back
+            bool verified = false;
+            try
+            {
+                verified = await Task.Run(() => VerifyCommWithDevice());
+            }
+            catch
+            {
+                Connected = false;
+                throw;
+            }
+            if (verified == false)       //Check that we are able to at least get a version number back
             {
                 Connected = false;                                          //Connection or UART or device error
             }
@@ -1041,7 +1051,15 @@ namespace SD50ProDev
                 msg.TXCommandEnum = 0x40;
                 _sendList.Add(msg);
 
-                _commsInterface.SyncTXRX(_sendList);
+                try
+                {
+                    _commsInterface.SyncTXRX(_sendList);
+                }
+                catch
+                {
+                    _commsInterface.HandleTimeouts = Comms.TimeoutPolicy.DoNotThrow;
+                    throw;
+                }
 
                 if (msg != null && msg.TXStatus == Comms.Errors.Success && msg.RXStatus == Comms.Errors.Success && msg.RXDataLength >= 5)
                 {
@@ -1076,7 +1094,7 @@ namespace SD50ProDev
                     }
                     else
                     {
-                        _supportsPulsePro = verNum >= Double.Parse("1.3", provider) ? true : false;
+                        _supportsPulsePro = readVersion >= new Version(1, 3) ? true : false;
                         _supportsAudible = false;
                         _supportsOutput = false;
                     }
@@ -1184,8 +1202,9 @@ namespace SD50ProDev
                     retval += ProcessEngConfigData(engCfgMsg.RXData) + objSplStr;
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException || ex is EndOfStreamException)
             {
+                retval = string.Empty;
                 MessageBox.Show("Failed to read device configuration. Please check the comms connection.");
             }
 
@@ -1210,8 +1229,7 @@ namespace SD50ProDev
 
         /// <summary>
         /// Decodes 16 states of 32 bytes (33 with the audible feature) into the 9-item StateOffset
-        /// order. A reply shorter than 16 states throws EndOfStreamException from BinaryReader,
-        /// which the ArgumentOutOfRangeException handler in the caller does not catch.
+        /// order. A reply shorter than 16 states throws EndOfStreamException from BinaryReader.
         /// </summary>
         private string ProcessAnimConfigData(List<byte> rXData)
         {
@@ -1473,8 +1491,7 @@ namespace SD50ProDev
                     // The device stores the display-value flag inverted relative to the editor: 0
                     // becomes 1 and any non-zero becomes 0.
                     displayValueGen = (byte)(displayValueGen == 0 ? 1 : 0);  //reverse logic in the PE
-                    // A device orientation byte of 4 or more throws IndexOutOfRangeException here,
-                    // which the caller's handler does not catch.
+                    // A device orientation byte of 4 or more throws IndexOutOfRangeException here.
                     string tmpVal = barGraphOrientationOptions[(int)orientationGen];
                     int orientationGenProEditor = Array.IndexOf(proEditorBarGraphOrientationOptions, tmpVal);
 

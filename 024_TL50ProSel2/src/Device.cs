@@ -925,7 +925,7 @@ namespace TL50ProSel2
 
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 var errmsg = "Failed to read device configuration. Please check the comms connection.";
                 System.Windows.MessageBox.Show(errmsg);
@@ -1532,6 +1532,7 @@ namespace TL50ProSel2
                     res |= (byte)byte.Parse(configurationTextValues[3 + i + 2]);
                     tmpList.Add(res);
                     // PT Subsegment intensity (0x38), speed(0xc0), animation intensity(0x07) - 6
+                    res = 0;
                     if (intensityOptions.Contains(configurationTextValues[3 + i + 4]))
                     {
                         res = (byte)Array.IndexOf(intensityOptions, configurationTextValues[3 + i + 4]);
@@ -1556,6 +1557,7 @@ namespace TL50ProSel2
 
                     tmpList.Add(res);
                     // Animation Pattern (0x07), Audible Volume(0x18) - 7
+                    tempres = 0;
                     if (patternOptions.Contains(configurationTextValues[3 + i + 7]))
                     {
                         tempres = (byte)Array.IndexOf(patternOptions, configurationTextValues[3 + i + 7]);
@@ -1655,7 +1657,7 @@ namespace TL50ProSel2
                     {
                         res2 = (byte)Array.IndexOf(patternOptions, configurationTextValues[index + 7]);
                     }
-                    // Direction goes in bit 3, volume from bit 5, and the two 0/1 flags in bits 6
+                    // Direction goes in bit 3, volume in bits 4–5, and the two 0/1 flags in bits 6
                     // and 7.
                     if (directionOptions.Contains(configurationTextValues[index + 8]))
                     {
@@ -1663,7 +1665,7 @@ namespace TL50ProSel2
                     }
                     if (audibleVolumeOptions.Contains(configurationTextValues[index + 9]))
                     {
-                        res2 |= (byte)(Array.IndexOf(audibleVolumeOptions, configurationTextValues[index + 9])<<5);
+                        res2 |= (byte)(Array.IndexOf(audibleVolumeOptions, configurationTextValues[index + 9])<<4);
                     }
                     byte numRes2;
                     res &= byte.TryParse(configurationTextValues[index + 10], out numRes2);

@@ -299,13 +299,11 @@ namespace TL50RGBLib
         private static void Add8bit(byte min, byte max, string val, byte defaultVal, List<byte> tmpList)
         {
             byte value = defaultVal;
-            // byte.TryParse overwrites value with 0 when the text does not parse, so unparsable
-            // text sends 0 rather than defaultVal; an out-of-range number such as "300" also fails
-            // to parse and becomes 0.
-            byte.TryParse(val, out value);
-            // This range test looks at defaultVal, not the parsed value, so a parsed number
-            // outside min..max is still sent as is.
-            if ((defaultVal < min) || (defaultVal > max))
+            // Text that does not parse, including an out-of-range number such as "300", sends
+            // defaultVal.
+            if (!byte.TryParse(val, out value)) value = defaultVal;
+            // A parsed number outside min..max is replaced by defaultVal.
+            if ((value < min) || (value > max))
             {
                 Debugger.Break();
                 value = defaultVal;
@@ -325,12 +323,10 @@ namespace TL50RGBLib
         private static void Add16bit(ushort min, ushort max, string val, ushort defaultVal, List<byte> tmpList)
         {
             ushort value = defaultVal;
-            // ushort.TryParse writes 0 on failure, so text like "abc" or "70000" sends 0, not
-            // defaultVal.
-            ushort.TryParse(val, out value);
-            // Only defaultVal is range-checked here; the parsed value reaches the wire without a
-            // min/max check.
-            if ((defaultVal < min) || (defaultVal > max))
+            // Text like "abc" or "70000" sends defaultVal.
+            if (!ushort.TryParse(val, out value)) value = defaultVal;
+            // A parsed value outside min..max is replaced by defaultVal.
+            if ((value < min) || (value > max))
             {
                 Debugger.Break();
                 value = defaultVal;
@@ -353,12 +349,11 @@ namespace TL50RGBLib
         private static void Add32bit(uint min, uint max, string val, uint defaultVal, List<byte> tmpList)
         {
             uint value = defaultVal;
-            // uint.TryParse writes 0 on failure, so an empty or non-numeric field sends 0 even
-            // when defaultVal is nonzero.
-            uint.TryParse(val, out value);
-            // The min/max test applies to defaultVal, so a parsed value such as 500 still goes out
-            // against a 1000..100000 range.
-            if ((defaultVal < min) || (defaultVal > max))
+            // An empty or non-numeric field sends defaultVal.
+            if (!uint.TryParse(val, out value)) value = defaultVal;
+            // A parsed value outside min..max, such as 500 against a 1000..100000 range, is
+            // replaced by defaultVal.
+            if ((value < min) || (value > max))
             {
                 Debugger.Break();
                 value = defaultVal;
@@ -1063,7 +1058,7 @@ namespace TL50RGBLib
                     output += ProcessPwmPfmInputConfig(pwmPfmInputConfigResponse.RXData) + ":";
                 }
             }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException)
             {
                 string errorString = "Failed to read device configuration. Please check the comms connection.";
                 MessageBox.Show(errorString);
@@ -1589,6 +1584,7 @@ namespace TL50RGBLib
                 TXList.Add(foo);
 
                 // this bit is messy, but its done before so it is easier to use an existing method to finish construction than it is to unify everything
+                foo = 0;
                 if (intensityOptions.Contains(configurationTextValues[3 + i + 4]))
                 {
                     foo = (byte)Array.IndexOf(intensityOptions, configurationTextValues[3 + i + 4]);
@@ -1613,8 +1609,7 @@ namespace TL50RGBLib
                 foo |= bar;
                 TXList.Add(foo);
 
-                // If the pattern is unknown, bar still holds the speed bits shifted by 6 and they
-                // become the pattern byte.
+                bar = 0;
                 if (patternOptions.Contains(configurationTextValues[3 + i + 7]))
                 {
                     bar = (byte)Array.IndexOf(patternOptions, configurationTextValues[3 + i + 7]);

@@ -44,7 +44,8 @@ namespace ProEditor.Tests
         {
             var dev = await f.Connected<K100ProDisp.Device>();
             string states = "Flash;_,2;_,5;_,Low;_,Med;_,Fast;_,Strobe;_,High;_,Siren;_,;_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,HELLO"
-                + string.Concat(Enumerable.Repeat(";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,", 14));
+                + ";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789"
+                + string.Concat(Enumerable.Repeat(";_,Off;_,0;_,0;_,High;_,High;_,Slow;_,Normal;_,Off;_,Pulse;_,", 13));
 
             Assert.True(dev.Configure("0|-:Black,Low,CW,Fast,Enabled,Off,Right,Center,Enabled,Disabled,7|-:|-:|-:|-:1,2,3,4|-:" + states));
 
@@ -55,6 +56,8 @@ namespace ProEditor.Tests
             Assert.Equal(16 * 33, anim.Length);
             Assert.Equal(new byte[] { 0x22, 0x32, 0x15, 0x17 }.Concat(new byte[29]), anim.Take(33));
             Assert.Equal(new byte[] { 0, 0, 0, 0, 0x48, 0x45, 0x4C, 0x4C, 0x4F }.Concat(new byte[24]), anim.Skip(33).Take(33));
+            // A text longer than 29 characters is cut to 29 bytes.
+            Assert.Equal("ABCDEFGHIJKLMNOPQRSTUVWXYZ012".Select(c => (byte)c), anim.Skip(2 * 33 + 4).Take(29));
         }
 
         [Fact]
@@ -108,7 +111,7 @@ namespace ProEditor.Tests
         public async Task S22RGBTouchWritesEverySection()
         {
             var dev = await f.Connected<S22RGBTouch.Device>();
-            string anim = "Intensity Sweep,3,5,Med,Low,Fast,SOS,CCW,Pulsed,0," + Rep("0", 150) + ",1,4";
+            string anim = "Intensity Sweep,3,5,Med,Low,Fast,SOS,CCW,Pulsed,0,Steady,3,5,0,0,Fast,0,CW,Off,0," + Rep("0", 140) + ",1,4";
 
             Assert.True(dev.Configure($"305419896,7,1,300:{anim}:{Rep("0", 48)}:{Rep("0", 55)}:{Rep("0", 18)}:{Rep("0", 128)}"));
 
@@ -117,6 +120,8 @@ namespace ProEditor.Tests
             Assert.Equal(16 * 4 + 2, sent.Length);
             // Animation names past index 3 are sent 3 higher: "Intensity Sweep" (4) goes out as 7.
             Assert.Equal(new byte[] { 7, 0x53, 0x91, 0x2B }, sent.Take(4));
+            // Brightness and pattern fields that name no option leave their bits 0, not the colour or speed bits.
+            Assert.Equal(new byte[] { 1, 0x53, 0x80, 0 }, sent.Skip(4).Take(4));
             Assert.Equal(new byte[] { 1, 4 }, sent.Skip(16 * 4));
         }
 
@@ -132,6 +137,16 @@ namespace ProEditor.Tests
             Assert.Equal(new byte[] { 1, 2, 4, 8 }, f.StandIn.Written(0xE6));
             Assert.Equal(new byte[] { 41, 17, 6 }, f.StandIn.Written(0xB1));
             Assert.Equal(new byte[] { 4, 38 }, f.StandIn.Written(0x5B));
+        }
+
+        // A device that does not answer: the write reports failure.
+        [Fact]
+        public async Task TL100DayLightReportsAWriteTheDeviceDoesNotAnswer()
+        {
+            var dev = new TL100DayLightDev.Device();
+            Assert.False(await f.Connect(dev, f.SilentPortName));
+
+            Assert.False(dev.Configure("Mode;0"));
         }
 
         [Fact]
@@ -156,7 +171,7 @@ namespace ProEditor.Tests
 
             Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12, 0xE8, 0x03, 0, 0, 0x2C, 0x01 }, f.StandIn.Written(0x3D));
             Assert.Equal(new byte[] { 2, 0 }, f.StandIn.Written(0xC7));
-            Assert.Equal(new byte[] { 3, 1, 20, 6, 0x75, 0x91, 0x6B, 0x10 }.Concat(new byte[7 * 6]), f.StandIn.Written(0xC9));
+            Assert.Equal(new byte[] { 3, 1, 20, 6, 0x75, 0x91, 0x7B, 0x10 }.Concat(new byte[7 * 6]), f.StandIn.Written(0xC9));
         }
 
         // A signal time that is no number: the signals are still sent, but the write reports failure.

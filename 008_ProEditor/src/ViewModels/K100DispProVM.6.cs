@@ -465,6 +465,8 @@ namespace ProEditor.ViewModels
 
             Task.Run(() =>
             {
+                try
+                {
                 if (CorrectDevice("") == true)
                 {
                     // All state checkboxes are cleared before the write.
@@ -473,22 +475,28 @@ namespace ProEditor.ViewModels
                     {
                         _isCheckedTmp[i] = false;
                     }
-                    IsChecked = _isCheckedTmp;
-                    ItemChecked = false;
-
-                    string configStr = GatherConfigData(false, 0);
+                    // The editor arrays are read, rewritten and announced on the UI thread.
+                    string configStr = Application.Current.Dispatcher.Invoke(() =>
+                    {
+                        IsChecked = _isCheckedTmp;
+                        ItemChecked = false;
+                        return GatherConfigData(false, 0);
+                    });
                     // Local copies are updated only after the device accepts the configuration, so
                     // a failed write leaves the pending-change markers in place.
                     if (_connDevice.Configure(configStr))
                     {
                         // need to update the local data we have to match what was sent!
-                        UpdateSelectedChanges();
-                        UpdateLevelThreshConfigChanges();
-                        UpdateTimerConfigChanges();
-                        UpdatePwmPfmConfigChanges();
-                        UpdateDisplayConfigChanges();
-                        UpdateSequenceModeConfigChanges();
-                        CheckForChanges();
+                        Application.Current.Dispatcher.Invoke(() =>
+                        {
+                            UpdateSelectedChanges();
+                            UpdateLevelThreshConfigChanges();
+                            UpdateTimerConfigChanges();
+                            UpdatePwmPfmConfigChanges();
+                            UpdateDisplayConfigChanges();
+                            UpdateSequenceModeConfigChanges();
+                            CheckForChanges();
+                        });
 
                         // now send a message to the dev team to verify it worked 
                         string logMsg = string.Format("Write to {0}", ViewModelBase._mainDevice.DevName);
@@ -526,9 +534,16 @@ namespace ProEditor.ViewModels
                         MessageBox.Show(exceptionMsg);
                     });
                 }
-
-                ShowSpinner = false;
-                EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
         }
 

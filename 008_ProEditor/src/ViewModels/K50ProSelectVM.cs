@@ -1965,6 +1965,8 @@ namespace ProEditor.ViewModels
             // notifications from that thread, and message boxes go through the dispatcher.
             Task.Run(() =>
             {
+                try
+                {
                 switch (CorrectDevice())
                 {
                     case true:
@@ -2034,10 +2036,18 @@ namespace ProEditor.ViewModels
                         });
                         break;
                 }
-                // Runs after every branch, so the spinner and read/write buttons are always
-                // restored.
-                ShowSpinner = false;
-                EnableReadWrite = true;
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    // Runs after every branch, so the spinner and read/write buttons are always
+                    // restored.
+                    ShowSpinner = false;
+                    EnableReadWrite = true;
+                }
             });
         }
 
@@ -2300,12 +2310,11 @@ namespace ProEditor.ViewModels
         #endregion
         #region Read/Write helpers
         /// <summary>
-        /// The loop count comes from AnimConfig, but the data comes from K50ProSelectConfig. Both
-        /// must hold the same number of states.
+        /// The loop count and the data both come from K50ProSelectConfig.
         /// </summary>
         public void UpdateGUIFromConfigFile(string fileIoState = "Advanced")
         {
-            int numStates = this.configFile.AnimConfig.StateCol.Count;
+            int numStates = this.configFile.K50ProSelectConfig.StateConfig.StateCol.Count;
             for (int i = 0; i < numStates; i++)
             {
                 tns.StateH state = this.configFile.K50ProSelectConfig.StateConfig.StateCol[i];

@@ -1297,14 +1297,15 @@ namespace ProEditor.ViewModels
 
         public override bool UnwrittenChanges()
         {
-            // True as soon as any of the 16*7 selection flags is set. An all-false array means
-            // there is nothing unwritten.
+            // True as soon as any of the 16*7 selection flags is set, or a pulse, segment or level
+            // setting differs from the device.
             foreach(bool value in SelectionsChanged)
                 if (value)
                 {
                     return true;
                 }
-            return false;
+            return ThreshPercentSelChanged.Contains(true) || DominanceSelChanged || PwmPfmTypeSelChanged || PwmLowValueSelChanged || PwmHighValueSelChanged
+                || PfmLowValueSelChanged || PfmHighValueSelChanged || PwmPfmRangeValueSelChanged || SegLayoutSelChanged || SegOrientationSelChanged;
         }
 
         /// <summary>
@@ -2253,6 +2254,8 @@ namespace ProEditor.ViewModels
             // error message box is marshalled back through the Dispatcher.
             Task.Run(() =>
             {
+                try
+                {
                 Nullable<bool> correctDeviceResult = CorrectDevice();
                 if (correctDeviceResult == true)
                 {
@@ -2306,6 +2309,11 @@ namespace ProEditor.ViewModels
                         EnableReadWrite = true;
                         Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
                     });
+                }
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
                 }
                 // These run after both the success and failure paths, so the spinner always ends
                 // hidden and read/write enabled.
