@@ -2,642 +2,844 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows;
-using System.Windows.Media;
-
-using SensonixIFCs;
+using System.Windows.Media.Imaging;
+using ProEditor.Properties;
+using SharpRaven.Data;
 
 namespace ProEditor.ViewModels
 {
     public partial class K50ProTouchDispAnalogOutputVM : DeviceVMBase
     {
-        #region Parameters and Properties
+        #region Declarations
 
-        private IDevice _connDevice = null;
+        /// <summary>
+        /// Both wirings use 32 animation states. Files hold NUMSTATES / 2 = 16 of them.
+        /// </summary>
+        private const int NUMSTATES = 32;
 
-        private string[] _previewButtonTexts;
-        private bool[] _previewEnabled;
+        /// <summary>
+        /// Fields per state in the animation section of a read, in StateCfg order.
+        /// </summary>
+        private const int NUM_STATE_FIELDS = 25;
 
-        private int previewIndex;
-        private bool _inPreview;
+        /// <summary>
+        /// Fields per state in a configuration file: the 9 animation fields without haptic, the 10
+        /// limit and display fields, and all 20 of a saved state. The first two are also the sizes
+        /// of a state's blocks of change flags.
+        /// </summary>
+        private readonly int FILE_NUMFIELDS_ORIGINAL = 9;
+        private readonly int FILE_NUMFIELDS_LIMITS_DISPLAY = 10;
+        private readonly int FILE_NUMFIELDS_TOTAL_HAPTIC = 20;
 
-        public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> _colorList = new ObservableCollection<Xceed.Wpf.Toolkit.ColorItem>();
-        public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> _dispColorList = new ObservableCollection<Xceed.Wpf.Toolkit.ColorItem>();
+        private readonly string STARTPREVIEWSTR = "Start";
+        private readonly string STOPPREVIEWSTR = "Stop";
 
-        private static Views.K50ProTouchDispAnalogOutputAdvanced advancedSettingsWindow = null;
+        private string[] _hapticOptionsNoPattern = new string[] { "Off", "On" };
+        private string[] _hapticOptionsPattern = new string[] { "Off", "On", "Pattern" };
 
-        System.Windows.Window wiringDiagWin = null;
+        /// <summary>
+        /// Indexed by OpMode: the device's operation mode code is the position of its name here.
+        /// </summary>
+        private readonly string[] AllModeTypes = new string[] { "Number", "Voltage", "Current", "PWM", "PFM" };
 
-        private int NUMWIRES=0;
+        private string[] LOGICMODESINIT;
+        private string[] LOGICMODESSELECTED;
 
-        private int redIndex = 0,
-            greenIndex = 0,
-            blueIndex = 0;
+        private bool _allowConfigFileSave;
 
-        private string[] _logicModeOptions = new string[] { };
+        private string BasePath = "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\Images\\";
+        private string offlineConfigsInstallPath = "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\OfflineConfigs\\";
+        private string K50ProTouchDisp_OfflineConfig = "";
+        private string K50ProTouchDisp_Config_5Wire = Resources.Offline_K50ProTouchDispAnalogOutput_5Wire_Config;
+        private string K50ProTouchDisp_Config_8Wire = Resources.Offline_K50ProTouchDispAnalogOutput_8Wire_Config;
 
-        Dictionary<String, string[]> LogicTablePathList =
-            new Dictionary<String, string[]>();
+        private string[] LogicModesInitFiveWire = new string[] { "--Please Select--", "Three State Advanced Control (F2 Mode)", "Four State Full Logic" };
+        private string[] LogicModesSelectedFiveWire = new string[] { "Three State Advanced Control (F2 Mode)", "Four State Full Logic" };
+        private string[] LogicModesInitEightWire = new string[] { "--Please Select--", "Three State Advanced Control (F2 Mode)", "Seven State Advanced Control (F2 Mode)", "Four State Full Logic" };
+        private string[] LogicModesSelectedEightWire = new string[] { "Three State Advanced Control (F2 Mode)", "Seven State Advanced Control (F2 Mode)", "Four State Full Logic" };
 
-        Dictionary<String, string[]> WiringDiagramPathList =
-            new Dictionary<String, string[]>();
-        System.Windows.Media.ImageSource _bannerLogoSrcLoc = null;
+        /// <summary>
+        /// Indexed by IoWireMode: the white (five-wire) or gray (eight-wire) wire as an input or
+        /// as the second output.
+        /// </summary>
+        private string[] IoWireModeOptionsFiveWire = new string[] { "Input", "Output" };
+        private string[] IoWireModeOptionsEightWire = new string[] { "Input", "Output" };
 
-        private System.Windows.Media.ImageSource _wiringDGSource = null;
-        private System.Windows.Media.ImageSource _pwmpfmDGSource = null;
-        private System.Windows.Media.ImageSource _analogDGSource = null;
-        private System.Windows.Media.ImageSource _pickDGSource = null;
-
-        private string DevLogicMode = null;
-        private string _logicMode = "";
-
-        private string _logicTablePath = "";
-
-        private string _wiringDiagramPath = "";
-
-        private Int32 _ioWireMode;
-
-        private bool _ioWireModeEnabled;
-
-        private string _ioWireModeLabel;
-
-        private string[] _ioWireModeTextOptions;
-
-        private int _touchSensitivity;
-
-        private bool _latchPersist;
-
-        private bool _outputClosed1 = false;
-
-        private bool _outputClosed2 = false;
-
-        private bool _isLatching = false;
-
-        private bool _inputEnabled1 = false;
-
-        private bool _outputEnabled2 = false;
-
-        private UInt16 _senseOnDelay = 0;
-
-        private UInt16 _senseOffDelay = 0;
-
-        Int32 _devIoWireMode;
-        int _devTouchSensitivity;
-        bool _devLatchPersist, _devOutputClosed1, _devOutputClosed2, _devOutputClosed3, _devIsLatching;
-        UInt16 _devSenseOnDelay,
-            _devSenseOffDelay;
-
-        byte _devAnalogType;
-        byte _devModeSwitchAllowed;
-        byte _devHoldForStepAllowed;
-        byte _devTextFromAnimation;
-        byte _devStateFromTruthTable;
-        byte _devPWMSignalInverted;
-        byte _devPctInstVal;
-        byte _devSaveChangedValue;
-        UInt16 _devHoldDelay;
-        UInt16 _devStepDelay;
-        UInt16 _devNumber;
-        UInt16 _devVoltage;
-        UInt16 _devCurrent;
-        UInt16 _devPWM;
-        UInt16 _devFrequency;
-        float _devVoltageLowValue;
-        float _devVoltageHighValue;
-        float _devVoltageStepValue;
-        int _devCurrentLowValue;
-        int _devCurrentHighValue;
-        int _devCurrentStepValue;
-        int _devPwmLowValue;
-        int _devPwmHighValue;
-        int _devPwmStepValue;
-        int _devPfmLowValue;
-        int _devPfmHighValue;
-        int _devPfmStepValueLow;
-        int _devPfmStepValueHigh;
-        UInt16 _devFrequencyThreshold;
-
-        byte _analogType;
-        byte _modeSwitchAllowed;
-        byte _holdForStepAllowed;
-        byte _textFromAnimation;
-        byte _stateFromTruthTable;
-        byte _pwmSignalInverted;
-        byte _pctInstVal;
-        byte _saveChangedValue;
-        UInt16 _holdDelay;
-        UInt16 _stepDelay;
-        UInt16 _number;
-        UInt16 _voltage;
-        UInt16 _current;
-        UInt16 _pwm;
-        UInt16 _frequency;
-        float _voltageLowValue;
-        float _voltageHighValue;
-        float _voltageStepValue;
-        int _currentLowValue;
-        int _currentHighValue;
-        int _currentStepValue;
-        int _pwmLowValue;
-        int _pwmHighValue;
-        int _pwmStepValue;
-        int _pfmLowValue;
-        int _pfmHighValue;
-        int _pfmStepValueLow;
-        int _pfmStepValueHigh;
-        UInt16 _frequencyThreshold;
-
-        bool _analogTypeSelChanged;
-        bool _modeSwitchAllowedChanged;
-        bool _holdForStepAllowedChanged;
-        bool _textFromAnimationChanged;
-        bool _stateFromTruthTableChanged;
-        bool _pwmSignalInvertedChanged;
-        bool _pctInstValChanged;
-        bool _saveChangedValueChanged;
-        bool _holdDelayChanged;
-        bool _stepDelayChanged;
-        bool _numberChanged;
-        bool _voltageChanged;
-        bool _currentChanged;
-        bool _pwmChanged;
-        bool _frequencyChanged;
-        bool _voltageLowValueSelChanged;
-        bool _voltageHighValueSelChanged;
-        bool _voltageStepValueSelChanged;
-        bool _currentLowValueSelChanged;
-        bool _currentHighValueSelChanged;
-        bool _currentStepValueSelChanged;
-        bool _pwmLowValueSelChanged;
-        bool _pwmHighValueSelChanged;
-        bool _pwmStepValueSelChanged;
-        bool _pfmLowValueSelChanged;
-        bool _pfmHighValueSelChanged;
-        bool _pfmStepValueLowSelChanged;
-        bool _pfmStepValueHighSelChanged;
-        bool _frequencyThresholdChanged;
-
-        int _devDisplayBrightness;
-        int _devDeviceOrientation;
-        int _devScrollSettings;
-        int _devStartupMsgType;
-        UInt16 _devCustomMsgDelay;
-        int _devEncodingTypeIdx;
-        int _devFirstDecPt;
-        int _devSecondDecPt;
-        int _devThirdDecPt;
-        int _devFourthDecPt;
-        string _devDisplayString;
-
-        int _displayBrightness;
-        int _deviceOrientation;
-        int _scrollSettings;
-        int _startupMsgType;
-        UInt16 _customMsgDelay;
-        int _encodingTypeIdx;
-        int _firstDecPt;
-        int _secondDecPt;
-        int _thirdDecPt;
-        int _fourthDecPt;
-        string _displayString;
-
-        bool _displayBrightnessChanged;
-        bool _deviceOrientationChanged;
-        bool _scrollSettingsChanged;
-        bool _startupMsgTypeChanged;
-        bool _customMsgDelayChanged;
-        bool _encodingTypeIdxChanged;
-        bool _firstDecPtChanged;
-        bool _secondDecPtChanged;
-        bool _thirdDecPtChanged;
-        bool _fourthDecPtChanged;
-        bool _displayStringChanged;
-
-        bool _stateDisplayStringVis = false;
-
-        string[] _animTyps;
-        System.Windows.Media.Color[] _colors1;
-        System.Windows.Media.Color[] _colors2;
-        string[] _brightnesses1;
-        string[] _brightnesses2;
-        string[] _speeds;
-        string[] _patterns;
-        string[] _directions;
-        string[] _audibles;
-        string[] _sequences;
-        string[] _haptics;
-        string _maxThreshText;
-        float[] _voltageMins;
-        float[] _voltageMaxs;
-        byte[] _currentMins;
-        byte[] _currentMaxs;
-        byte[] _pwmMins;
-        byte[] _pwmMaxs;
-        ushort[] _frequencyMins;
-        ushort[] _frequencyMaxs;
-        string[] _stateStrings;
-        byte[] _decimals;
-
-        string[] _devAnimTyps;
-        System.Windows.Media.Color[] _devColors1;
-        System.Windows.Media.Color[] _devColors2;
-        string[] _devBrightnesses1;
-        string[] _devBrightnesses2;
-        string[] _devSpeeds;
-        string[] _devPatterns;
-        string[] _devDirections;
-        string[] _devHaptics;
-        string[] _devsequences;
-        float[] _devVoltageMins;
-        float[] _devVoltageMaxs;
-        byte[] _devCurrentMins;
-        byte[] _devCurrentMaxs;
-        byte[] _devPWMMins;
-        byte[] _devPWMMaxs;
-        ushort[] _devFrequencyMins;
-        ushort[] _devFrequencyMaxs;
-        string[] _devStateStrings;
-        byte[] _devDecimals;
-
-        string[] factoryDevAnimTyps;
-        System.Windows.Media.Color[] factoryDevColors1;
-        System.Windows.Media.Color[] factoryDevColors2;
-        string[] factoryDevBrightnesses1;
-        string[] factoryDevBrightnesses2;
-        string[] factoryDevSpeeds;
-        string[] factoryDevPatterns;
-        string[] factoryDevDirections;
-        string[] factoryDevHaptics;
-        string[] factorySequences;
-        float[] factoryDevVoltageMins;
-        float[] factoryDevVoltageMaxs;
-        byte[] factoryDevCurrentMins;
-        byte[] factoryDevCurrentMaxs;
-        byte[] factoryDevPWMMins;
-        byte[] factoryDevPWMMaxs;
-        ushort[] factoryDevFrequencyMins;
-        ushort[] factoryDevFrequencyMaxs;
-        string[] factoryDevStateStrings;
-        byte[] factoryDevDecimals;
-
-        string[] compareDevAnimTyps;
-        System.Windows.Media.Color[] compareDevColors1;
-        System.Windows.Media.Color[] compareDevColors2;
-        string[] compareDevBrightnesses1;
-        string[] compareDevBrightnesses2;
-        string[] compareDevSpeeds;
-        string[] compareDevPatterns;
-        string[] compareDevDirections;
-        string[] compareDevHaptics;
-        string[] compareDevSequences;
-        float[] compareDevVoltageMins;
-        float[] compareDevVoltageMaxs;
-        byte[] compareDevCurrentMins;
-        byte[] compareDevCurrentMaxs;
-        byte[] compareDevPWMMins;
-        byte[] compareDevPWMMaxs;
-        ushort[] compareDevFrequencyMins;
-        ushort[] compareDevFrequencyMaxs;
-        string[] compareDevStateStrings;
-        byte[] compareDevDecimals;
-
-        byte[] _currentMinLimits;
-        byte[] _currentMaxLimits;
-        float[] _voltageMinLimits;
-        float[] _voltageMaxLimits;
-
-        private string PreviewAnimTyp;
-        private System.Windows.Media.Color PreviewColor1;
-        private System.Windows.Media.Color PreviewColor2;
-        private string PreviewBrightness1;
-        private string PreviewBrightness2;
-        private string PreviewSpeed;
-        private string PreviewPattern;
-        private string PreviewDirection;
-        private string PreviewHaptic;
-        private string PreviewSequence;
-
-        string[] configurationData;
-        string[] inputConfigData;
-        string[] outputConfigData;
-        string[] truthTableConfigData;
-        string[] tProfileData;
-        string[] operationModeData;
-        string[] displayConfigData;
-        string[] devConfigurationData;
-        string[] devInputConfigData;
-        string[] devOutputConfigData;
-        string[] devTruthTableConfigData;
-
-        private bool _logicModeChanged = false, deviceModifiedByProEditor = false;
-        bool[] _globalSelectionsChanged;
-        bool[] _selectionsChanged;
-        bool[] _limitsDispSelectionsChanged;
-
-        static bool _isConnected;
-        static bool _isInOfflineMode;
-        static bool _enableRead;
-        static bool _enableWrite;
-
-        Dictionary<String, string> PowerOnlyTextOptions =
-            new Dictionary<String, string>();
-
-        Dictionary<String, string> JobTextOptions =
-            new Dictionary<String, string>();
-
-        Dictionary<String, string> MispickTextOptions =
-            new Dictionary<String, string>();
-
-        Dictionary<String, string> SenseTextOptions =
-            new Dictionary<String, string>();
-
-        private string _powerOnlyText = "";
-
-        private string _advState1Text = "";
-
-        private string _advState2Text = "";
-
-        private string _advState3Text = "";
-
-        private string _jobText = "";
-
-        private string _mispickText = "";
-
-        private string _senseText = "";
-
-        private bool _showHaptic = false;
-        public bool ShowHaptic
+        /// <summary>
+        /// The 5-wire and 8-wire lists hold identical entries, and the wire-count setters swap
+        /// between them.
+        /// </summary>
+        private ObservableCollection<MenuItemVM> DeviceLegacyMenuItemsFiveWire = new ObservableCollection<MenuItemVM>
         {
-            get { return _showHaptic; }
-            set { _showHaptic = value; NotifyPropertyChanged("ShowHaptic"); }
-        }
+            new MenuItemVM("Green Red (C Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRC.config"),
+            new MenuItemVM("Green Red (E Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRE.config"),
+            new MenuItemVM("Green Red (H Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRH.config"),
+            new MenuItemVM("Off Green (D Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GXD.config")
+        };
 
-        public int ViewOnlyNUMWIRES
+        private ObservableCollection<MenuItemVM> DeviceLegacyMenuItemsEightWire = new ObservableCollection<MenuItemVM>
         {
-            get { return NUMWIRES; }
-        }
+            new MenuItemVM("Green Red (C Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRC.config"),
+            new MenuItemVM("Green Red (E Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRE.config"),
+            new MenuItemVM("Green Red (H Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRH.config"),
+            new MenuItemVM("Off Green (D Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GXD.config")
+        };
 
-        private string _readWriteStatus = "";
-        private bool _showSpinner = false, _visPowerOnly = true, _visJob = false, _visSense = false, _visMispick = false, _visBasic = true, _visAdvanced = false;
-
-        tns.ProEditorConfig configFile = null;
-
-        bool _controlsLockedForIO = false, _initLogicModeSelected = false;
-
-        private Dictionary<String, int[]> UnmodifiedAnimMaps;
-
-        int K50ProTouchDispAnalogDeviceType = 0;
-
-        private string[][] _hapticOptions;
-
-        private const int K50ProTouchDispAnalogFirmwareID = 243057;
-        private const int K50TouchFirmwareID1 = 207084;
-
-        //Fixed Field Text 
-        private const String K50ProTouchDispAnalogDeviceName = "K50 Pro Touch Display Analog";
-        #endregion Parameters and Properties
-
-        #region Events
-
-        public void OnConnected(object sender, EventArgs e)
+        // Images per logic mode, indexed by IoWireMode.
+        private Dictionary<String, string[]> LogicTablePathListFiveWire = new Dictionary<String, string[]>
         {
-            // Only a device with this exact name and a model name containing "UI" is handled here.
-            // Other devices leave this view model untouched.
-            if (MainViewModel._mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName ) &&
-                MainViewModel._mainDeviceConfig.ModelName.Contains("UI"))
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "ThreeStateAdvancedControlOneOutput.png", "ThreeStateAdvancedControlOneInput.png" } },
+            { "Four State Full Logic"                   , new string[] { "FourStateFullLogic.png"              , "FourStateFullLogic.png" } },
+        };
+
+        private Dictionary<String, string[]> LogicTablePathListEightWire = new Dictionary<String, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "ThreeStateAdvancedControlOneOutput.png", "ThreeStateAdvancedControlTwoOutput.png" } },
+            { "Seven State Advanced Control (F2 Mode)"  , new string[] { "SevenStateAdvancedControlOneOutput.png", "SevenStateAdvancedControlTwoOutput.png" } },
+            { "Four State Full Logic"                   , new string[] { "FourStateFullLogic.png"              , "FourStateFullLogic.png" } },
+        };
+
+        private Dictionary<String, string[]> WiringDiagramPathListFiveWire = new Dictionary<String, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "FiveWireTwoInput12vDiagram.png", "FiveWireTwoOutput12vDiagram.png" } },
+            { "Four State Full Logic"                   , new string[] { "FiveWireOneInput12vDiagram.png", "FiveWireOneInput12vDiagram.png" } },
+        };
+
+        private Dictionary<String, string[]> WiringDiagramPathListEightWire = new Dictionary<String, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "EightWireTwoInputIn12vDiagram.png", "EightWireTwoInputOut12vDiagram.png" } },
+            { "Seven State Advanced Control (F2 Mode)"  , new string[] { "EightWireThreeInputIn12vDiagram.png", "EightWireThreeInputOut12vDiagram.png" } },
+            { "Four State Full Logic"                   , new string[] { "EightWireOneInputIn12vDiagram.png", "EightWireOneInputOut12vDiagram.png" } },
+        };
+
+        // State labels of the Four State Full Logic table; the other logic modes hide them.
+        private Dictionary<String, string> PowerOnlyTextOptionsFiveWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Power Only" },
+        };
+        private Dictionary<String, string> JobTextOptionsFiveWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Job" },
+        };
+        private Dictionary<String, string> MispickTextOptionsFiveWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Mispick" },
+        };
+        private Dictionary<String, string> SenseTextOptionsFiveWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Sense" },
+        };
+        private Dictionary<String, string> PowerOnlyTextOptionsEightWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Power Only" },
+        };
+        private Dictionary<String, string> JobTextOptionsEightWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Job" },
+        };
+        private Dictionary<String, string> MispickTextOptionsEightWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Mispick" },
+        };
+        private Dictionary<String, string> SenseTextOptionsEightWire = new Dictionary<String, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Sense" },
+        };
+
+        // No logic mode moves the factory states: state i keeps device state i.
+        private Dictionary<String, int[]> UnmodifiedAnimMapsFiveWire = new Dictionary<String, int[]>
+        {
+            { "Three State Advanced Control (F2 Mode)", Enumerable.Range(0, NUMSTATES).ToArray() },
+            { "Four State Full Logic", Enumerable.Range(0, NUMSTATES).ToArray() },
+        };
+        private Dictionary<String, int[]> UnmodifiedAnimMapsEightWire = new Dictionary<String, int[]>
+        {
+            { "Three State Advanced Control (F2 Mode)", Enumerable.Range(0, NUMSTATES).ToArray() },
+            { "Seven State Advanced Control (F2 Mode)", Enumerable.Range(0, NUMSTATES).ToArray() },
+            { "Four State Full Logic", Enumerable.Range(0, NUMSTATES).ToArray() },
+        };
+
+        #endregion Declarations
+
+        public K50ProTouchDispAnalogOutputVM(string devName) : base(devName, true)
+        {
+            _pwmpfmDGSource = new BitmapImage(new Uri(BasePath + "PWMPFMDiag.jpg"));
+            _pickDGSource = new BitmapImage(new Uri(BasePath + "K50PTDispPickWiringDG.png"));
+
+            // Commands
+            ReadDeviceCMD = new ActionCommand(ReadDeviceCMDImpl);
+            WriteDeviceCMD = new ActionCommand(WriteDeviceCMDImpl);
+            CheckForGlobalChangesCMD = new ActionCommand(CheckForGlobalChanges);
+            CheckForChangesCMD = new ActionCommand(CheckForChanges);
+            PreviewCMD = new ActionCommand(PreviewCMDImpl);
+            LogicModeChangedCMD = new ActionCommand(LogicModeChangedImpl);
+            ToggleSwitchStateCMD = new ActionCommand(ToggleSwitchStateImpl);
+            ShowWiringDGCmd = new ActionCommand(ShowWiringDGCmdImpl);
+            WiringWindowLoaded = new ActionCommand(WiringWindowLoadedImpl);
+            WiringWindowClosing = new ActionCommand(WiringWindowClosingImpl);
+
+            // Init device independent members
+            IntensityOptions = new string[] { "Hi", "Med", "Low", "Off" };
+            AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "50/50", "50/50 Rotate", "Chase", "Intensity Sweep", "Color Sweep", "Sequence", "Wave", "Double Wave" };
+            SpeedOptions = new string[] { "Slow", "Standard", "Fast" };
+            PatternOptions = new string[] { "Normal", "Strobe", "3-Pulse", "SOS", "Random" };
+            DirectionOptions = new string[] { "CW", "CCW" };
+            AnalogTypes = new string[] { "Voltage", "Current" };
+            HapticOptions = new string[NUMSTATES][];
+            for (int i = 0; i < NUMSTATES; i++)
+                HapticOptions[i] = _hapticOptionsPattern;
+
+            _animTyps = new string[NUMSTATES];
+            _colors1 = new System.Windows.Media.Color[NUMSTATES];
+            _colors2 = new System.Windows.Media.Color[NUMSTATES];
+            _brightnesses1 = new string[NUMSTATES];
+            _brightnesses2 = new string[NUMSTATES];
+            _speeds = new string[NUMSTATES];
+            _patterns = new string[NUMSTATES];
+            _directions = new string[NUMSTATES];
+            _sequences = new string[NUMSTATES];
+            _haptics = new string[NUMSTATES];
+            _voltageMins = new float[NUMSTATES];
+            _voltageMaxs = new float[NUMSTATES];
+            _currentMins = new byte[NUMSTATES];
+            _currentMaxs = new byte[NUMSTATES];
+            _pwmMins = new byte[NUMSTATES];
+            _pwmMaxs = new byte[NUMSTATES];
+            _frequencyMins = new ushort[NUMSTATES];
+            _frequencyMaxs = new ushort[NUMSTATES];
+            _stateStrings = new string[NUMSTATES];
+            _decimals = new byte[NUMSTATES];
+
+            _devAnimTyps = new string[NUMSTATES];
+            _devColors1 = new System.Windows.Media.Color[NUMSTATES];
+            _devColors2 = new System.Windows.Media.Color[NUMSTATES];
+            _devBrightnesses1 = new string[NUMSTATES];
+            _devBrightnesses2 = new string[NUMSTATES];
+            _devSpeeds = new string[NUMSTATES];
+            _devPatterns = new string[NUMSTATES];
+            _devDirections = new string[NUMSTATES];
+            _devHaptics = new string[NUMSTATES];
+            _devsequences = new string[NUMSTATES];
+            _devVoltageMins = new float[NUMSTATES];
+            _devVoltageMaxs = new float[NUMSTATES];
+            _devCurrentMins = new byte[NUMSTATES];
+            _devCurrentMaxs = new byte[NUMSTATES];
+            _devPWMMins = new byte[NUMSTATES];
+            _devPWMMaxs = new byte[NUMSTATES];
+            _devFrequencyMins = new ushort[NUMSTATES];
+            _devFrequencyMaxs = new ushort[NUMSTATES];
+            _devStateStrings = new string[NUMSTATES];
+            _devDecimals = new byte[NUMSTATES];
+
+            factoryDevAnimTyps = new string[NUMSTATES];
+            factoryDevColors1 = new System.Windows.Media.Color[NUMSTATES];
+            factoryDevColors2 = new System.Windows.Media.Color[NUMSTATES];
+            factoryDevBrightnesses1 = new string[NUMSTATES];
+            factoryDevBrightnesses2 = new string[NUMSTATES];
+            factoryDevSpeeds = new string[NUMSTATES];
+            factoryDevPatterns = new string[NUMSTATES];
+            factoryDevDirections = new string[NUMSTATES];
+            factoryDevHaptics = new string[NUMSTATES];
+            factorySequences = new string[NUMSTATES];
+            factoryDevVoltageMins = new float[NUMSTATES];
+            factoryDevVoltageMaxs = new float[NUMSTATES];
+            factoryDevCurrentMins = new byte[NUMSTATES];
+            factoryDevCurrentMaxs = new byte[NUMSTATES];
+            factoryDevPWMMins = new byte[NUMSTATES];
+            factoryDevPWMMaxs = new byte[NUMSTATES];
+            factoryDevFrequencyMins = new ushort[NUMSTATES];
+            factoryDevFrequencyMaxs = new ushort[NUMSTATES];
+            factoryDevStateStrings = new string[NUMSTATES];
+            factoryDevDecimals = new byte[NUMSTATES];
+
+            compareDevAnimTyps = new string[NUMSTATES];
+            compareDevColors1 = new System.Windows.Media.Color[NUMSTATES];
+            compareDevColors2 = new System.Windows.Media.Color[NUMSTATES];
+            compareDevBrightnesses1 = new string[NUMSTATES];
+            compareDevBrightnesses2 = new string[NUMSTATES];
+            compareDevSpeeds = new string[NUMSTATES];
+            compareDevPatterns = new string[NUMSTATES];
+            compareDevDirections = new string[NUMSTATES];
+            compareDevHaptics = new string[NUMSTATES];
+            compareDevSequences = new string[NUMSTATES];
+            compareDevVoltageMins = new float[NUMSTATES];
+            compareDevVoltageMaxs = new float[NUMSTATES];
+            compareDevCurrentMins = new byte[NUMSTATES];
+            compareDevCurrentMaxs = new byte[NUMSTATES];
+            compareDevPWMMins = new byte[NUMSTATES];
+            compareDevPWMMaxs = new byte[NUMSTATES];
+            compareDevFrequencyMins = new ushort[NUMSTATES];
+            compareDevFrequencyMaxs = new ushort[NUMSTATES];
+            compareDevStateStrings = new string[NUMSTATES];
+            compareDevDecimals = new byte[NUMSTATES];
+
+            _voltageMinLimits = new float[NUMSTATES];
+            _voltageMaxLimits = new float[NUMSTATES];
+            _currentMinLimits = new byte[NUMSTATES];
+            _currentMaxLimits = new byte[NUMSTATES];
+
+            _globalSelectionsChanged = new bool[4];
+            _selectionsChanged = new bool[NUMSTATES * FILE_NUMFIELDS_ORIGINAL];
+            _limitsDispSelectionsChanged = new bool[NUMSTATES * FILE_NUMFIELDS_LIMITS_DISPLAY];
+
+            // Preview members
+            _previewButtonTexts = new string[NUMSTATES];
+            _previewEnabled = new bool[NUMSTATES];
+            for (int i = 0; i < NUMSTATES; ++i)
             {
-                IsConnected = true;
-                _connDevice = MainViewModel._mainDevice.TheDevice;
-
-                // The device reference is stored before the read command runs, since the read
-                // works against the connected device.
-                ReadDeviceCMDImpl();
+                _previewButtonTexts[i] = STARTPREVIEWSTR;
+                _previewEnabled[i] = true;
             }
+
+            // Nothing reports the wiring of a connected device, so the option tables start as the
+            // offline default type's.
+            SetK50ProTouchDispAnalogDeviceType(K50ProTouchDispAnalogDeviceType);
         }
 
-        public void OnDisconnected(object sender, EventArgs e)
-        {
-            if (MainViewModel._mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName))
-            {
-                IsConnected = false;
-                // Settings go back to their initial values on disconnect so that values from the
-                // previous device are not shown.
-                ReinitializeSettings();
+        #region Bindable Properties
 
-                // Calling the preview command with null ends an active preview, which can no
-                // longer run without a device.
-                if (InPreview)
-                    PreviewCMDImpl(null);
-            }
+        public bool IsConnected
+        {
+            get { return _isConnected; }
+            set { _isConnected = value; NotifyPropertyChanged("IsConnected"); }
         }
-
-        public void OnOfflineStarted(object sender, EventArgs e)
+        public bool IsInOfflineMode
         {
-            if (MainViewModel._mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName) && MainViewModel.OfflineModeDeviceIndex == 35)
-            {
-                IsInOfflineMode = true;
-
-                // The order matters here. SetK50ProTouchDispAnalogDeviceType picks the wire count,
-                // the option tables and K50ProTouchDisp_OfflineConfig. LoadConfig below builds its
-                // path from that config name, so setting the type after loading would load the
-                // file for the previous wire count.
-                K50ProTouchDispAnalogDeviceType = MainViewModel.OfflineDeviceTypeIndex;
-                SetK50ProTouchDispAnalogDeviceType(K50ProTouchDispAnalogDeviceType);
-                LogicModeChangedImpl();
-
-                LoadConfig(offlineConfigsInstallPath + K50ProTouchDisp_OfflineConfig);
-                // Range text, limits and visibilities depend on the configuration just loaded, so
-                // they are refreshed only after LoadConfig.
-                UpdateRangeTextAndLimitValues();
-                UpdateVisibilities();
-
-                // There is no device to talk to while offline, so reading and writing stay
-                // disabled until the offline session ends.
-                EnableRead = false;
-                EnableWrite = false;
-            }
+            get { return _isInOfflineMode; }
+            set { _isInOfflineMode = value; NotifyPropertyChanged("IsInOfflineMode"); }
         }
-
-        public void OnOfflineEnded(object sender, EventArgs e)
+        public bool InPreview
         {
-            if (MainViewModel._mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName))
-            {
-                IsInOfflineMode = false;
-                ReinitializeSettings();
-            }
+            get { return _inPreview; }
+            set { _inPreview = value; NotifyPropertyChanged("InPreview"); }
         }
-
-        private void SetK50ProTouchDispAnalogDeviceType(int type)
+        public bool EnableRead
         {
-            switch (type)
-            {
-                case 0:
-                    K50ProTouchDisp_OfflineConfig = K50ProTouchDisp_Config_5Wire;
-                    // NUMWIRES is also checked by DetermineLogicMode, so it has to be set before a
-                    // device configuration is interpreted.
-                    NUMWIRES = 5;
-                    LogicMode = "Four State Full Logic";
-                    SetFiveWireOptions();
-                    break;           
-                default:
-                    K50ProTouchDisp_OfflineConfig = K50ProTouchDisp_Config_8Wire;
-                    NUMWIRES = 8;
-                    LogicMode = "Seven State Advanced Control (F2 Mode)";
-                    SetEightWireOptions();
-                    break;
-            }
+            get { return _enableRead; }
+            set { _enableRead = value; NotifyPropertyChanged("EnableRead"); }
+        }
+        public bool EnableWrite
+        {
+            get { return _enableWrite; }
+            set { _enableWrite = value; NotifyPropertyChanged("EnableWrite"); }
+        }
+        public bool ControlsLockedForIO
+        {
+            get { return _controlsLockedForIO; }
+            set { _controlsLockedForIO = value; NotifyPropertyChanged("ControlsLockedForIO"); }
         }
         /// <summary>
-        /// The five-wire and eight-wire setters swap every option table together. Changing only
-        /// some of them would leave logic modes, paths and text options from different wire counts
-        /// mixed.
+        /// False while no logic mode is chosen; the main window then offers no file save.
         /// </summary>
-        public void SetFiveWireOptions()
+        public bool AllowConfigFileSave
         {
-            LOGICMODESINIT = LogicModesInitFiveWire;
-            LOGICMODESSELECTED = LogicModesSelectedFiveWire;
-            LogicTablePathList = LogicTablePathListFiveWire;
-            WiringDiagramPathList = WiringDiagramPathListFiveWire;
-            PowerOnlyTextOptions = PowerOnlyTextOptionsFiveWire;
-            JobTextOptions = JobTextOptionsFiveWire;
-            MispickTextOptions = MispickTextOptionsFiveWire;
-            SenseTextOptions = SenseTextOptionsFiveWire;
-            DeviceLegacyMenuItems = DeviceLegacyMenuItemsFiveWire;
-            UnmodifiedAnimMaps = UnmodifiedAnimMapsFiveWire;
-
+            get { return _allowConfigFileSave; }
+            set { _allowConfigFileSave = value; NotifyPropertyChanged("AllowConfigFileSave"); }
+        }
+        public bool InitLogicModeSelected
+        {
+            get { return _initLogicModeSelected; }
+            set { _initLogicModeSelected = value; NotifyPropertyChanged("InitLogicModeSelected"); }
         }
 
-        public void SetEightWireOptions()
+        // View mapping to options
+        public string[] IntensityOptions { get; set; }
+        public string[] AnimationTypes { get; set; }
+        public string[] SpeedOptions { get; set; }
+        public string[] PatternOptions { get; set; }
+        public string[] DirectionOptions { get; set; }
+        public string[] AnalogTypes { get; set; }
+
+        /// <summary>
+        /// The colours a state can take, the first 14 of the device's; a read refills the list in place.
+        /// </summary>
+        public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> ColorList
         {
-            LOGICMODESINIT = LogicModesInitEightWire;
-            LOGICMODESSELECTED = LogicModesSelectedEightWire;
-            LogicTablePathList = LogicTablePathListEightWire;
-            WiringDiagramPathList = WiringDiagramPathListEightWire;
-            PowerOnlyTextOptions = PowerOnlyTextOptionsEightWire;
-            JobTextOptions = JobTextOptionsEightWire;
-            MispickTextOptions = MispickTextOptionsEightWire;
-            SenseTextOptions = SenseTextOptionsEightWire;
-            DeviceLegacyMenuItems = DeviceLegacyMenuItemsEightWire;
-            UnmodifiedAnimMaps = UnmodifiedAnimMapsEightWire;
+            get { return _dispColorList; }
         }
 
-        private void ReinitializeSettings()
+        public string[][] HapticOptions
         {
-      
-            LogicTablePath = "";
-            WiringDiagramPath = "";
+            get { return _hapticOptions; }
+            set { _hapticOptions = value; NotifyPropertyChanged("HapticOptions"); }
+        }
+        public string[] AnimTyps
+        {
+            get { return _animTyps; }
+            set { _animTyps = value; NotifyPropertyChanged("AnimTyps"); }
+        }
+        public System.Windows.Media.Color[] Colors1
+        {
+            get { return _colors1; }
+            set { _colors1 = value; NotifyPropertyChanged("Colors1"); }
+        }
 
-            // Options are reset before LogicMode is set, so index 0 comes from the initial list.
-            // LOGICMODESINIT must therefore hold at least one entry, or this line throws.
-            LogicModeOptions = LOGICMODESINIT;
-            LogicMode = LogicModeOptions[0];
+        public string LogicMode
+        {
+            get { return _logicMode; }
+            set { _logicMode = value; NotifyPropertyChanged("LogicMode"); }
+        }
+        public string[] LogicModeOptions
+        {
+            get { return _logicModeOptions; }
+            set { _logicModeOptions = value; NotifyPropertyChanged("LogicModeOptions"); }
+        }
+        public string LogicTablePath
+        {
+            get { return _logicTablePath; }
+            set { _logicTablePath = value; NotifyPropertyChanged("LogicTablePath"); }
+        }
+        public string WiringDiagramPath
+        {
+            get { return _wiringDiagramPath; }
+            set { _wiringDiagramPath = value; NotifyPropertyChanged("WiringDiagramPath"); }
+        }
+        public System.Windows.Media.ImageSource WiringDGSource
+        {
+            get { return _wiringDGSource; }
+            set { _wiringDGSource = value; NotifyPropertyChanged("WiringDGSource"); }
+        }
 
-            // The changed flag is cleared before LogicModeChangedImpl runs, so the reset does not
-            // count as a user edit.
-            LogicModeChanged = false;
+        // Inputs and outputs
+        public Int32 IoWireMode
+        {
+            get { return _ioWireMode; }
+            set { _ioWireMode = value; NotifyPropertyChanged("IoWireMode"); }
+        }
+        public bool IoWireModeEnabled
+        {
+            get { return _ioWireModeEnabled; }
+            set { _ioWireModeEnabled = value; NotifyPropertyChanged("IoWireModeEnabled"); }
+        }
+        public string IoWireModeLabel
+        {
+            get { return _ioWireModeLabel; }
+            set { _ioWireModeLabel = value; NotifyPropertyChanged("IoWireModeLabel"); }
+        }
+        public string[] IoWireModeTextOptions
+        {
+            get { return _ioWireModeTextOptions; }
+            set { _ioWireModeTextOptions = value; NotifyPropertyChanged("IoWireModeTextOptions"); }
+        }
+        /// <summary>
+        /// 1 to 3 (low, standard, high); the device counts from 0.
+        /// </summary>
+        public int TouchSensitivity
+        {
+            get { return _touchSensitivity; }
+            set { _touchSensitivity = value; NotifyPropertyChanged("TouchSensitivity"); }
+        }
+        public bool LatchPersist
+        {
+            get { return _latchPersist; }
+            set { _latchPersist = value; NotifyPropertyChanged("LatchPersist"); }
+        }
+        public bool OutputClosed1
+        {
+            get { return _outputClosed1; }
+            set { _outputClosed1 = value; NotifyPropertyChanged("OutputClosed1"); }
+        }
+        public bool OutputClosed2
+        {
+            get { return _outputClosed2; }
+            set { _outputClosed2 = value; NotifyPropertyChanged("OutputClosed2"); }
+        }
+        public bool IsLatching
+        {
+            get { return _isLatching; }
+            set { _isLatching = value; NotifyPropertyChanged("IsLatching"); }
+        }
+        public bool InputEnabled1
+        {
+            get { return _inputEnabled1; }
+            set { _inputEnabled1 = value; NotifyPropertyChanged("InputEnabled1"); }
+        }
+        public bool OutputEnabled2
+        {
+            get { return _outputEnabled2; }
+            set { _outputEnabled2 = value; NotifyPropertyChanged("OutputEnabled2"); }
+        }
+        public UInt16 SenseOnDelay
+        {
+            get { return _senseOnDelay; }
+            set { _senseOnDelay = value; NotifyPropertyChanged("SenseOnDelay"); }
+        }
+        public UInt16 SenseOffDelay
+        {
+            get { return _senseOffDelay; }
+            set { _senseOffDelay = value; NotifyPropertyChanged("SenseOffDelay"); }
+        }
+
+        // Device copies of the inputs and outputs
+        public Int32 DevIoWireMode
+        {
+            get { return _devIoWireMode; }
+            set { _devIoWireMode = value; NotifyPropertyChanged("DevIoWireMode"); }
+        }
+        public int DevTouchSensitivity
+        {
+            get { return _devTouchSensitivity; }
+            set { _devTouchSensitivity = value; NotifyPropertyChanged("DevTouchSensitivity"); }
+        }
+        public bool DevLatchPersist
+        {
+            get { return _devLatchPersist; }
+            set { _devLatchPersist = value; NotifyPropertyChanged("DevLatchPersist"); }
+        }
+        public bool DevOutputClosed1
+        {
+            get { return _devOutputClosed1; }
+            set { _devOutputClosed1 = value; NotifyPropertyChanged("DevOutputClosed1"); }
+        }
+        public bool DevOutputClosed2
+        {
+            get { return _devOutputClosed2; }
+            set { _devOutputClosed2 = value; NotifyPropertyChanged("DevOutputClosed2"); }
+        }
+        public bool DevIsLatching
+        {
+            get { return _devIsLatching; }
+            set { _devIsLatching = value; NotifyPropertyChanged("DevIsLatching"); }
+        }
+        public UInt16 DevSenseOnDelay
+        {
+            get { return _devSenseOnDelay; }
+            set { _devSenseOnDelay = value; NotifyPropertyChanged("DevSenseOnDelay"); }
+        }
+        public UInt16 DevSenseOffDelay
+        {
+            get { return _devSenseOffDelay; }
+            set { _devSenseOffDelay = value; NotifyPropertyChanged("DevSenseOffDelay"); }
+        }
+
+        #endregion Bindable Properties
+
+        #region Methods
+
+        /// <summary>
+        /// Runs on a worker task. Message boxes are shown through the dispatcher, while the bound
+        /// properties are set directly from the task. A failed write puts the raw configuration
+        /// arrays back as they were read.
+        /// </summary>
+        private void WriteDeviceCMDImpl()
+        {
+            ShowSpinner = true;
+
+            Task.Run(() =>
+            {
+                try
+                {
+                bool? correctDevice = CorrectDevice("write");
+
+                if (correctDevice == true)
+                {
+                    string configStr = GatherConfigData();
+
+                    if (_connDevice.Configure(configStr))
+                    {
+                        string category = string.Format("Write to {0}", _mainDevice.DevName);
+
+                        Dictionary<string, string> extra = new Dictionary<string, string>
+                        {
+                            { "Event", "Write" },
+                            { "DeviceType", _mainDevice.DevName },
+                            { "ModelName",  _mainDeviceConfig.ModelName },
+                            { "WireCount",  NUMWIRES.ToString() },
+                            { "IsHapticModel", ShowHaptic.ToString() }
+                        };
+
+                        SentrySendMessage(category, extra, ErrorLevel.Info);
+
+                        CopyInterfaceToDev();
+                        // The operation mode and display settings just written become the device's.
+                        string[] sections = configStr.Split(':');
+                        ProcessOperationModeData(sections[8].Split(','));
+                        ProcessDisplayConfigData(sections[9].Split(','));
+
+                        // On the first successful write the baseline switches from the factory
+                        // copies to the Dev arrays by reference.
+                        if (deviceModifiedByProEditor == false)
+                        {
+                            compareDevAnimTyps = DevAnimTyps;
+                            compareDevColors1 = DevColors1;
+                            compareDevColors2 = DevColors2;
+                            compareDevBrightnesses1 = DevBrightnesses1;
+                            compareDevBrightnesses2 = DevBrightnesses2;
+                            compareDevSpeeds = DevSpeeds;
+                            compareDevPatterns = DevPatterns;
+                            compareDevDirections = DevDirections;
+                            compareDevHaptics = DevHaptics;
+                            compareDevSequences = DevSequences;
+                            compareDevVoltageMins = DevVoltageMins;
+                            compareDevVoltageMaxs = DevVoltageMaxs;
+                            compareDevCurrentMins = DevCurrentMins;
+                            compareDevCurrentMaxs = DevCurrentMaxs;
+                            compareDevPWMMins = DevPWMMins;
+                            compareDevPWMMaxs = DevPWMMaxs;
+                            compareDevFrequencyMins = DevFrequencyMins;
+                            compareDevFrequencyMaxs = DevFrequencyMaxs;
+                            compareDevStateStrings = DevStateStrings;
+                            compareDevDecimals = DevDecimals;
+
+                            deviceModifiedByProEditor = true;
+                        }
+
+                        HighlightAdvancedSettingsMenu = false;
+                        ReadWriteStatus = "Device Write Success";
+                    }
+                    else
+                    {
+                        WriteFailedUndoChanges();
+                        ReadWriteStatus = "Device Write Failure";
+                        string writeFailureMsg = "Write failed: No response from device. Please check the comms connection.";
+                        Application.Current.Dispatcher.Invoke(new Action(() =>
+                        {
+                            ShowSpinner = false;
+                            Xceed.Wpf.Toolkit.MessageBox.Show(writeFailureMsg);
+                        }));
+                    }
+                }
+                else
+                {
+                    string exceptionMsg;
+                    if (correctDevice == false)
+                        exceptionMsg = string.Format("Write failed: Device has been swapped for a different model. " +
+                                                     "Connect a {0}-Wire device of type {1} to write this configuration.", NUMWIRES, Name);
+                    else
+                        exceptionMsg = "Write failed: Device was not detected. Please check the wired connection.";
+
+                    ReadWriteStatus = "Device Write Failure";
+                    Application.Current.Dispatcher.Invoke(new Action(() =>
+                    {
+                        ShowSpinner = false;
+                        Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
+                    }));
+                }
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Builds the write in the layout ReadDeviceCMDImpl reads, ten ':'-separated sections:
+        /// configuration, animation (NUM_STATE_FIELDS per state, in StateCfg order), colour,
+        /// engineering (empty), input, output, truth table, touch profile, operation mode (OpModeCfg
+        /// order) and display (DisplayCfg order). The sections read from the device go back with this
+        /// page's settings put in; the configuration, input and output arrays are changed in place,
+        /// and WriteFailedUndoChanges undoes that.
+        /// </summary>
+        private string GatherConfigData()
+        {
+            // Marks the configuration as written by the editor, so the next read compares with it.
+            configurationData[2] = "1";
+            inputConfigData[3] = LatchPersist ? "1" : "0";
+            inputConfigData[7] = SenseOnDelay.ToString();
+            inputConfigData[8] = SenseOffDelay.ToString();
+            inputConfigData[12] = IsLatching ? "1" : "0";
+            // Wire mode 1 is the device's mode 3; the device's other modes read as 0 and are kept.
+            if ((IoWireMode == 1) != (outputConfigData[1] == "3"))
+                outputConfigData[1] = (IoWireMode == 1) ? "3" : "0";
+            outputConfigData[26] = OutputClosed1 ? "1" : "0";
+            outputConfigData[30] = OutputClosed2 ? "1" : "0";
+
+            StringBuilder animData = new StringBuilder();
+            for (int i = 0; i < NUMSTATES; i++)
+            {
+                animData.AppendFormat((i > 0 ? "," : "") +
+                                      "{0},{1},{2},{3},{4},0,0,0,{5},0,0,{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19}",
+                                      Array.IndexOf(AnimationTypes, AnimTyps[i]), Array.IndexOf(DirectionOptions, Directions[i]),
+                                      Array.IndexOf(PatternOptions, Patterns[i]), Array.IndexOf(SpeedOptions, Speeds[i]),
+                                      Array.IndexOf(_hapticOptionsPattern, Haptics[i]), ScaleUp(Sequences[i]),
+                                      GetColorIndex(Colors1[i]), Array.IndexOf(IntensityOptions, Brightnesses1[i]),
+                                      GetColorIndex(Colors2[i]), Array.IndexOf(IntensityOptions, Brightnesses2[i]),
+                                      ConvertVoltageDataBack(VoltageMins[i]), ConvertVoltageDataBack(VoltageMaxs[i]),
+                                      CurrentMins[i], CurrentMaxs[i], PWMMins[i], PWMMaxs[i], FrequencyMins[i], FrequencyMaxs[i],
+                                      StateStrings[i], Decimals[i]);
+            }
+
+            // 16 x,y pairs, then the reference colour values that fill the 16 mode fields.
+            string colorData = string.Join(",", GetColorXYVals()) + ",1,2,0,3" + string.Concat(Enumerable.Repeat(",0", NUMSTATES / 2 - 4));
+
+            string touchProfile = string.Join(",", new[] { (TouchSensitivity - 1).ToString() }.Concat(tProfileData.Skip(1)));
+
+            string opModeData = string.Join(",", Array.IndexOf(AllModeTypes, AnalogTypes[AnalogType]), ModeSwitchAllowed, HoldForStepAllowed,
+                TextFromAnimation, StateFromTruthTable, PWMSignalInverted, PctInstVal, operationModeData[(int)OpModeCfg.Reserved],
+                SaveChangedValue, HoldDelay, StepDelay, Number, Voltage, Current, PWM, Frequency,
+                ConvertVoltageDataBack(VoltageLowValue), ConvertVoltageDataBack(VoltageHighValue), ConvertVoltageDataBack(VoltageStepValue),
+                CurrentLowValue, CurrentHighValue, CurrentStepValue, PwmLowValue, PwmHighValue, PwmStepValue,
+                PfmLowValue, PfmHighValue, PfmStepValueLow, PfmStepValueHigh, FrequencyThreshold);
+
+            string displayData = string.Join(",", DisplayBrightness, DeviceOrientation, ScrollSettings, StartupMsgType, CustomMsgDelay,
+                EncodingTypeIdx, FirstDecPt, SecondDecPt, ThirdDecPt, FourthDecPt, DisplayString);
+
+            return string.Join(":", string.Join(",", configurationData), animData, colorData, "",
+                string.Join(",", inputConfigData), string.Join(",", outputConfigData), string.Join(",", truthTableConfigData),
+                touchProfile, opModeData, displayData);
+        }
+
+        /// <summary>
+        /// One state's 10 preview fields: type, colour 1 and 2 as _colorList indexes, intensity 1
+        /// and 2, speed, pattern, direction, the sequence number and haptic. The values sent are kept
+        /// so CheckForChanges can tell when the previewed state is edited.
+        /// </summary>
+        private string GatherAnimSettings(int index)
+        {
+            PreviewAnimTyp = AnimTyps[index];
+            PreviewColor1 = Colors1[index];
+            PreviewColor2 = Colors2[index];
+            PreviewBrightness1 = Brightnesses1[index];
+            PreviewBrightness2 = Brightnesses2[index];
+            PreviewSpeed = Speeds[index];
+            PreviewPattern = Patterns[index];
+            PreviewDirection = Directions[index];
+            PreviewHaptic = Haptics[index];
+            PreviewSequence = Sequences[index];
+
+            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}", AnimTyps[index], GetColorIndex(Colors1[index]),
+                GetColorIndex(Colors2[index]), Brightnesses1[index], Brightnesses2[index], Speeds[index], Patterns[index],
+                Directions[index], ScaleUp(Sequences[index]), Haptics[index]);
+        }
+
+        /// <summary>
+        /// Converts a 0..100 percent to 0..255, for example "50" gives round(127.5) = 128.
+        /// </summary>
+        private string ScaleUp(string value)
+        {
+            // Adjust % scale to program scale
+            return System.Math.Round((double.Parse(value) / 100) * 255).ToString();
+        }
+
+        /// <summary>
+        /// Converts 0..255 back to a percent, for example "128" gives round(50.196) = 50.
+        /// </summary>
+        private string ScaleDown(string value)
+        {
+            // Adjust program scale to % scale
+            return System.Math.Round((double.Parse(value) / 255) * 100).ToString();
+        }
+
+        /// <summary>
+        /// Packs the 16 colours of _colorList as x,y pairs into 32 slots.
+        /// </summary>
+        public ushort[] GetColorXYVals()
+        {
+            ushort[] vals = new ushort[NUMSTATES];
+            int index = 0;
+
+            foreach (Xceed.Wpf.Toolkit.ColorItem c in _colorList)
+            {
+                int xVal = 0;
+                int yVal = 0;
+
+                System.Windows.Media.Color rgb = (System.Windows.Media.Color)c.Color;
+                GetXYFromRGB(rgb.R, rgb.G, rgb.B, out xVal, out yVal);
+
+                vals[index++] = (ushort)xVal;
+                vals[index++] = (ushort)yVal;
+            }
+            return vals;
+        }
+
+        /// <summary>
+        /// Convert config file to interface: LoadConfig's string holds FILE_NUMFIELDS_ORIGINAL
+        /// animation fields and FILE_NUMFIELDS_LIMITS_DISPLAY limit and display fields per state
+        /// (haptic comes apart), then the custom intensity and speed and the eight sense fields. The
+        /// file's logic mode is applied last.
+        /// </summary>
+        public void UpdateGUIFromConfigFile(string dataStr, string logicMode, byte[] hapticValues)
+        {
+            string[] configStr = dataStr.Split(',');
+            int stateFields = FILE_NUMFIELDS_ORIGINAL + FILE_NUMFIELDS_LIMITS_DISPLAY;
+
+            for (int i = 0; i < NUMSTATES / 2; i++)
+            {
+                int b = stateFields * i;
+                // byte.Parse throws on empty, non-numeric or over-255 fields, and LoadConfig's catch
+                // reports it.
+                UpdateAnimControls(i, byte.Parse(configStr[b]), byte.Parse(configStr[b + 1]), byte.Parse(configStr[b + 2]),
+                    byte.Parse(configStr[b + 3]), byte.Parse(configStr[b + 4]), byte.Parse(configStr[b + 5]),
+                    byte.Parse(configStr[b + 6]), byte.Parse(configStr[b + 7]), byte.Parse(configStr[b + 8]), hapticValues[i],
+                    byte.Parse(configStr[b + 9]), byte.Parse(configStr[b + 10]), byte.Parse(configStr[b + 11]),
+                    byte.Parse(configStr[b + 12]), byte.Parse(configStr[b + 13]), byte.Parse(configStr[b + 14]),
+                    ushort.Parse(configStr[b + 15]), ushort.Parse(configStr[b + 16]), configStr[b + 17], byte.Parse(configStr[b + 18]));
+            }
+            NotifyConfigPropertiesChanged();
+
+            int sense = configStr.Length - 8;
+            IoWireMode = Convert.ToInt32(configStr[sense]);
+            OutputClosed1 = configStr[sense + 1] == "1";
+            OutputClosed2 = configStr[sense + 2] == "1";
+            IsLatching = configStr[sense + 3] == "1";
+            SenseOnDelay = ushort.Parse(configStr[sense + 4]);
+            SenseOffDelay = ushort.Parse(configStr[sense + 5]);
+            TouchSensitivity = int.Parse(configStr[sense + 6]);
+            LatchPersist = configStr[sense + 7] == "1";
+
+            LogicMode = logicMode;
             LogicModeChangedImpl();
-
-            OutputClosed1 = false;
-            IsLatching = false;
-            SenseOnDelay = 0;
-            SenseOffDelay = 0;
-
-            // Every entry is cleared in place and one notification is raised for the whole array,
-            // rather than one per element.
-            for (int i = 0; i < GlobalSelectionsChanged.Length; i++)
-                GlobalSelectionsChanged[i] = false;
-            NotifyPropertyChanged("GlobalSelectionsChanged");
-
-            VisJob = VisMispick = VisSense = VisBasic = VisAdvanced = false;
         }
 
-        public void ProcessColorConfigForOfflineMode()
+        /// <summary>
+        /// The state text column shows only while the device takes its text from the animation.
+        /// </summary>
+        private void UpdateVisibilities()
         {
-            int sizeOfColorCol = configFile.ColorConfig.ColorCol.Count;
-            String xStr = "", modeStr = "";
-            // The X and Y values of all entries are written first as "x,y," pairs. All mode values
-            // are appended after them, and a trailing comma leaves an empty last field. With n
-            // entries the split gives 3n+1 fields, and the first 2n of them are coordinate pairs.
-            for (int i = 0; i < sizeOfColorCol; i++)
-            {
-                xStr += configFile.ColorConfig.ColorCol[i].ColorX.Value.ToString() + ",";
-                xStr += configFile.ColorConfig.ColorCol[i].ColorY.Value.ToString() + ",";
-                modeStr += configFile.ColorConfig.ColorCol[i].ColorMode.Value.ToString() + ",";
-            }
-            xStr += modeStr;
-
-            String[] tmp = xStr.Split(',');
-
-            _colorList.Clear();
-            _dispColorList.Clear();
-
-            byte r, g, b;
-            String colorName = "";
-
-            // The loop reads exactly the first 16 coordinate pairs, fields 0 to 31. With fewer
-            // than 16 entries, later reads pick up mode values as coordinates, and with fewer than
-            // 11 entries it indexes past the end of the array. For example, with 16 entries the
-            // split gives 49 fields, and fields 32 to 47 are the modes.
-            for (int i = 0; i < 32; i+=2)
-            {
-                GetRGBFromXY(tmp[i], tmp[i + 1], out r, out g, out b, out colorName);
-
-                // i/2 and i>>1 give the same palette index here because i is never negative. For
-                // example, the pair at fields 6 and 7 is palette entry 3. If several entries match
-                // pure red, green or blue, the last one wins. If none matches, the earlier index
-                // is kept.
-                if (r == 255 && g == 0 && b == 0)
-                    redIndex = (i/2);
-                else if (r == 0 && g == 255 && b == 0)
-                    greenIndex = (i >> 1);
-                else if (r == 0 && g == 0 && b == 255)
-                    blueIndex = (i >> 1);
-
-                // The palette order follows the file order, so redIndex, greenIndex and blueIndex
-                // point into _colorList.
-                _colorList.Add(new Xceed.Wpf.Toolkit.ColorItem(System.Windows.Media.Color.FromRgb(r, g, b), colorName));
-            }
-
-            // Only the first 14 of the 16 colours go into the display palette. This needs at least
-            // 14 entries in _colorList.
-            for (int i = 0; i < 14; i++)
-            {
-                _dispColorList.Add(_colorList[i]);
-            }
+            StateDisplayStringVis = TextFromAnimation == 1;
         }
 
-        public string DetermineLogicMode()
+        /// <summary>
+        /// Each state's voltage and current limits may range over the selected analog type's range
+        /// on the Operation Mode tab, and the range text shows that range.
+        /// </summary>
+        private void UpdateRangeTextAndLimitValues()
         {
-            if (devConfigurationData[3] == "1")
-                return "Three State Advanced Control (F2 Mode)";
-
-            // Values 2 and 8 mean advanced control only on eight-wire units. On a five-wire unit,
-            // 8 falls into the full-logic range below, and 2 falls through to "--Please Select--".
-            if ((devConfigurationData[3] =="2" || devConfigurationData[3] == "8") && NUMWIRES == 8)
+            for (int i = 0; i < NUMSTATES; i++)
             {
-                
-                return "Seven State Advanced Control (F2 Mode)";
+                VoltageMinLimits[i] = VoltageLowValue;
+                VoltageMaxLimits[i] = VoltageHighValue;
+                CurrentMinLimits[i] = (byte)CurrentLowValue;
+                CurrentMaxLimits[i] = (byte)CurrentHighValue;
             }
+            NotifyPropertyChanged("VoltageMinLimits");
+            NotifyPropertyChanged("VoltageMaxLimits");
+            NotifyPropertyChanged("CurrentMinLimits");
+            NotifyPropertyChanged("CurrentMaxLimits");
 
-            // Enumerable.Range(3, 7) covers 3 to 9 inclusive. Convert.ToUInt16 throws on text that
-            // is not a number or is outside 0 to 65535, so field 3 must hold a valid number at
-            // this point.
-            if (Enumerable.Range(3, 7).Contains(Convert.ToUInt16(devConfigurationData[3])))//FULL LOGIC
-                return "Four State Full Logic";
-
-            // The fallback has side effects. It resets the option list and clears both paths, so
-            // the user has to pick a mode again.
-            LogicModeOptions = LOGICMODESINIT;
-            LogicTablePath = "";
-            WiringDiagramPath = "";
-            return "--Please Select--";
+            if (AnalogTypes[AnalogType] == AnalogTypeEnum.Voltage.ToString())
+                MaxThreshText = string.Format("{0} - {1}", VoltageLowValue, VoltageHighValue);
+            else
+                MaxThreshText = string.Format("{0} - {1}", CurrentLowValue, CurrentHighValue);
         }
 
-        #endregion Events
+        private void ResetOperationModeConfigHighliting()
+        {
+            AnalogTypeSelChanged = ModeSwitchAllowedChanged = HoldForStepAllowedChanged = TextFromAnimationChanged = false;
+            StateFromTruthTableChanged = PWMSignalInvertedChanged = PctInstValChanged = SaveChangedValueChanged = false;
+            HoldDelayChanged = StepDelayChanged = NumberChanged = VoltageChanged = CurrentChanged = PWMChanged = FrequencyChanged = false;
+            VoltageLowValueSelChanged = VoltageHighValueSelChanged = VoltageStepValueSelChanged = false;
+            CurrentLowValueSelChanged = CurrentHighValueSelChanged = CurrentStepValueSelChanged = false;
+            PwmLowValueSelChanged = PwmHighValueSelChanged = PwmStepValueSelChanged = false;
+            PfmLowValueSelChanged = PfmHighValueSelChanged = PfmStepValueLowSelChanged = PfmStepValueHighSelChanged = false;
+            FrequencyThresholdChanged = false;
+        }
 
+        private void ResetDisplayConfighHighlighting()
+        {
+            DisplayBrightnessChanged = DeviceOrientationChanged = ScrollSettingsChanged = StartupMsgTypeChanged = false;
+            CustomMsgDelayChanged = EncodingTypeIdxChanged = false;
+            FirstDecPtChanged = SecondDecPtChanged = ThirdDecPtChanged = FourthDecPtChanged = DisplayStringChanged = false;
+        }
 
-
-
-
+        #endregion Methods
     }
 }
