@@ -1,751 +1,986 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
-using System.Threading;
-using System.Timers;
 using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media;
-using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
-using System.Windows.Threading;
-using SensonixIFCs;
-using Timer = System.Timers.Timer;
-using Timers = System.Timers;
+using ProEditor.Properties;
+using SharpRaven.Data;
 using Color = System.Windows.Media.Color;
-
-using Microsoft.Win32;
-using tns;
-using Path = System.IO.Path;
-using Xceed.Wpf.Toolkit;
-using System.Net.Mail;
-using System.Net.NetworkInformation;
-using System.Runtime.CompilerServices;
-using System.Windows.Input;
 
 namespace ProEditor.ViewModels
 {
     public partial class K50ProTouchDispAnalogPwmPfmVM : DeviceVMBase
     {
-        private IDevice _connDevice;
-        private string[] _previewButtonTexts;
-        private bool[] _previewEnabled;
-
-        private int previewIndex;
-        private bool _inPreview = false;
-
-        public ObservableCollection<ColorItem> _colorList= new ObservableCollection<ColorItem>();
-        public ObservableCollection<ColorItem> _dispColorList = new ObservableCollection<ColorItem>();
+        #region Declarations
 
         /// <summary>
-        /// This is static, so one advanced settings window is shared across instances.
+        /// Both wirings use 32 animation states. Files hold NUMSTATES / 2 = 16 of them.
         /// </summary>
-        private static K50ProTouchDispAnalogPwmPfmAdvanced advancedSettingsWindow;
-        private Window wiringDiagWin;
+        private const int NUMSTATES = 32;
 
         /// <summary>
-        /// This holds 0 until a device type is set, then 5 or 8. DetermineLogicMode needs it to be
-        /// 8 before it will pick the seven-state mode.
+        /// Fields per state in the animation section of a read, in StateCfg order.
         /// </summary>
-        private int NUMWIRES = 0;
+        private const int NUM_STATE_FIELDS = 25;
 
-        public int ViewOnlyNUMWIRES
+        /// <summary>
+        /// Fields per state in a configuration file: the 9 animation fields without haptic, the 10
+        /// limit and display fields, and all 20 of a saved state. The first two are also the sizes
+        /// of a state's blocks of change flags.
+        /// </summary>
+        private readonly int FILE_NUMFIELDS_ORIGINAL = 9;
+        private readonly int FILE_NUMFIELDS_LIMITS_DISPLAY = 10;
+        private readonly int FILE_NUMFIELDS_TOTAL_HAPTIC = 20;
+
+        private readonly string STARTPREVIEWSTR = "Start";
+        private readonly string STOPPREVIEWSTR = "Stop";
+
+        private string[] _hapticOptionsNoPattern = new string[] { "Off", "On" };
+        private string[] _hapticOptionsPattern = new string[] { "Off", "On", "Pattern" };
+
+        /// <summary>
+        /// Indexed by OpMode: the device's operation mode code is the position of its name here.
+        /// </summary>
+        private readonly string[] AllModeTypes = new string[] { "Number", "Voltage", "Current", "PWM", "PFM" };
+
+        private string[] LOGICMODESINIT;
+        private string[] LOGICMODESSELECTED;
+
+        private bool _allowConfigFileSave;
+
+        private string BasePath = "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\Images\\";
+        private string offlineConfigsInstallPath = "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\OfflineConfigs\\";
+        private string K50ProTouchDisp_OfflineConfig = "";
+        private string K50ProTouchDisp_Config_5Wire = Resources.Offline_K50ProTouchDispAnalogPwmPfm_5Wire_Config;
+        private string K50ProTouchDisp_Config_8Wire = Resources.Offline_K50ProTouchDispAnalogPwmPfm_8Wire_Config;
+
+        private string[] LogicModesInitFiveWire = new string[] { "--Please Select--", "Three State Advanced Control (F2 Mode)", "Four State Full Logic" };
+        private string[] LogicModesSelectedFiveWire = new string[] { "Three State Advanced Control (F2 Mode)", "Four State Full Logic" };
+        private string[] LogicModesInitEightWire = new string[] { "--Please Select--", "Three State Advanced Control (F2 Mode)", "Seven State Advanced Control (F2 Mode)", "Four State Full Logic" };
+        private string[] LogicModesSelectedEightWire = new string[] { "Three State Advanced Control (F2 Mode)", "Seven State Advanced Control (F2 Mode)", "Four State Full Logic" };
+
+        /// <summary>
+        /// Indexed by IoWireMode: the white (five-wire) or gray (eight-wire) wire as an input or
+        /// as the second output.
+        /// </summary>
+        private string[] IoWireModeOptionsFiveWire = new string[] { "Input", "Output" };
+        private string[] IoWireModeOptionsEightWire = new string[] { "Input", "Output" };
+
+        /// <summary>
+        /// The 5-wire and 8-wire lists hold identical entries, and the wire-count setters swap
+        /// between them.
+        /// </summary>
+        private ObservableCollection<MenuItemVM> DeviceLegacyMenuItemsFiveWire = new ObservableCollection<MenuItemVM>
         {
-            get { return NUMWIRES; }
+            new MenuItemVM("Green Red (C Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRC.config"),
+            new MenuItemVM("Green Red (E Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRE.config"),
+            new MenuItemVM("Green Red (H Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRH.config"),
+            new MenuItemVM("Off Green (D Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GXD.config")
+        };
+
+        private ObservableCollection<MenuItemVM> DeviceLegacyMenuItemsEightWire = new ObservableCollection<MenuItemVM>
+        {
+            new MenuItemVM("Green Red (C Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRC.config"),
+            new MenuItemVM("Green Red (E Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRE.config"),
+            new MenuItemVM("Green Red (H Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GRH.config"),
+            new MenuItemVM("Off Green (D Mode)", "C:\\" + ViewModelBase.ProgFilesFolder + "\\ProEditor\\LegacyConfigs\\LegacyK50T_GXD.config")
+        };
+
+        // Images per logic mode, indexed by IoWireMode.
+        private Dictionary<string, string[]> LogicTablePathListFiveWire = new Dictionary<string, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "ThreeStateAdvancedControlOneOutput.png", "ThreeStateAdvancedControlOneInput.png" } },
+            { "Four State Full Logic"                   , new string[] { "FourStateFullLogic.png"              , "FourStateFullLogic.png" } },
+        };
+
+        private Dictionary<string, string[]> LogicTablePathListEightWire = new Dictionary<string, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "ThreeStateAdvancedControlOneOutput.png", "ThreeStateAdvancedControlTwoOutput.png" } },
+            { "Seven State Advanced Control (F2 Mode)"  , new string[] { "SevenStateAdvancedControlOneOutput.png", "SevenStateAdvancedControlTwoOutput.png" } },
+            { "Four State Full Logic"                   , new string[] { "FourStateFullLogic.png"              , "FourStateFullLogic.png" } },
+        };
+
+        private Dictionary<string, string[]> WiringDiagramPathListFiveWire = new Dictionary<string, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "FiveWireTwoInput12vDiagram.png", "FiveWireTwoOutput12vDiagram.png" } },
+            { "Four State Full Logic"                   , new string[] { "FiveWireOneInput12vDiagram.png", "FiveWireOneInput12vDiagram.png" } },
+        };
+
+        private Dictionary<string, string[]> WiringDiagramPathListEightWire = new Dictionary<string, string[]>
+        {
+            { "Three State Advanced Control (F2 Mode)"  , new string[] { "EightWireTwoInputIn12vDiagram.png", "EightWireTwoInputOut12vDiagram.png" } },
+            { "Seven State Advanced Control (F2 Mode)"  , new string[] { "EightWireThreeInputIn12vDiagram.png", "EightWireThreeInputOut12vDiagram.png" } },
+            { "Four State Full Logic"                   , new string[] { "EightWireOneInputIn12vDiagram.png", "EightWireOneInputOut12vDiagram.png" } },
+        };
+
+        // State labels of the Four State Full Logic table; the other logic modes hide them.
+        private Dictionary<string, string> PowerOnlyTextOptionsFiveWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Power Only" },
+        };
+        private Dictionary<string, string> JobTextOptionsFiveWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Job" },
+        };
+        private Dictionary<string, string> MispickTextOptionsFiveWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Mispick" },
+        };
+        private Dictionary<string, string> SenseTextOptionsFiveWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Sense" },
+        };
+        private Dictionary<string, string> PowerOnlyTextOptionsEightWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Power Only" },
+        };
+        private Dictionary<string, string> JobTextOptionsEightWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Job" },
+        };
+        private Dictionary<string, string> MispickTextOptionsEightWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Mispick" },
+        };
+        private Dictionary<string, string> SenseTextOptionsEightWire = new Dictionary<string, string>
+        {
+            { "Three State Advanced Control (F2 Mode)", "" }, { "Seven State Advanced Control (F2 Mode)", "" }, { "Four State Full Logic", "Sense" },
+        };
+
+        // No logic mode moves the factory states: state i keeps device state i.
+        private Dictionary<string, int[]> UnmodifiedAnimMapsFiveWire = new Dictionary<string, int[]>
+        {
+            { "Three State Advanced Control (F2 Mode)", Enumerable.Range(0, NUMSTATES).ToArray() },
+            { "Four State Full Logic", Enumerable.Range(0, NUMSTATES).ToArray() },
+        };
+        private Dictionary<string, int[]> UnmodifiedAnimMapsEightWire = new Dictionary<string, int[]>
+        {
+            { "Three State Advanced Control (F2 Mode)", Enumerable.Range(0, NUMSTATES).ToArray() },
+            { "Seven State Advanced Control (F2 Mode)", Enumerable.Range(0, NUMSTATES).ToArray() },
+            { "Four State Full Logic", Enumerable.Range(0, NUMSTATES).ToArray() },
+        };
+
+        #endregion Declarations
+
+        public K50ProTouchDispAnalogPwmPfmVM(string devName) : base(devName, true)
+        {
+            _pwmpfmDGSource = new BitmapImage(new Uri(BasePath + "PWMPFMDiag.jpg"));
+            _pickDGSource = new BitmapImage(new Uri(BasePath + "K50PTDispPickWiringDG.png"));
+
+            // Commands
+            ReadDeviceCMD = new ActionCommand(ReadDeviceCMDImpl);
+            WriteDeviceCMD = new ActionCommand(WriteDeviceCMDImpl);
+            CheckForGlobalChangesCMD = new ActionCommand(CheckForGlobalChanges);
+            CheckForChangesCMD = new ActionCommand(CheckForChanges);
+            PreviewCMD = new ActionCommand(PreviewCMDImpl);
+            LogicModeChangedCMD = new ActionCommand(LogicModeChangedImpl);
+            ToggleSwitchStateCMD = new ActionCommand(ToggleSwitchStateImpl);
+            ShowWiringDGCmd = new ActionCommand(ShowWiringDGCmdImpl);
+            WiringWindowLoaded = new ActionCommand(WiringWindowLoadedImpl);
+            WiringWindowClosing = new ActionCommand(WiringWindowClosingImpl);
+
+            // Init device independent members
+            IntensityOptions = new string[] { "Hi", "Med", "Low", "Off" };
+            AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "50/50", "50/50 Rotate", "Chase", "Intensity Sweep", "Color Sweep", "Sequence", "Wave", "Double Wave" };
+            SpeedOptions = new string[] { "Slow", "Standard", "Fast" };
+            PatternOptions = new string[] { "Normal", "Strobe", "3-Pulse", "SOS", "Random" };
+            DirectionOptions = new string[] { "CW", "CCW" };
+            PwmPfmTypes = new string[] { "PWM", "PFM" };
+            HapticOptions = new string[NUMSTATES][];
+            for (int i = 0; i < NUMSTATES; i++)
+                HapticOptions[i] = _hapticOptionsPattern;
+
+            _animTyps = new string[NUMSTATES];
+            _colors1 = new Color[NUMSTATES];
+            _colors2 = new Color[NUMSTATES];
+            _brightnesses1 = new string[NUMSTATES];
+            _brightnesses2 = new string[NUMSTATES];
+            _speeds = new string[NUMSTATES];
+            _patterns = new string[NUMSTATES];
+            _directions = new string[NUMSTATES];
+            _sequences = new string[NUMSTATES];
+            _haptics = new string[NUMSTATES];
+            _voltageMins = new byte[NUMSTATES];
+            _voltageMaxs = new byte[NUMSTATES];
+            _currentMins = new byte[NUMSTATES];
+            _currentMaxs = new byte[NUMSTATES];
+            _pwmMins = new byte[NUMSTATES];
+            _pwmMaxs = new byte[NUMSTATES];
+            _frequencyMins = new float[NUMSTATES];
+            _frequencyMaxs = new float[NUMSTATES];
+            _stateStrings = new string[NUMSTATES];
+            _decimals = new byte[NUMSTATES];
+
+            _devAnimTyps = new string[NUMSTATES];
+            _devColors1 = new Color[NUMSTATES];
+            _devColors2 = new Color[NUMSTATES];
+            _devBrightnesses1 = new string[NUMSTATES];
+            _devBrightnesses2 = new string[NUMSTATES];
+            _devSpeeds = new string[NUMSTATES];
+            _devPatterns = new string[NUMSTATES];
+            _devDirections = new string[NUMSTATES];
+            _devHaptics = new string[NUMSTATES];
+            _devsequences = new string[NUMSTATES];
+            _devVoltageMins = new byte[NUMSTATES];
+            _devVoltageMaxs = new byte[NUMSTATES];
+            _devCurrentMins = new byte[NUMSTATES];
+            _devCurrentMaxs = new byte[NUMSTATES];
+            _devPWMMins = new byte[NUMSTATES];
+            _devPWMMaxs = new byte[NUMSTATES];
+            _devFrequencyMins = new float[NUMSTATES];
+            _devFrequencyMaxs = new float[NUMSTATES];
+            _devStateStrings = new string[NUMSTATES];
+            _devDecimals = new byte[NUMSTATES];
+
+            factoryDevAnimTyps = new string[NUMSTATES];
+            factoryDevColors1 = new Color[NUMSTATES];
+            factoryDevColors2 = new Color[NUMSTATES];
+            factoryDevBrightnesses1 = new string[NUMSTATES];
+            factoryDevBrightnesses2 = new string[NUMSTATES];
+            factoryDevSpeeds = new string[NUMSTATES];
+            factoryDevPatterns = new string[NUMSTATES];
+            factoryDevDirections = new string[NUMSTATES];
+            factoryDevHaptics = new string[NUMSTATES];
+            factorySequences = new string[NUMSTATES];
+            factoryDevVoltageMins = new byte[NUMSTATES];
+            factoryDevVoltageMaxs = new byte[NUMSTATES];
+            factoryDevCurrentMins = new byte[NUMSTATES];
+            factoryDevCurrentMaxs = new byte[NUMSTATES];
+            factoryDevPWMMins = new byte[NUMSTATES];
+            factoryDevPWMMaxs = new byte[NUMSTATES];
+            factoryDevFrequencyMins = new float[NUMSTATES];
+            factoryDevFrequencyMaxs = new float[NUMSTATES];
+            factoryDevStateStrings = new string[NUMSTATES];
+            factoryDevDecimals = new byte[NUMSTATES];
+
+            compareDevAnimTyps = new string[NUMSTATES];
+            compareDevColors1 = new Color[NUMSTATES];
+            compareDevColors2 = new Color[NUMSTATES];
+            compareDevBrightnesses1 = new string[NUMSTATES];
+            compareDevBrightnesses2 = new string[NUMSTATES];
+            compareDevSpeeds = new string[NUMSTATES];
+            compareDevPatterns = new string[NUMSTATES];
+            compareDevDirections = new string[NUMSTATES];
+            compareDevHaptics = new string[NUMSTATES];
+            compareDevSequences = new string[NUMSTATES];
+            compareDevVoltageMins = new byte[NUMSTATES];
+            compareDevVoltageMaxs = new byte[NUMSTATES];
+            compareDevCurrentMins = new byte[NUMSTATES];
+            compareDevCurrentMaxs = new byte[NUMSTATES];
+            compareDevPWMMins = new byte[NUMSTATES];
+            compareDevPWMMaxs = new byte[NUMSTATES];
+            compareDevFrequencyMins = new float[NUMSTATES];
+            compareDevFrequencyMaxs = new float[NUMSTATES];
+            compareDevStateStrings = new string[NUMSTATES];
+            compareDevDecimals = new byte[NUMSTATES];
+
+            _globalSelectionsChanged = new bool[4];
+            _selectionsChanged = new bool[NUMSTATES * FILE_NUMFIELDS_ORIGINAL];
+            _limitsDispSelectionsChanged = new bool[NUMSTATES * FILE_NUMFIELDS_LIMITS_DISPLAY];
+
+            // Preview members
+            _previewButtonTexts = new string[NUMSTATES];
+            _previewEnabled = new bool[NUMSTATES];
+            for (int i = 0; i < NUMSTATES; ++i)
+            {
+                _previewButtonTexts[i] = STARTPREVIEWSTR;
+                _previewEnabled[i] = true;
+            }
+
+            // Nothing reports the wiring of a connected device, so the option tables start as the
+            // offline default type's.
+            SetK50ProTouchDispAnalogDeviceType(K50ProTouchDispAnalogDeviceType);
         }
 
+        #region Bindable Properties
 
-        /// <summary>
-        /// These are slots in _colorList for pure red, green and blue, found when the colour list
-        /// is built. The value -1 means no such slot has been found yet.
-        /// </summary>
-        private int redIndex = -1, greenIndex = -1, blueIndex = -1;
-
-        //  Begin binding properties ---------------------------------------------------------------
-        private string[] _logicModeOptions;
-
-
-        private Dictionary<string, string[]> LogicTablePathList = new Dictionary<string, string[]>();
-        private Dictionary<string, string[]> WiringDiagramPathList = new Dictionary<string, string[]>();
-        private ImageSource _bannerLogoSrcLoc = new BitmapImage();
-        private ImageSource _wiringDGSource = new BitmapImage();
-        private ImageSource _pwmpfmDGSource = new BitmapImage();
-        private ImageSource _analogDGSource = new BitmapImage();
-        private ImageSource _pickDGSource = new BitmapImage();
-        private string _logicMode;
-        private string _logicTablePath;
-        private string _wiringDiagramPath;
-        private string DevLogicMode;
-
-        private int _ioWireMode;  //  0: Auto Detect, 1: 6-Wire Mode, 2: 5-Wire Mode
-
-        private bool _ioWireModeEnabled; //  True: Enabled, False: Disabled
-        private string _ioWireModeLabel;
-        private string[] _ioWireModeTextOptions;
-        private bool _showHaptic;
-        public bool ShowHaptic
+        public bool IsConnected
         {
-            get => _showHaptic;
+            get { return _isConnected; }
             set
             {
-                _showHaptic = value;
-                NotifyPropertyChanged("ShowHaptic");
+                _isConnected = value;
+                NotifyPropertyChanged("IsConnected");
             }
         }
-
-        private int _touchSensitivity; // 0: Auto-Detect; 1: Low; 2: Medium-Low; 3: Medium-High; 4: High
-
-        #region InputFunctionInputs
-        private bool _latchPersist; //  if true, is not used. If false, the output will stay latched until powercycled.
-
-        private bool _outputClosed1; //  Defines normally open or normally closed output logic for LO1 in 2-Output Mode.
-        //  Used only when IsLatching = false.
-        //  if true: normally closed,  if false: normally open
-
-        private bool _outputClosed2;  //  Same as OutputClosed1 but for LO2 in 2-Output Mode.  
-                                      //  Also used only when IsLatching = false.  
-                                      //  Also if true NC,  if false NO
-
-        private bool _isLatching;   //  if true, the param parameter is used
-                                    //  if false, level outputs for corresponding OutputClosed1 and OutputClosed2 become greyed out.
-
-        private bool _inputEnabled1; // if false, the OutputEnabled1 parameter is used
-                                     //  if true, Output1 value is not used.
-
-        private bool _outputEnabled2;  // if false, the OutputEnabled is used
-                                       //  if true, Output1 value is not used.
-
-        private ushort _senseOnDelay; // Range: 0 - 65535 ms.  Debounce time as values go out of range.
-
-        private ushort _senseOffDelay; // Range: 0 - 65535 ms.  Debounce time as values go into range.
-
-        private int _devIoWireMode;  //  0: Auto Detect, 1: 6-Wire Mode, 2: 5-Wire Mode
-        private int _devTouchSensitivity; // 0: Auto-Detect; 1: Low; 2: Medium-Low; 3: Medium-High; 4: High
-        private bool _devLatchPersist; //  if true, ignored in device, if false, the output will stay latched until powercycled.
-
-        private bool _devOutputClosed1; //  Defines normally open or normally closed output logic for Digital Output 1 
-        //  Used only when IsLatching = false.
-        //  if true: normally closed,  if false: normally open
-        private bool _devOutputClosed2;//  Same as DevOutputClosed1 but for for Digital Output 2.  Also for when in 2-Output Mode
-                                       //  Also used only when IsLatching = false.  Also if true NC,  if false NO  
-        private bool _devOutputClosed3;//  Same as DevOutputClosed1 but for for Digital Output 3.  Not for 2-Output Mode
-                                       //  Also used only when IsLatching = false.  Also if true NC,  if false NO  
-        private bool _devIsLatching;   //  if true, the param parameter is used
-                                       //  if false, level outputs for corresponding DevOutputClosed1 and DevOutputClosed2 become greyed out.
-        private ushort _devSenseOnDelay; // Range: 0 - 65535 ms.  Debounce time as values go out of range.
-        private ushort _devSenseOffDelay; // Range: 0 - 65535 ms.  Debounce time as values go into range.
-        
-        private byte _devPwmPfmType; // 0: PWM; 1: PFM. PWM or PFM
-        private byte _devModeSwitchAllowed; //  if true External Input 1 changes between two settings.  Is definable in the LogicModesSelected table 
-                                            //  Default is false and External Input 1 is disabled. 
-        private byte _devHoldForStepAllowed;//  if true, enables the device to hold value changes while in measurement range 
-                                             //  Default is false.
-        private byte _devTextFromAnimation; //  If true, allow the device to send the appropriate string message for the measurement range and mode
-                                            //  Default is false.
-        private byte _devStateFromTruthTable;//  If true, allow the device to create an event based on the configuration or current device Mode
-                                             //  Default is false.
-        private byte _devPWMSignalInverted;// 0: PWM signal is norminal; 1: PWM signal inverted
-        private byte _devPctInstVal;  // true: show PWM/PFM as %; false: show PWM input instantaneously
-        private byte _devSaveChangedValue;  // true: value change indicated; false: value change not indicated
-        private ushort _devHoldDelay;
-        private ushort _devStepDelay;
-        private ushort _devNumber;
-        private ushort _devVoltage;
-        private ushort _devCurrent;
-        private ushort _devPWM;
-        private ushort _devFrequency;
-
-        private int _devVoltageLowValue;
-        private int _devVoltageHighValue;
-        private int _devVoltageStepValue;
-        private int _devCurrentLowValue;
-        private int _devCurrentHighValue;
-        private int _devCurrentStepValue;
-        private int _devPwmLowValue;
-        private int _devPwmHighValue;
-        private int _devPwmStepValue;
-        private float _devPfmLowValue;
-        private float _devPfmHighValue;
-        private float _devPfmStepValueLow;
-        private float _devPfmStepValueHigh;
-        private ushort _devFrequencyThreshold;
-
-        private byte _pwmPfmType; // 0: PWM; 1: PFM. PWM or PFM
-        private byte _modeSwitchAllowed; //  if true External Input 1 changes between two settings.  Is definable in the LogicModesSelected table 
-                                         //  Default is false and External Input 1 is disabled. 
-        private byte _holdForStepAllowed;//  if true, enables the device to hold value changes while in measurement range 
-                                          //  Default is false.
-        private byte _textFromAnimation; //  If true, allow the device to send the appropriate string message for the measurement range and mode
-                                         //  Default is false.
-        private byte _stateFromTruthTable;//  If true, allow the device to create an event based on the configuration or current device Mode
-                                          //  Default is false.
-        private byte _pwmSignalInverted; // 0: PWM signal is norminal; 1: PWM signal inverted
-        private byte _pctInstVal; // true: show PWM/PFM as %; false: show PWM input instantaneously
-        private byte _saveChangedValue; // true: value change indicated; false: value change not indicated
-        private ushort _holdDelay;
-        private ushort _stepDelay;
-        private ushort _number;
-        private ushort _voltage;
-        private ushort _current;
-        private ushort _pwm;
-        private ushort _frequency;
-
-        private int _voltageLowValue;
-        private int _voltageHighValue;
-        private int _voltageStepValue;
-        private int _currentLowValue;
-        private int _currentHighValue;
-        private int _currentStepValue;
-        private int _pwmLowValue;
-        private int _pwmHighValue;
-        private int _pwmStepValue;
-        private float _pfmLowValue;
-        private float _pfmHighValue;
-        private float _pfmStepValueLow;
-        private float _pfmStepValueHigh;
-        private ushort _frequencyThreshold;
-
-        private bool _pwmPfmTypeSelChanged;
-        private bool _modeSwitchAllowedChanged;
-        private bool _holdForStepAllowedChanged;
-        private bool _textFromAnimationChanged;  
-        private bool _stateFromTruthTableChanged;
-        private bool _pwmSignalInvertedChanged;
-        private bool _pctInstValChanged;
-        private bool _saveChangedValueChanged;
-        private bool _holdDelayChanged;
-        private bool _stepDelayChanged;
-        private bool _numberChanged;
-        private bool _voltageChanged;
-        private bool _currentChanged;
-        private bool _pwmChanged;
-        private bool _frequencyChanged;
-        private bool _voltageLowValueSelChanged;
-        private bool _voltageHighValueSelChanged;
-        private bool _voltageStepValueSelChanged;
-        private bool _currentLowValueSelChanged;
-        private bool _currentHighValueSelChanged;
-        private bool _currentStepValueSelChanged;
-        private bool _pwmLowValueSelChanged;
-        private bool _pwmHighValueSelChanged;
-        private bool _pwmStepValueSelChanged;
-        private bool _pfmLowValueSelChanged;
-        private bool _pfmHighValueSelChanged;
-        private bool _pfmStepValueLowSelChanged;
-        private bool _pfmStepValueHighSelChanged;
-        private bool _frequencyThresholdChanged;
-
-
-        private int _devDisplayBrightness;  //  0: Low, 1: Medium, 2: High
-        private int _devDeviceOrientation;  //  0: "0" degrees, 1: "90" degrees, 2: "180" degrees, 3: "270" degrees
-        private int _devScrollSettings;   // 0: Never Scroll, 1: Always Scroll
-
-        private int _devStartupMsgType; // 0: None; 1: Device name; 2: Version; 3: Revision; 4: Sensor Status; 5: Model Name
-
-        private ushort _devCustomMsgDelay; // Range: 0 - 65000. Present upon device start up for 1 s per segment plus delay before ProEditor switches to normal mode.
-
-        private int _devEncodingTypeIdx; // 0: voltage; 1:current; 2: pwm; 3: PFM
-        private int _devFirstDecPt;  //  0: no decimal pt; 1: decimal pt
-        private int _devSecondDecPt; //  0: no decimal pt; 1: decimal pt
-        private int _devThirdDecPt; //  0: no decimal pt; 1: decimal pt
-        private int _devFourthDecPt; //  0: no decimal pt; 1: decimal pt
-        private string _devDisplayString;
-
-        private int _displayBrightness;  //  0: Low, 1: Medium, 2: High
-        private int _deviceOrientation;  //  0: "0" degrees, 1: "90" degrees, 2: "180" degrees, 3: "270" degrees
-        private int _scrollSettings;   // 0: Never Scroll, 1: Always Scroll
-
-        private int _startupMsgType; // 0: None; 1: Device name; 2: Version; 3: Revision; 4: Sensor Status; 5: Model Name        
-
-        private ushort _customMsgDelay; // Range: 0 - 65000. Present upon device start up for 1 s per segment plus delay before ProEditor switches to normal mode.
-
-        private int _encodingTypeIdx; // 0: voltage; 1:current; 2: pwm; 3: PFM
-        private int _firstDecPt;  //  0: no decimal pt; 1: decimal pt
-        private int _secondDecPt; //  0: no decimal pt; 1: decimal pt
-        private int _thirdDecPt; //  0: no decimal pt; 1: decimal pt
-        private int _fourthDecPt; //  0: no decimal pt; 1: decimal pt
-        private string _displayString;
-
-        private bool _displayBrightnessChanged;  
-        private bool _deviceOrientationChanged;  
-        private bool _scrollSettingsChanged;   
-        private bool _startupMsgTypeChanged; 
-        private bool _customMsgDelayChanged; 
-        private bool _encodingTypeIdxChanged;
-        private bool _firstDecPtChanged;  
-        private bool _secondDecPtChanged;
-        private bool _thirdDecPtChanged;
-        private bool _fourthDecPtChanged; 
-        private bool _displayStringChanged;
-
-        private bool _stateDisplayStringVis;
-        private bool _logicModeChanged = false;
-
-        private bool[] _globalSelectionsChanged;
-
-        private bool[] _selectionsChanged;
-        private bool[] _limitsDispSelectionsChanged;
-
-        private string[] _animTyps = new string[]{ "ON", "FLASH", "BLINK", "CYCLE"};
-        private Color[] _colors1 = new Color[] { Colors.White, Colors.Red, Colors.Green, Colors.Blue, Colors.Magenta, Colors.Cyan, Colors.Yellow};
-        private Color[] _colors2 = new Color[] { Colors.White, Colors.Red, Colors.Green, Colors.Blue, Colors.Magenta, Colors.Cyan, Colors.Yellow, Colors.Black};
-        private string[] _brightnesses1 = new string[] { "Off", "50mW", "Full" };
-        private string[] _brightnesses2 = new string[] { "Off", "40mW", "Full" };
-        private string[] _speeds = new string[] { "Slow", "Medium", "Fast" };
-        private string[] _patterns = new string[] { "1Hz", "2Hz", "4Hz" };
-        private string[] _directions = new string[] { "CW", "CCW" };
-        private string[] _audibles = new string[] { "Disabled", "Keytone", "Continuous", "Hello", "Asterisk", "Hand", "Beacon", "Attention" };
-        private string[] _sequences = new string[] { "Continuous", "1 Time", "2 Times", "3 Times", "5 Times", "7 Times" };
-
-        private string[] _haptics = new string[] { "Off", "Short Rumble", "Long Rumble", "Short Pulses", "Long Pulses" };
-
-        private byte[] _voltageMins = new byte[] { 0, 1, 1, 1, 1, 1, 1 };
-        /// <summary>
-        /// These raw byte limits are shown as scaled values, for example 32 shows as 32.8 V. The
-        /// byte is therefore not the value in volts.
-        /// </summary>
-        private byte[] _voltageMaxs = new byte[] { 32, 32, 32, 32, 32, 32, 32 }; // 32.8 V
-        private byte[] _currentMins = new byte[] { 0, 0, 0, 0, 0, 0, 0 };
-        /// <summary>
-        /// The raw limit 134 stands for 134.3 mA once it is scaled.
-        /// </summary>
-        private byte[] _currentMaxs = new byte[] { 134, 134, 134, 134, 134, 134, 134 }; // 134.3 mA
-        private byte[] _pwmMins = new byte[] { 0, 0, 0, 0, 0, 0, 0 };
-        /// <summary>
-        /// The raw limit 86 stands for 100.7 % once it is scaled, so it is not a direct percentage.
-        /// </summary>
-        private byte[] _pwmMaxs = new byte[] { 86, 86, 86, 86, 86, 86, 86 }; // 100.7%
-        private string _maxThreshText;
-        private float[] _frequencyMins = new float[] { (float)9.9, (float)9.9, (float)9.9, (float)9.9, (float)9.9, (float)9.9, (float)9.9 }; // 9.9 PPS
-        private float[] _frequencyMaxs = new float[] { (float)2097, (float)2097, (float)2097, (float)2097, (float)2097, (float)2097, (float)2097 }; // 2097 PPS
-        private string[] _stateStrings = new string[] { "OFF", "ON" };
-
-        private byte[] _decimals = new byte[7] { 1, 1, 1, 1, 1, 1, 1 };
-
-        private string[] _devAnimTyps = new string[7];
-        private Color[] _devColors1 = new Color[7];
-        private Color[] _devColors2 = new Color[7];
-        private string[] _devBrightnesses1 = new string[7];
-        private string[] _devBrightnesses2 = new string[7];
-        private string[] _devSpeeds = new string[7];
-        private string[] _devPatterns = new string[7];
-        private string[] _devDirections = new string[7];
-        private string[] _devHaptics = new string[5];
-
-        private string[] _devsequences = new string[6];
-
-        private byte[] _devVoltageMins = new byte[7];
-        private byte[] _devVoltageMaxs = new byte[7];
-        private byte[] _devCurrentMins = new byte[7];
-        private byte[] _devCurrentMaxs = new byte[7];
-        private byte[] _devPWMMins = new byte[7];
-        private byte[] _devPWMMaxs = new byte[7];
-        private float[] _devFrequencyMins = new float[7];
-        private float[] _devFrequencyMaxs = new float[7];
-
-        private string[] _devStateStrings = new string[2];
-
-        private byte[] _devDecimals = new byte[7] { 1, 1, 1, 1, 1, 1, 1 };
-
-        private string[] factoryDevAnimTyps = new string[7];
-        private Color[] factoryDevColors1 = new Color[7];
-        private Color[] factoryDevColors2 = new Color[7];
-        private string[] factoryDevBrightnesses1 = new string[7];
-        private string[] factoryDevBrightnesses2 = new string[7];
-        private string[] factoryDevSpeeds = new string[7];
-        private string[] factoryDevPatterns = new string[7];
-        private string[] factoryDevDirections = new string[7];
-        private string[] factoryDevHaptics = new string[5];
-        private string[] factorySequences = new string[6];
-        private byte[] factoryDevVoltageMins = new byte[7];
-        private byte[] factoryDevVoltageMaxs = new byte[7];
-        private byte[] factoryDevCurrentMins = new byte[7];
-        private byte[] factoryDevCurrentMaxs = new byte[7];
-        private byte[] factoryDevPWMMins = new byte[7];
-        private byte[] factoryDevPWMMaxs = new byte[7];
-
-        private byte[] _pwmMinLimits = new byte[7]; //  Not settable by user in K50ProTouchDispAnalog.  Always an array of zeros.
-        private byte[] _pwmMaxLimits = new byte[7]; //  Not settable by user in K50ProTouchDispAnalog.  PWM values are fixed at 100%.
-        private float[] _pfmMinLimits = new float[7]; //  Not settable by user in K50ProTouchDispAnalog.  PFM min values are fixed at 0.0%.
-        private float[] _pfmMaxLimits = new float[7]; //  Not settable by user in K50ProTouchDispAnalog.  PFM max values are fixed at 100.0%.
-
-        private float[] factoryDevFrequencyMins = new float[7];
-        private float[] factoryDevFrequencyMaxs = new float[7];
-        private string[] factoryDevStateStrings = new string[2];
-        private byte[] factoryDevDecimals = new byte[7] { 1, 1, 1, 1, 1, 1, 1 };
-
-        private string[] compareDevAnimTyps = new string[7];
-        private Color[] compareDevColors1 = new Color[7];
-        private Color[] compareDevColors2 = new Color[7];
-        private string[] compareDevBrightnesses1 = new string[7];
-        private string[] compareDevBrightnesses2 = new string[7];
-        private string[] compareDevSpeeds = new string[7];
-        private string[] compareDevPatterns = new string[7];
-        private string[] compareDevDirections = new string[7];
-        private string[] compareDevHaptics = new string[5];
-        private string[] compareDevSequences = new string[6];
-        private byte[] compareDevVoltageMins = new byte[7];
-        private byte[] compareDevVoltageMaxs = new byte[7];
-        private byte[] compareDevCurrentMins = new byte[7];
-        private byte[] compareDevCurrentMaxs = new byte[7];
-        private byte[] compareDevPWMMins = new byte[7];
-        private byte[] compareDevPWMMaxs = new byte[7];
-        private float[] compareDevFrequencyMins = new float[7];
-        private float[] compareDevFrequencyMaxs = new float[7];
-        private string[] compareDevStateStrings = new string[2];
-        private byte[] compareDevDecimals = new byte[7] { 1, 1, 1, 1, 1, 1, 1 };
-
-        private string[] configurationData = new string[16];
-        private string[] inputConfigData = new string[28];
-        private string[] outputConfigData = new string[9];
-        private string[] truthTableConfigData = new string[33];
-        /// <summary>
-        /// This is sized as seven profiles times 33 entries, which gives 231 strings.
-        /// </summary>
-        private string[] tProfileData = new string[7 * 33];
-        private string[] operationModeData = new string[4];
-        private string[] displayConfigData = new string[8];
-
-        private string[] devConfigurationData = new string[16];
-        /// <summary>
-        /// The device input data holds 30 entries, but the editable copy holds only 28. Code that
-        /// copies between them must not assume the lengths match.
-        /// </summary>
-        private string[] devInputConfigData = new string[30];
-        private string[] devOutputConfigData = new string[9];
-        /// <summary>
-        /// The device truth table holds 32 entries, but the editable copy holds 33.
-        /// </summary>
-        private string[] devTruthTableConfigData = new string[32];
-
-        private string PreviewAnimTyp;
-        private Color PreviewColor1;
-        private Color PreviewColor2;
-        private string PreviewBrightness1;
-        private string PreviewBrightness2;
-        private string PreviewSpeed;
-        private string PreviewPattern;
-        private string PreviewDirection;
-        private string PreviewHaptic;
-        private string PreviewSequence;
-
-        /// <summary>
-        /// These are static, so every instance of this view model shares connection, offline and
-        /// read/write state.
-        /// </summary>
-        private static bool _isConnected = false;
-        private static bool _isInOfflineMode = false;
-        private static bool _enableRead = false;
-        private static bool _enableWrite = false;
-
-
-        private Dictionary<string, string> PowerOnlyTextOptions;
-        private Dictionary<string, string> JobTextOptions;
-        private Dictionary<string, string> MispickTextOptions;
-        private Dictionary<string, string> SenseTextOptions;
-        private string _powerOnlyText;
-        private string _advState1Text;
-        private string _advState2Text;
-        private string _advState3Text;
-        private string _jobText;
-        private string _mispickText;
-        private string _senseText;
-        private string _readWriteStatus;
-        private bool _showSpinner;
-
-        private ProEditorConfig configFile;
-
-        private bool _visPowerOnly;
-        private bool _visJob;
-        private bool _visSense;
-        private bool _visMispick;
-        private bool _visBasic;
-        private bool _visAdvanced;
-
-        // Set overall visibility for controls based on advanced setting
-        private bool _controlsLockedForIO;
-        // Set overall visibility for controls based on automatic logic mode selection variable and device connection
-        private bool _initLogicModeSelected;
-
-        private bool deviceModifiedByProEditor = false;
-
-        //  End binding properties -----------------------------------------------------------------
-
-        Dictionary<string, int[]> UnmodifiedAnimMaps = new Dictionary<string, int[]>();
-        private int K50ProTouchDispAnalogDeviceType = 0;
-
-        /// <summary>
-        /// This is the firmware ID for the device this view model handles.
-        /// </summary>
-        private const int K50ProTouchDispAnalogFirmwareID = 243057;
-
-        private const int K50TouchFirmwareID1 = 207084;
-
-        private const string K50ProTouchDispAnalogDeviceName = "K50 Pro Touch Display Analog";
-
-        private string[][] _hapticOptions = { new string[] { "Off", "Short Rumble", "Long Rumble", "Short Pulses", "Long Pulses" } };
-        #endregion
-
-        //---------------------------  Begin Methods-----------------------------------------
-        public void OnConnected(object sender, EventArgs e)
+        public bool IsInOfflineMode
         {
-            // The device is only taken as connected when the name matches and the model name
-            // contains "PULS". Other models with the same device name are left alone, so the read
-            // below only runs for a matching model.
-            if(_mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName) && _mainDeviceConfig.ModelName.Contains("PULS"))
+            get { return _isInOfflineMode; }
+            set
             {
-                IsConnected = true;
-                _connDevice = _mainDevice.TheDevice;
-
-                // The device reference must be stored before the read starts, because the read
-                // goes through the connected device.
-                ReadDeviceCMDImpl();
+                _isInOfflineMode = value;
+                NotifyPropertyChanged("IsInOfflineMode");
+            }
+        }
+        public bool InPreview
+        {
+            get { return _inPreview; }
+            set
+            {
+                _inPreview = value;
+                NotifyPropertyChanged("InPreview");
+            }
+        }
+        public bool EnableRead
+        {
+            get { return _enableRead; }
+            set
+            {
+                _enableRead = value;
+                NotifyPropertyChanged("EnableRead");
+            }
+        }
+        public bool EnableWrite
+        {
+            get { return _enableWrite; }
+            set
+            {
+                _enableWrite = value;
+                NotifyPropertyChanged("EnableWrite");
+            }
+        }
+        public bool ControlsLockedForIO
+        {
+            get { return _controlsLockedForIO; }
+            set
+            {
+                _controlsLockedForIO = value;
+                NotifyPropertyChanged("ControlsLockedForIO");
+            }
+        }
+        /// <summary>
+        /// False while no logic mode is chosen; the main window then offers no file save.
+        /// </summary>
+        public bool AllowConfigFileSave
+        {
+            get { return _allowConfigFileSave; }
+            set
+            {
+                _allowConfigFileSave = value;
+                NotifyPropertyChanged("AllowConfigFileSave");
+            }
+        }
+        public bool InitLogicModeSelected
+        {
+            get { return _initLogicModeSelected; }
+            set
+            {
+                _initLogicModeSelected = value;
+                NotifyPropertyChanged("InitLogicModeSelected");
             }
         }
 
-        //  Collapse everything except the advanced settings top area.
-        public void OnDisconnected(object sender, EventArgs e)
+        // View mapping to options
+        public string[] IntensityOptions { get; set; }
+        public string[] AnimationTypes { get; set; }
+        public string[] SpeedOptions { get; set; }
+        public string[] PatternOptions { get; set; }
+        public string[] DirectionOptions { get; set; }
+        public string[] PwmPfmTypes { get; set; }
+
+        /// <summary>
+        /// The colours a state can take, the first 14 of the device's; a read refills the list in place.
+        /// </summary>
+        public ObservableCollection<Xceed.Wpf.Toolkit.ColorItem> ColorList
         {
-            // Disconnect checks the name only, without the model test used on connect, so the
-            // settings are reset for any device with this name.
-            if (_mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName))
-            {
-                IsConnected = false;
-                ReinitializeSettings();
-
-                // Passing null to the preview command while a preview is running turns it off, so
-                // no preview stays active with no device.
-                if (InPreview)
-                    PreviewCMDImpl(null);
-            }
-        }
-        public void OnOfflineStarted(object sender, EventArgs e)
-        {
-            // The offline handler only acts when the offline device index is 34. Other offline
-            // devices with the same name leave this view model as it is.
-            if (_mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName) && MainViewModel.OfflineModeDeviceIndex == 34)
-            {
-                IsInOfflineMode = true;
-
-                K50ProTouchDispAnalogDeviceType = MainViewModel.OfflineDeviceTypeIndex;
-                // The wire count and option tables must be set before the logic mode is applied
-                // and the offline configuration is loaded. Both depend on the five- or eight-wire
-                // tables and on the file picked here.
-                SetK50ProTouchDispAnalogDeviceType(K50ProTouchDispAnalogDeviceType);
-                LogicModeChangedImpl();
-
-                // The file path is the install folder joined to the file name by plain string
-                // concatenation. The install path therefore has to end in a separator.
-                LoadConfig(offlineConfigsInstallPath + K50ProTouchDisp_OfflineConfig);             
-
-                UpdateRangeTextAndLimitValues();
-                UpdateVisibilities();
-
-                // Reading and writing stay off in offline mode, because there is no device to talk
-                // to.
-                EnableRead = false;
-                EnableWrite = false;
-            }
-        }
-        public void OnOfflineEnded(object sender, EventArgs e)
-        {
-            if (_mainDevice.DevName.Equals(K50ProTouchDispAnalogDeviceName))
-            {
-                IsInOfflineMode = false;
-                ReinitializeSettings();
-            }
+            get { return _dispColorList; }
         }
 
-        private void SetK50ProTouchDispAnalogDeviceType(int type)
+        public string[][] HapticOptions
         {
-            switch (type)
+            get { return _hapticOptions; }
+            set
             {
-                // Type 0 selects the five-wire setup. Any other value, including bad ones, falls
-                // through to the eight-wire setup.
-                case 0:
-                    K50ProTouchDisp_OfflineConfig = K50ProTouchDisp_Config_5Wire;
-                    NUMWIRES = 5;
-                    // The logic mode is set before the five-wire tables are swapped in. Anything
-                    // that responds to LogicMode changing still sees the tables that were loaded
-                    // before.
-                    LogicMode = "Four State Full Logic";  
-                    SetFiveWireOptions();
-                    break;
-                case 1:
-                default:
-                    K50ProTouchDisp_OfflineConfig = K50ProTouchDisp_Config_8Wire;
-                    NUMWIRES = 8;
-                    LogicMode = "Seven State Advanced Control (F2 Mode)";     
-                    SetEightWireOptions();          
-                    break;
+                _hapticOptions = value;
+                NotifyPropertyChanged("HapticOptions");
             }
+        }
+        public string[] AnimTyps
+        {
+            get { return _animTyps; }
+            set
+            {
+                _animTyps = value;
+                NotifyPropertyChanged("AnimTyps");
+            }
+        }
+        public Color[] Colors1
+        {
+            get { return _colors1; }
+            set
+            {
+                _colors1 = value;
+                NotifyPropertyChanged("Colors1");
+            }
+        }
+        public Color[] Colors2
+        {
+            get { return _colors2; }
+            set
+            {
+                _colors2 = value;
+                NotifyPropertyChanged("Colors2");
+            }
+        }
+
+        public string LogicMode
+        {
+            get { return _logicMode; }
+            set
+            {
+                _logicMode = value;
+                NotifyPropertyChanged("LogicMode");
+            }
+        }
+        public string[] LogicModeOptions
+        {
+            get { return _logicModeOptions; }
+            set
+            {
+                _logicModeOptions = value;
+                NotifyPropertyChanged("LogicModeOptions");
+            }
+        }
+        public string LogicTablePath
+        {
+            get { return _logicTablePath; }
+            set
+            {
+                _logicTablePath = value;
+                NotifyPropertyChanged("LogicTablePath");
+            }
+        }
+        public string WiringDiagramPath
+        {
+            get { return _wiringDiagramPath; }
+            set
+            {
+                _wiringDiagramPath = value;
+                NotifyPropertyChanged("WiringDiagramPath");
+            }
+        }
+        public System.Windows.Media.ImageSource WiringDGSource
+        {
+            get { return _wiringDGSource; }
+            set
+            {
+                _wiringDGSource = value;
+                NotifyPropertyChanged("WiringDGSource");
+            }
+        }
+
+        // Inputs and outputs
+        public int IoWireMode
+        {
+            get { return _ioWireMode; }
+            set
+            {
+                _ioWireMode = value;
+                NotifyPropertyChanged("IoWireMode");
+            }
+        }
+        public bool IoWireModeEnabled
+        {
+            get { return _ioWireModeEnabled; }
+            set
+            {
+                _ioWireModeEnabled = value;
+                NotifyPropertyChanged("IoWireModeEnabled");
+            }
+        }
+        public string IoWireModeLabel
+        {
+            get { return _ioWireModeLabel; }
+            set
+            {
+                _ioWireModeLabel = value;
+                NotifyPropertyChanged("IoWireModeLabel");
+            }
+        }
+        public string[] IoWireModeTextOptions
+        {
+            get { return _ioWireModeTextOptions; }
+            set
+            {
+                _ioWireModeTextOptions = value;
+                NotifyPropertyChanged("IoWireModeTextOptions");
+            }
+        }
+        /// <summary>
+        /// 1 to 3 (low, standard, high); the device counts from 0.
+        /// </summary>
+        public int TouchSensitivity
+        {
+            get { return _touchSensitivity; }
+            set
+            {
+                _touchSensitivity = value;
+                NotifyPropertyChanged("TouchSensitivity");
+            }
+        }
+        public bool LatchPersist
+        {
+            get { return _latchPersist; }
+            set
+            {
+                _latchPersist = value;
+                NotifyPropertyChanged("LatchPersist");
+            }
+        }
+        public bool OutputClosed1
+        {
+            get { return _outputClosed1; }
+            set
+            {
+                _outputClosed1 = value;
+                NotifyPropertyChanged("OutputClosed1");
+            }
+        }
+        public bool OutputClosed2
+        {
+            get { return _outputClosed2; }
+            set
+            {
+                _outputClosed2 = value;
+                NotifyPropertyChanged("OutputClosed2");
+            }
+        }
+        public bool IsLatching
+        {
+            get { return _isLatching; }
+            set
+            {
+                _isLatching = value;
+                NotifyPropertyChanged("IsLatching");
+            }
+        }
+        public bool InputEnabled1
+        {
+            get { return _inputEnabled1; }
+            set
+            {
+                _inputEnabled1 = value;
+                NotifyPropertyChanged("InputEnabled1");
+            }
+        }
+        public bool OutputEnabled2
+        {
+            get { return _outputEnabled2; }
+            set
+            {
+                _outputEnabled2 = value;
+                NotifyPropertyChanged("OutputEnabled2");
+            }
+        }
+        public ushort SenseOnDelay
+        {
+            get { return _senseOnDelay; }
+            set
+            {
+                _senseOnDelay = value;
+                NotifyPropertyChanged("SenseOnDelay");
+            }
+        }
+        public ushort SenseOffDelay
+        {
+            get { return _senseOffDelay; }
+            set
+            {
+                _senseOffDelay = value;
+                NotifyPropertyChanged("SenseOffDelay");
+            }
+        }
+
+        // Device copies of the inputs and outputs
+        public int DevIoWireMode
+        {
+            get { return _devIoWireMode; }
+            set
+            {
+                _devIoWireMode = value;
+                NotifyPropertyChanged("DevIoWireMode");
+            }
+        }
+        public int DevTouchSensitivity
+        {
+            get { return _devTouchSensitivity; }
+            set
+            {
+                _devTouchSensitivity = value;
+                NotifyPropertyChanged("DevTouchSensitivity");
+            }
+        }
+        public bool DevLatchPersist
+        {
+            get { return _devLatchPersist; }
+            set
+            {
+                _devLatchPersist = value;
+                NotifyPropertyChanged("DevLatchPersist");
+            }
+        }
+        public bool DevOutputClosed1
+        {
+            get { return _devOutputClosed1; }
+            set
+            {
+                _devOutputClosed1 = value;
+                NotifyPropertyChanged("DevOutputClosed1");
+            }
+        }
+        public bool DevOutputClosed2
+        {
+            get { return _devOutputClosed2; }
+            set
+            {
+                _devOutputClosed2 = value;
+                NotifyPropertyChanged("DevOutputClosed2");
+            }
+        }
+        public bool DevIsLatching
+        {
+            get { return _devIsLatching; }
+            set
+            {
+                _devIsLatching = value;
+                NotifyPropertyChanged("DevIsLatching");
+            }
+        }
+        public ushort DevSenseOnDelay
+        {
+            get { return _devSenseOnDelay; }
+            set
+            {
+                _devSenseOnDelay = value;
+                NotifyPropertyChanged("DevSenseOnDelay");
+            }
+        }
+        public ushort DevSenseOffDelay
+        {
+            get { return _devSenseOffDelay; }
+            set
+            {
+                _devSenseOffDelay = value;
+                NotifyPropertyChanged("DevSenseOffDelay");
+            }
+        }
+
+        #endregion Bindable Properties
+
+        #region Methods
+
+        /// <summary>
+        /// Runs on a worker task. Message boxes are shown through the dispatcher, while the bound
+        /// properties are set directly from the task. A failed write puts the raw configuration
+        /// arrays back as they were read.
+        /// </summary>
+        private void WriteDeviceCMDImpl()
+        {
+            ShowSpinner = true;
+
+            Task.Run(() =>
+            {
+                try
+                {
+                bool? correctDevice = CorrectDevice("write");
+
+                if (correctDevice == true)
+                {
+                    string configStr = GatherConfigData();
+
+                    if (_connDevice.Configure(configStr))
+                    {
+                        string category = string.Format("Write to {0}", _mainDevice.DevName);
+
+                        Dictionary<string, string> extra = new Dictionary<string, string>
+                        {
+                            { "Event", "Write" },
+                            { "DeviceType", _mainDevice.DevName },
+                            { "ModelName",  _mainDeviceConfig.ModelName },
+                            { "WireCount",  NUMWIRES.ToString() },
+                            { "IsHapticModel", ShowHaptic.ToString() }
+                        };
+
+                        SentrySendMessage(category, extra, ErrorLevel.Info);
+
+                        CopyInterfaceToDev();
+                        // The operation mode and display settings just written become the device's.
+                        string[] sections = configStr.Split(':');
+                        ProcessOperationModeData(sections[8].Split(','));
+                        ProcessDisplayConfigData(sections[9].Split(','));
+
+                        // On the first successful write the baseline switches from the factory
+                        // copies to the Dev arrays by reference.
+                        if (deviceModifiedByProEditor == false)
+                        {
+                            compareDevAnimTyps = DevAnimTyps;
+                            compareDevColors1 = DevColors1;
+                            compareDevColors2 = DevColors2;
+                            compareDevBrightnesses1 = DevBrightnesses1;
+                            compareDevBrightnesses2 = DevBrightnesses2;
+                            compareDevSpeeds = DevSpeeds;
+                            compareDevPatterns = DevPatterns;
+                            compareDevDirections = DevDirections;
+                            compareDevHaptics = DevHaptics;
+                            compareDevSequences = DevSequences;
+                            compareDevVoltageMins = DevVoltageMins;
+                            compareDevVoltageMaxs = DevVoltageMaxs;
+                            compareDevCurrentMins = DevCurrentMins;
+                            compareDevCurrentMaxs = DevCurrentMaxs;
+                            compareDevPWMMins = DevPWMMins;
+                            compareDevPWMMaxs = DevPWMMaxs;
+                            compareDevFrequencyMins = DevFrequencyMins;
+                            compareDevFrequencyMaxs = DevFrequencyMaxs;
+                            compareDevStateStrings = DevStateStrings;
+                            compareDevDecimals = DevDecimals;
+
+                            deviceModifiedByProEditor = true;
+                        }
+
+                        HighlightAdvancedSettingsMenu = false;
+                        ReadWriteStatus = "Device Write Success";
+                    }
+                    else
+                    {
+                        WriteFailedUndoChanges();
+                        ReadWriteStatus = "Device Write Failure";
+                        string writeFailureMsg = "Write failed: No response from device. Please check the comms connection.";
+                        Application.Current.Dispatcher.Invoke(new Action(() =>
+                        {
+                            ShowSpinner = false;
+                            Xceed.Wpf.Toolkit.MessageBox.Show(writeFailureMsg);
+                        }));
+                    }
+                }
+                else
+                {
+                    string exceptionMsg;
+                    if (correctDevice == false)
+                        exceptionMsg = string.Format("Write failed: Device has been swapped for a different model. " +
+                                                     "Connect a {0}-Wire device of type {1} to write this configuration.", NUMWIRES, Name);
+                    else
+                        exceptionMsg = "Write failed: Device was not detected. Please check the wired connection.";
+
+                    ReadWriteStatus = "Device Write Failure";
+                    Application.Current.Dispatcher.Invoke(new Action(() =>
+                    {
+                        ShowSpinner = false;
+                        Xceed.Wpf.Toolkit.MessageBox.Show(exceptionMsg);
+                    }));
+                }
+                }
+                catch (Exception)
+                {
+                    ReadWriteStatus = "Device Write Failure";
+                }
+                finally
+                {
+                    ShowSpinner = false;
+                }
+            });
         }
 
         /// <summary>
-        /// This swaps every lookup table for the five-wire set at once. It must be kept in step
-        /// with SetEightWireOptions, so that the two sets never get mixed.
+        /// Builds the write in the layout ReadDeviceCMDImpl reads, ten ':'-separated sections:
+        /// configuration, animation (NUM_STATE_FIELDS per state, in StateCfg order), colour,
+        /// engineering (empty), input, output, truth table, touch profile, operation mode (OpModeCfg
+        /// order) and display (DisplayCfg order). The sections read from the device go back with this
+        /// page's settings put in; the configuration, input and output arrays are changed in place,
+        /// and WriteFailedUndoChanges undoes that.
         /// </summary>
-        public void SetFiveWireOptions()
+        private string GatherConfigData()
         {
-            LOGICMODESINIT = LogicModesInitFiveWire;
-            LOGICMODESSELECTED = LogicModesSelectedFiveWire;
-            LogicTablePathList = LogicTablePathListFiveWire;
-            WiringDiagramPathList = WiringDiagramPathListFiveWire;
+            // Marks the configuration as written by the editor, so the next read compares with it.
+            configurationData[2] = "1";
+            inputConfigData[3] = LatchPersist ? "1" : "0";
+            inputConfigData[7] = SenseOnDelay.ToString();
+            inputConfigData[8] = SenseOffDelay.ToString();
+            inputConfigData[12] = IsLatching ? "1" : "0";
+            // Wire mode 1 is the device's mode 3; the device's other modes read as 0 and are kept.
+            if ((IoWireMode == 1) != (outputConfigData[1] == "3"))
+                outputConfigData[1] = (IoWireMode == 1) ? "3" : "0";
+            outputConfigData[26] = OutputClosed1 ? "1" : "0";
+            outputConfigData[30] = OutputClosed2 ? "1" : "0";
 
-            PowerOnlyTextOptions = PowerOnlyTextOptionsFiveWire;
-            JobTextOptions = JobTextOptionsFiveWire; 
-            MispickTextOptions = MispickTextOptionsFiveWire;
-            SenseTextOptions = SenseTextOptionsFiveWire;
+            StringBuilder animData = new StringBuilder();
+            for (int i = 0; i < NUMSTATES; i++)
+            {
+                animData.AppendFormat((i > 0 ? "," : "") +
+                                      "{0},{1},{2},{3},{4},0,0,0,{5},0,0,{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19}",
+                                      Array.IndexOf(AnimationTypes, AnimTyps[i]), Array.IndexOf(DirectionOptions, Directions[i]),
+                                      Array.IndexOf(PatternOptions, Patterns[i]), Array.IndexOf(SpeedOptions, Speeds[i]),
+                                      Array.IndexOf(_hapticOptionsPattern, Haptics[i]), ScaleUp(Sequences[i]),
+                                      GetColorIndex(Colors1[i]), Array.IndexOf(IntensityOptions, Brightnesses1[i]),
+                                      GetColorIndex(Colors2[i]), Array.IndexOf(IntensityOptions, Brightnesses2[i]),
+                                      VoltageMins[i], VoltageMaxs[i], CurrentMins[i], CurrentMaxs[i], PWMMins[i], PWMMaxs[i],
+                                      ConvertFrequencyDataBack(FrequencyMins[i]), ConvertFrequencyDataBack(FrequencyMaxs[i]),
+                                      StateStrings[i], Decimals[i]);
+            }
 
-            DeviceLegacyMenuItems = DeviceLegacyMenuItemsFiveWire;
+            // 16 x,y pairs, then the reference colour values that fill the 16 mode fields.
+            string colorData = string.Join(",", GetColorXYVals()) + ",1,2,0,3" + string.Concat(Enumerable.Repeat(",0", NUMSTATES / 2 - 4));
 
-            UnmodifiedAnimMaps = UnmodifiedAnimMapsFiveWire;
+            string touchProfile = string.Join(",", new[] { (TouchSensitivity - 1).ToString() }.Concat(tProfileData.Skip(1)));
+
+            string opModeData = string.Join(",", Array.IndexOf(AllModeTypes, PwmPfmTypes[PwmPfmType]), ModeSwitchAllowed, HoldForStepAllowed,
+                TextFromAnimation, StateFromTruthTable, PWMSignalInverted, PctInstVal, operationModeData[(int)OpModeCfg.Reserved],
+                SaveChangedValue, HoldDelay, StepDelay, Number, Voltage, Current, PWM, Frequency,
+                VoltageLowValue, VoltageHighValue, VoltageStepValue, CurrentLowValue, CurrentHighValue, CurrentStepValue,
+                PwmLowValue, PwmHighValue, PwmStepValue, ConvertFrequencyDataBack(PfmLowValue), ConvertFrequencyDataBack(PfmHighValue),
+                ConvertFrequencyDataBack(PfmStepValueLow), ConvertFrequencyDataBack(PfmStepValueHigh), FrequencyThreshold);
+
+            string displayData = string.Join(",", DisplayBrightness, DeviceOrientation, ScrollSettings, StartupMsgType, CustomMsgDelay,
+                EncodingTypeIdx, FirstDecPt, SecondDecPt, ThirdDecPt, FourthDecPt, DisplayString);
+
+            return string.Join(":", string.Join(",", configurationData), animData, colorData, "",
+                string.Join(",", inputConfigData), string.Join(",", outputConfigData), string.Join(",", truthTableConfigData),
+                touchProfile, opModeData, displayData);
         }
 
         /// <summary>
-        /// This mirrors SetFiveWireOptions with the eight-wire tables. Any table added to one must
-        /// also be added to the other.
+        /// One state's 10 preview fields: type, colour 1 and 2 as _colorList indexes, intensity 1
+        /// and 2, speed, pattern, direction, the sequence number and haptic. The values sent are kept
+        /// so CheckForChanges can tell when the previewed state is edited.
         /// </summary>
-        public void SetEightWireOptions()
+        private string GatherAnimSettings(int index)
         {
-            LOGICMODESINIT = LogicModesInitEightWire;
-            LOGICMODESSELECTED = LogicModesSelectedEightWire;
-            LogicTablePathList = LogicTablePathListEightWire;
-            WiringDiagramPathList = WiringDiagramPathListEightWire;
+            PreviewAnimTyp = AnimTyps[index];
+            PreviewColor1 = Colors1[index];
+            PreviewColor2 = Colors2[index];
+            PreviewBrightness1 = Brightnesses1[index];
+            PreviewBrightness2 = Brightnesses2[index];
+            PreviewSpeed = Speeds[index];
+            PreviewPattern = Patterns[index];
+            PreviewDirection = Directions[index];
+            PreviewHaptic = Haptics[index];
+            PreviewSequence = Sequences[index];
 
-            PowerOnlyTextOptions = PowerOnlyTextOptionsEightWire;
-            JobTextOptions = JobTextOptionsEightWire;
-            MispickTextOptions = MispickTextOptionsEightWire;
-            SenseTextOptions = SenseTextOptionsEightWire;
-
-            DeviceLegacyMenuItems = DeviceLegacyMenuItemsEightWire;
-            UnmodifiedAnimMaps = UnmodifiedAnimMapsEightWire;
+            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}", AnimTyps[index], GetColorIndex(Colors1[index]),
+                GetColorIndex(Colors2[index]), Brightnesses1[index], Brightnesses2[index], Speeds[index], Patterns[index],
+                Directions[index], ScaleUp(Sequences[index]), Haptics[index]);
         }
 
-        private void ReinitializeSettings()
+        /// <summary>
+        /// Converts a 0..100 percent to 0..255, for example "50" gives round(127.5) = 128.
+        /// </summary>
+        private string ScaleUp(string value)
         {
-            LogicTablePath = "";
-            WiringDiagramPath = "";
-            // The options must be restored before picking entry 0, so the default mode comes from
-            // the initial list and not from a narrowed one.
-            LogicModeOptions = LOGICMODESINIT; 
-            LogicMode = LogicModeOptions[0];
-            // The changed flag is cleared before the change handler runs, so the reset is not
-            // counted as an edit by the user.
-            LogicModeChanged = false;
+            // Adjust % scale to program scale
+            return System.Math.Round((double.Parse(value) / 100) * 255).ToString();
+        }
+
+        /// <summary>
+        /// Converts 0..255 back to a percent, for example "128" gives round(50.196) = 50.
+        /// </summary>
+        private string ScaleDown(string value)
+        {
+            // Adjust program scale to % scale
+            return System.Math.Round((double.Parse(value) / 255) * 100).ToString();
+        }
+
+        /// <summary>
+        /// Packs the 16 colours of _colorList as x,y pairs into 32 slots.
+        /// </summary>
+        public ushort[] GetColorXYVals()
+        {
+            ushort[] vals = new ushort[NUMSTATES];
+            int index = 0;
+
+            foreach (Xceed.Wpf.Toolkit.ColorItem c in _colorList)
+            {
+                int xVal = 0;
+                int yVal = 0;
+
+                Color rgb = (Color)c.Color;
+                GetXYFromRGB(rgb.R, rgb.G, rgb.B, out xVal, out yVal);
+
+                vals[index++] = (ushort)xVal;
+                vals[index++] = (ushort)yVal;
+            }
+            return vals;
+        }
+
+        /// <summary>
+        /// Convert config file to interface: LoadConfig's string holds FILE_NUMFIELDS_ORIGINAL
+        /// animation fields and FILE_NUMFIELDS_LIMITS_DISPLAY limit and display fields per state
+        /// (haptic comes apart), then the custom intensity and speed and the eight sense fields. The
+        /// file's logic mode is applied last.
+        /// </summary>
+        public void UpdateGUIFromConfigFile(string dataStr, string logicMode, byte[] hapticValues)
+        {
+            string[] configStr = dataStr.Split(',');
+            int stateFields = FILE_NUMFIELDS_ORIGINAL + FILE_NUMFIELDS_LIMITS_DISPLAY;
+
+            for (int i = 0; i < NUMSTATES / 2; i++)
+            {
+                int b = stateFields * i;
+                // byte.Parse throws on empty, non-numeric or over-255 fields, and LoadConfig's catch
+                // reports it.
+                UpdateAnimControls(i, byte.Parse(configStr[b]), byte.Parse(configStr[b + 1]), byte.Parse(configStr[b + 2]),
+                    byte.Parse(configStr[b + 3]), byte.Parse(configStr[b + 4]), byte.Parse(configStr[b + 5]),
+                    byte.Parse(configStr[b + 6]), byte.Parse(configStr[b + 7]), byte.Parse(configStr[b + 8]), hapticValues[i],
+                    byte.Parse(configStr[b + 9]), byte.Parse(configStr[b + 10]), byte.Parse(configStr[b + 11]),
+                    byte.Parse(configStr[b + 12]), byte.Parse(configStr[b + 13]), byte.Parse(configStr[b + 14]),
+                    ushort.Parse(configStr[b + 15]), ushort.Parse(configStr[b + 16]), configStr[b + 17], byte.Parse(configStr[b + 18]));
+            }
+            NotifyConfigPropertiesChanged();
+
+            int sense = configStr.Length - 8;
+            IoWireMode = Convert.ToInt32(configStr[sense]);
+            OutputClosed1 = configStr[sense + 1] == "1";
+            OutputClosed2 = configStr[sense + 2] == "1";
+            IsLatching = configStr[sense + 3] == "1";
+            SenseOnDelay = ushort.Parse(configStr[sense + 4]);
+            SenseOffDelay = ushort.Parse(configStr[sense + 5]);
+            TouchSensitivity = int.Parse(configStr[sense + 6]);
+            LatchPersist = configStr[sense + 7] == "1";
+
+            LogicMode = logicMode;
             LogicModeChangedImpl();
-            OutputClosed1 = false;
-            IsLatching = false;
-            SenseOnDelay = 0;
-            SenseOffDelay = 0;
-
-            // The flags are changed in place, which raises no change event. The explicit notify
-            // below makes bindings read the array again.
-            for (int i = 0; i < GlobalSelectionsChanged.Length; i++)
-                GlobalSelectionsChanged[i] = false;
-            NotifyPropertyChanged("GlobalSelectionsChanged");
-
-            VisJob = false;
-            VisMispick = false;
-            VisSense = false;
-            VisBasic = false;
-            VisAdvanced = false;
         }
 
-        public void ProcessColorConfigForOfflineMode()
+        /// <summary>
+        /// The state text column shows only while the device takes its text from the animation.
+        /// </summary>
+        private void UpdateVisibilities()
         {
-            int colorParsCount = configFile.ColorConfig.ColorCol.Count;
-            string colorPars = "";
-            string colorModes = "";
-            for (int i = 0; i < colorParsCount; i++)
-            {
-                colorPars += configFile.ColorConfig.ColorCol[i].ColorX.Value.ToString() + ",";
-                colorPars += configFile.ColorConfig.ColorCol[i].ColorY.Value.ToString() + ",";
-                colorModes += configFile.ColorConfig.ColorCol[i].ColorMode.Value.ToString() + ",";
-            }
-            // The modes are appended after every X/Y pair, so the first 2 × count tokens are
-            // coordinates and the rest are modes. The trailing comma leaves one empty token at the
-            // end.
-            colorPars += colorModes;
-            string[] colorParTokens = colorPars.Split(new char[] { ',' });
-
-            // Both lists are cleared before refilling, so calling this again replaces the colours
-            // instead of adding to them. Any bound views see a Reset followed by single Adds.
-            _colorList.Clear();
-            _dispColorList.Clear();
-            // The loop reads the first sixteen X/Y pairs, stepping two tokens at a time, so i / 2
-            // is the colour slot. For example, i = 6 reads tokens 6 and 7 for slot 3. The
-            // configuration must hold at least sixteen colours, or the token index runs past the
-            // pairs. With fewer colours it reads the mode tokens or runs off the array.
-            for (int i = 0; i < 16 * 2; i = i + 2)
-            {
-                byte r, g, b;
-                string mode;
-                // The mode handed out here comes from the coordinate pair, not from the mode
-                // tokens gathered above. Those mode tokens are never read in this method.
-                GetRGBFromXY(colorParTokens[i], colorParTokens[i + 1], out r, out g, out b, out mode);
-
-                // When a pure colour appears more than once, the last matching slot wins. A colour
-                // that never appears keeps its index as it stood before this call: -1 from the
-                // field start, or the index found by an earlier call, since nothing here resets
-                // them.
-                if((r == 255) && (g == 0) && (b == 0))
-                {
-                    redIndex = i / 2;
-                }
-
-                if ((r == 0) && (g == 255) && (b == 0))
-                {
-                    greenIndex = i / 2;
-                }
-
-                if ((r == 0) && (g == 0) && (b == 255))
-                {
-                    blueIndex = i / 2;
-                }
-
-                _colorList.Add(new ColorItem(Color.FromRgb(r, g, b), mode));
-            }
-            // The display list shows only the first fourteen of the sixteen colours. This needs
-            // _colorList to hold at least fourteen entries, which the loop above gives.
-            for(int i = 0; i < 14; i++)
-            {
-                _dispColorList.Add(_colorList[i]);
-            }
+            StateDisplayStringVis = TextFromAnimation == 1;
         }
 
-        public string DetermineLogicMode()
+        /// <summary>
+        /// The range text shows the selected signal type's range on the Operation Mode tab. The PWM
+        /// and PFM limits of the states are fixed.
+        /// </summary>
+        private void UpdateRangeTextAndLimitValues()
         {
-            // Logic mode comes only from the code string in slot 3 of the device configuration
-            // data. It is checked against "1", then "2" or "8", then the range 3 to 9, in that
-            // order.
-            if (devConfigurationData[3] == "1") //  Tag 5
-                return "Three State Advanced Control (F2 Mode)";
-            else if (devConfigurationData[3] == "2" || devConfigurationData[3] == "8") //  8-Wire F2: Two Sensor Function or Seven State Advanced Controller
-            {
-                // On a five-wire device, codes "2" and "8" fall through to the range check below.
-                // Code "8" then lands in the range 3 to 9 and gives "Four State Full Logic", while
-                // code "2" falls outside it.
-                if (NUMWIRES == 8)
-                    return "Seven State Advanced Control (F2 Mode)";
-            }
-
-            // Enumerable.Range(3, 7) takes a start and a count, so it covers 3 to 9, not 3 to 7.
-            // Convert.ToUInt16 throws on a null, non-numeric or negative code, so the device data
-            // must be parsed before this is reached.
-            if (Enumerable.Range(3, 7).Contains(Convert.ToUInt16(devConfigurationData[3])))   // Tag 4
-                return "Four State Full Logic"; 
-
-            // When no mode matches, the options go back to the initial list and both image paths
-            // are cleared, so stale tables or diagrams are not left on screen. This is a side
-            // effect of a method whose name only suggests a lookup.
-            LogicModeOptions = LOGICMODESINIT;
-            LogicTablePath = "";
-            WiringDiagramPath = "";
-            return "--Please Select--";
+            if (PwmPfmTypes[PwmPfmType] == "PFM")
+                MaxThreshText = string.Format("{0} - {1}", PfmLowValue, PfmHighValue);
+            else
+                MaxThreshText = string.Format("{0} - {1}", PwmLowValue, PwmHighValue);
         }
-        //----------------------------End Methods---------------------------------------
+
+        private void ResetOperationModeConfigHighliting()
+        {
+            PwmPfmTypeSelChanged = ModeSwitchAllowedChanged = HoldForStepAllowedChanged = TextFromAnimationChanged = false;
+            StateFromTruthTableChanged = PWMSignalInvertedChanged = PctInstValChanged = SaveChangedValueChanged = false;
+            HoldDelayChanged = StepDelayChanged = NumberChanged = VoltageChanged = CurrentChanged = PWMChanged = FrequencyChanged = false;
+            VoltageLowValueSelChanged = VoltageHighValueSelChanged = VoltageStepValueSelChanged = false;
+            CurrentLowValueSelChanged = CurrentHighValueSelChanged = CurrentStepValueSelChanged = false;
+            PwmLowValueSelChanged = PwmHighValueSelChanged = PwmStepValueSelChanged = false;
+            PfmLowValueSelChanged = PfmHighValueSelChanged = PfmStepValueLowSelChanged = PfmStepValueHighSelChanged = false;
+            FrequencyThresholdChanged = false;
+        }
+
+        private void ResetDisplayConfighHighlighting()
+        {
+            DisplayBrightnessChanged = DeviceOrientationChanged = ScrollSettingsChanged = StartupMsgTypeChanged = false;
+            CustomMsgDelayChanged = EncodingTypeIdxChanged = false;
+            FirstDecPtChanged = SecondDecPtChanged = ThirdDecPtChanged = FourthDecPtChanged = DisplayStringChanged = false;
+        }
+
+        #endregion Methods
     }
 }
