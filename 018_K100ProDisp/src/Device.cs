@@ -748,10 +748,10 @@ namespace K100ProDisp
             CommsBuffer.Add("Preview K100 Display");
             _sendList.Clear();
 
-            var bb = new ExtendedGaldeNo(false);
-            bb.TXAddress = this._galdeNoAddr;
+            var previewBB = new ExtendedGaldeNo(false);
+            previewBB.TXAddress = this._galdeNoAddr;
             // The preview command byte is sent as a raw value, not through WriteCmds.
-            bb.TXCommandEnum = (byte)0xC6;
+            previewBB.TXCommandEnum = (byte)0xC6;
             List<byte> tmpList = new List<byte>();
             if (starting == true)
             {
@@ -840,24 +840,24 @@ namespace K100ProDisp
                 tmpList.Add(100);
                 tmpList.Add(10);
             }            
-            bb.TXData = tmpList;
+            previewBB.TXData = tmpList;
 
             // send it
-            _sendList.Add(bb);
+            _sendList.Add(previewBB);
             _commsInterface.SyncTXRX(_sendList);
 
             // Check errors
-            if (bb != null &&
-                bb.TXStatus == bb.RXStatus &&
-                bb.TXStatus == Comms.Errors.Success &&
-                bb.RXDataLength >= 5)
+            if (previewBB != null &&
+                previewBB.TXStatus == previewBB.RXStatus &&
+                previewBB.TXStatus == Comms.Errors.Success &&
+                previewBB.RXDataLength >= 5)
             {
                 // success
                 retVal = true;
             }
             else
             {
-                if (bb.RXDataLength == 0)
+                if (previewBB.RXDataLength == 0)
                 {
                     MessageBox.Show("No response from device. Please check the comms connection.");
                 }

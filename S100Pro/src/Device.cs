@@ -209,19 +209,19 @@ namespace S100Pro
             bool retVal = true;
             _sendList.Clear();
 
-            var bb = new ExtendedGaldeNo(false);
-            bb.TXCommandEnum = (byte)command;
-            bb.TXAddress = this._galdeNoAddr;
-            bb.TXData = data;
+            var writeBB = new ExtendedGaldeNo(false);
+            writeBB.TXCommandEnum = (byte)command;
+            writeBB.TXAddress = this._galdeNoAddr;
+            writeBB.TXData = data;
 
-            _sendList.Add(bb);
+            _sendList.Add(writeBB);
             _commsInterface.SyncTXRX(_sendList);
 
             // Check errors
-            if (bb == null ||
-                bb.TXStatus != bb.RXStatus ||
-                bb.TXStatus != Comms.Errors.Success ||
-                bb.RXDataLength < 0)
+            if (writeBB == null ||
+                writeBB.TXStatus != writeBB.RXStatus ||
+                writeBB.TXStatus != Comms.Errors.Success ||
+                writeBB.RXDataLength < 0)
             {
                 retVal = false;
             }
@@ -400,9 +400,9 @@ namespace S100Pro
             CommsBuffer.Add("Preview S100 Display");
             _sendList.Clear();
 
-            var bb = new ExtendedGaldeNo(false);
-            bb.TXAddress = this._galdeNoAddr;
-            bb.TXCommandEnum = (byte)0xC6;
+            var previewBB = new ExtendedGaldeNo(false);
+            previewBB.TXAddress = this._galdeNoAddr;
+            previewBB.TXCommandEnum = (byte)0xC6;
             List<byte> tmpList = new List<byte>();
             if (starting == true)
             {
@@ -424,23 +424,23 @@ namespace S100Pro
             // timer min max
             tmpList.Add(100);
             tmpList.Add(10);
-            bb.TXData = tmpList;
+            previewBB.TXData = tmpList;
 
-            _sendList.Add(bb);
+            _sendList.Add(previewBB);
             _commsInterface.SyncTXRX(_sendList);
 
             // Check errors
-            if (bb != null &&
-                bb.TXStatus == bb.RXStatus &&
-                bb.TXStatus == Comms.Errors.Success &&
-                bb.RXDataLength >= 5)
+            if (previewBB != null &&
+                previewBB.TXStatus == previewBB.RXStatus &&
+                previewBB.TXStatus == Comms.Errors.Success &&
+                previewBB.RXDataLength >= 5)
             {
                 // success
                 retVal = true;
             }
             else
             {
-                if (bb.RXDataLength == 0)
+                if (previewBB.RXDataLength == 0)
                 {
                     MessageBox.Show("No response from device. Please check the comms connection.");
                 }
@@ -484,16 +484,16 @@ namespace S100Pro
                     galdenoaddress = this._galdeNoAddr;
                 }
                 _sendList.Clear();
-                var bb = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
-                _sendList.Add(bb);
+                var identityBB = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                _sendList.Add(identityBB);
                 _commsInterface.SyncTXRX(_sendList);
-                if (bb != null &&
-                    bb.TXStatus == Comms.Errors.Success &&
-                    bb.RXStatus == Comms.Errors.Success &&
-                    bb.RXDataLength >= 5)
+                if (identityBB != null &&
+                    identityBB.TXStatus == Comms.Errors.Success &&
+                    identityBB.RXStatus == Comms.Errors.Success &&
+                    identityBB.RXDataLength >= 5)
                 {
-                    UInt32 dmNumber = BitConverter.ToUInt32(bb.RXData.Take(4).ToArray(), 0);
-                    byte verByte = bb.RXData.Skip(4).First();
+                    UInt32 dmNumber = BitConverter.ToUInt32(identityBB.RXData.Take(4).ToArray(), 0);
+                    byte verByte = identityBB.RXData.Skip(4).First();
                     Version ver = new Version(verByte >> 4, verByte & 0x0F);
                     retVal = true;
                 }
