@@ -584,7 +584,7 @@ namespace CTL50
                 // Layout of the 16-bit word: speed in bits 0-1, scroll/bounce in bits 2-3,
                 // direction in bit 4, color 1 percent in bits 5-9, audio in bits 10-13 and volume
                 // in bits 14-15. The read-back parsers decode the same layout.
-                UInt16 main16Bits = (ushort)0;
+                UInt16 main16Bits = 0;
                 main16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[6 + configMenuOffset], 0x03, 0);
                 main16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[7 + configMenuOffset], 0x03, 2);
                 main16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[8 + configMenuOffset], 0x01, 4);
@@ -656,7 +656,7 @@ namespace CTL50
                 byte runModeWritePacket3 = (byte)((byte.Parse(configurationTextValues[4 + configMenuOffset])) & 0x1F |
                                                     GetDataBitsForCBValue(intensityOptions, configurationTextValues[5 + configMenuOffset], 0x07, 5));
                 dataToSend.Add(runModeWritePacket3);
-                UInt16 step4Bits = (ushort)0;
+                UInt16 step4Bits = 0;
                 step4Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[6 + configMenuOffset], 0x3, 0);
                 step4Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[7 + configMenuOffset], 0x3, 2);
                 step4Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[8 + configMenuOffset], 0x01, 4);
@@ -747,7 +747,7 @@ namespace CTL50
             byte color2Bits = (byte)((byte.Parse(configurationTextValues[4 + configMenuOffset])) & 0x1F |
                                        GetDataBitsForCBValue(intensityOptions, configurationTextValues[5 + configMenuOffset], 0x07, 5));
             dataToSend.Add(color2Bits);
-            UInt16 main16Bits = (ushort)0;
+            UInt16 main16Bits = 0;
             main16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[6 + configMenuOffset], 0x3, 0);
             main16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[7 + configMenuOffset], 0x3, 2);
             main16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[8 + configMenuOffset], 0x01, 4);
@@ -766,7 +766,7 @@ namespace CTL50
             byte aux2Bits = (byte)((byte.Parse(configurationTextValues[4 + configMenuOffset + 12])) & 0x1F |
                                      GetDataBitsForCBValue(intensityOptions, configurationTextValues[5 + configMenuOffset + 12], 0x07, 5));
             dataToSend.Add(aux2Bits);
-            UInt16 aux16Bits = (ushort)0;
+            UInt16 aux16Bits = 0;
             aux16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[6 + configMenuOffset + 12], 0x3, 0);
             aux16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[7 + configMenuOffset + 12], 0x3, 2);
             aux16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[8 + configMenuOffset + 12], 0x01, 4);
@@ -813,7 +813,7 @@ namespace CTL50
                 color2Bits = (byte)((byte.Parse(configurationTextValues[8 + configMenuOffset])) & 0x1F |
                                       GetDataBitsForCBValue(intensityOptions, configurationTextValues[9 + configMenuOffset], 0x07, 5));
                 dataToSend.Add(color2Bits);
-                main16Bits = (ushort)0;
+                main16Bits = 0;
                 main16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[10 + configMenuOffset], 0x3, 0);
                 main16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[11 + configMenuOffset], 0x3, 2);
                 main16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[12 + configMenuOffset], 0x01, 4);
@@ -836,7 +836,7 @@ namespace CTL50
                 aux2Bits = (byte)((byte.Parse(configurationTextValues[24 + configMenuOffset])) & 0x1F |
                                     GetDataBitsForCBValue(intensityOptions, configurationTextValues[25 + configMenuOffset], 0x07, 5));
                 dataToSend.Add(aux2Bits);
-                aux16Bits = (ushort)0;
+                aux16Bits = 0;
                 aux16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[26 + configMenuOffset], 0x3, 0);
                 aux16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[27 + configMenuOffset], 0x3, 2);
                 aux16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[28 + configMenuOffset], 0x01, 4);
@@ -1080,7 +1080,7 @@ namespace CTL50
                 byte color2Bits = (byte)((byte.Parse(configurationTextValues[5 + configMenuOffset])) & 0x1F |
                                         GetDataBitsForCBValue(intensityOptions, configurationTextValues[6 + configMenuOffset], 0x07, 5));
                 dataToSend.Add(color2Bits);
-                UInt16 main16Bits = (ushort)0;
+                UInt16 main16Bits = 0;
                 main16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[7 + configMenuOffset], 0x3, 0);
                 main16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[8 + configMenuOffset], 0x3, 2);
                 main16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[9 + configMenuOffset], 0x01, 4);
@@ -1097,7 +1097,7 @@ namespace CTL50
                 byte color2BgBits = (byte)((byte.Parse(configurationTextValues[17 + configMenuOffset])) & 0x1F |
                                      GetDataBitsForCBValue(intensityOptions, configurationTextValues[18 + configMenuOffset], 0x07, 5));
                 dataToSend.Add(color2BgBits);
-                UInt16 bg16Bits = (ushort)0;
+                UInt16 bg16Bits = 0;
                 bg16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[19 + configMenuOffset], 0x3, 0);
                 bg16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[20 + configMenuOffset], 0x3, 2);
                 bg16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[21 + configMenuOffset], 0x01, 4);
@@ -1149,7 +1149,7 @@ namespace CTL50
                     byte color2Bits = (byte)((byte.Parse(configurationTextValues[8 + configMenuOffset])) & 0x1F |
                                                GetDataBitsForCBValue(intensityOptions, configurationTextValues[9 + configMenuOffset], 0x07, 5));
                     dataToSend.Add(color2Bits);
-                    UInt16 main16Bits = (ushort)0;
+                    UInt16 main16Bits = 0;
                     main16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[10 + configMenuOffset], 0x3, 0);
                     main16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[11 + configMenuOffset], 0x3, 2);
                     main16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[12 + configMenuOffset], 0x01, 4);
@@ -1166,7 +1166,7 @@ namespace CTL50
                     byte color2BgBits = (byte)((byte.Parse(configurationTextValues[20 + configMenuOffset])) & 0x1F |
                                                  GetDataBitsForCBValue(intensityOptions, configurationTextValues[21 + configMenuOffset], 0x07, 5));
                     dataToSend.Add(color2BgBits);
-                    UInt16 bg16Bits = (ushort)0;
+                    UInt16 bg16Bits = 0;
                     bg16Bits |= GetDataBitsForCBValueU16(speedOptions, configurationTextValues[22 + configMenuOffset], 0x3, 0);
                     bg16Bits |= GetDataBitsForCBValueU16(scrollBounceOptions, configurationTextValues[23 + configMenuOffset], 0x3, 2);
                     bg16Bits |= GetDataBitsForCBValueU16(directionOptions, configurationTextValues[24 + configMenuOffset], 0x01, 4);
@@ -1456,8 +1456,8 @@ namespace CTL50
                     byte verOct = commVerifyFrame.RXData.Skip(4).First();
                     // The high nibble is the major version and the low nibble the minor. Example:
                     // 0x23 gives 2.3.
-                    byte majorVerCalc = (byte)(verOct & (byte)0xF0);
-                    byte minorVerCalc = (byte)(verOct & (byte)0x0F);
+                    byte majorVerCalc = (byte)(verOct & 0xF0);
+                    byte minorVerCalc = (byte)(verOct & 0x0F);
                     majorVerCalc = (byte)(majorVerCalc >> 4);
                     Version versionInfo = new Version(majorVerCalc, minorVerCalc);
                     CultureInfo enUS = new CultureInfo("en-US");

@@ -611,7 +611,7 @@ namespace K100ProBasicRGB
 			ExtendedGaldeNo configurationWrs = new ExtendedGaldeNo(false);
 
 			configurationWrs.TXAddress = _galdeNoAddr;
-			configurationWrs.TXCommandEnum = (byte)0xC6;
+			configurationWrs.TXCommandEnum = 0xC6;
 
 			List<byte> data = new List<byte>();
 

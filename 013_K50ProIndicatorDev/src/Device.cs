@@ -288,7 +288,7 @@ namespace K50ProIndicatorDev
             if ((busMsg == null) ||
                  (busMsg.TXStatus != busMsg.RXStatus) ||
                      (busMsg.TXStatus != CommsLib.Comms.Errors.NOERROR) ||
-                     (busMsg.RXDataLength < (int)0))
+                     (busMsg.RXDataLength < 0))
             {
                 // Any status mismatch, any comms error, or a negative receive length counts as
                 // failure; a zero-length reply still passes here.
@@ -471,7 +471,7 @@ namespace K50ProIndicatorDev
             if ((busMsg != null) &&
                  (busMsg.TXStatus == busMsg.RXStatus) &&
                      (busMsg.TXStatus == CommsLib.Comms.Errors.NOERROR) &&
-                     (busMsg.RXDataLength >= (int)5))
+                     (busMsg.RXDataLength >= 5))
             {
                 retval = true;
             }

@@ -941,8 +941,8 @@ namespace K50TouchAudibleBaseDev
 
             // Bytes 5-6 and 7-8 are read as 16-bit values, so the reply must be at least 9 bytes
             // long.
-            int LipsEnabled = BitConverter.ToUInt16(constdata, (int)7) > 0 ? 1 : 0;
-            UInt16 pulsecount = BitConverter.ToUInt16(constdata, (int)5);
+            int LipsEnabled = BitConverter.ToUInt16(constdata, 7) > 0 ? 1 : 0;
+            UInt16 pulsecount = BitConverter.ToUInt16(constdata, 5);
 
             tmpResult.AppendFormat("{0},", unique);
 

@@ -751,7 +751,7 @@ namespace K100ProDisp
             var previewBB = new ExtendedGaldeNo(false);
             previewBB.TXAddress = this._galdeNoAddr;
             // The preview command byte is sent as a raw value, not through WriteCmds.
-            previewBB.TXCommandEnum = (byte)0xC6;
+            previewBB.TXCommandEnum = 0xC6;
             List<byte> tmpList = new List<byte>();
             if (starting == true)
             {

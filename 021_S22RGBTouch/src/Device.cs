@@ -828,7 +828,7 @@ namespace S22RGBTouch
                 csv.AppendFormat("{0},", byteVal);
 
                 byteVal = data[1 + i * 4];
-                int secondColor = (byteVal & 0xF0) >> (int)4;
+                int secondColor = (byteVal & 0xF0) >> 4;
                 int baseColor = byteVal & 0x0F;
                 csv.AppendFormat("{0},{1},", baseColor, secondColor);
 

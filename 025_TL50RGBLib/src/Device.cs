@@ -2011,7 +2011,7 @@ namespace TL50RGBLib
             _sendList.Clear();
             // Sub-command 118 under 223 makes the device reload its stored settings; the zero
             // bytes fill the rest of the payload.
-            var message = new ExtendedGaldeNo(false) { TXAddress = _galdeNoAddr, TXCommandEnum = (byte)223 };
+            var message = new ExtendedGaldeNo(false) { TXAddress = _galdeNoAddr, TXCommandEnum = 223 };
             List<byte> TXList = new List<byte>();
 
             Add8bit(118, 118, "118", 118, TXList); // command

@@ -172,7 +172,7 @@ namespace K50ProSelectDev
             if ((busMsg == null) ||
                  (busMsg.TXStatus != busMsg.RXStatus) ||
                      (busMsg.TXStatus != CommsLib.Comms.Errors.NOERROR) ||
-                     (busMsg.RXDataLength < (int)0))
+                     (busMsg.RXDataLength < 0))
             {
                 retval = false;
             }
@@ -355,7 +355,7 @@ namespace K50ProSelectDev
             if ((busMsg != null) &&
                  (busMsg.TXStatus == busMsg.RXStatus) &&
                      (busMsg.TXStatus == CommsLib.Comms.Errors.NOERROR) &&
-                     (busMsg.RXDataLength >= (int)5))
+                     (busMsg.RXDataLength >= 5))
             {
                 retval = true;
             }

@@ -402,7 +402,7 @@ namespace S100Pro
 
             var previewBB = new ExtendedGaldeNo(false);
             previewBB.TXAddress = this._galdeNoAddr;
-            previewBB.TXCommandEnum = (byte)0xC6;
+            previewBB.TXCommandEnum = 0xC6;
             List<byte> tmpList = new List<byte>();
             if (starting == true)
             {

@@ -1827,12 +1827,12 @@ namespace ProEditor.ViewModels
             // set by ApplyBarCode.
             string outModel = this.bCodeRef.K50PSLookup[this._barcode][0];
             string modelname = String.IsNullOrEmpty(strName) ? outModel : strName;
-            CommsLib.ExtendedGaldeNo getModelNameCommand = new CommsLib.ExtendedGaldeNo(false) { TXAddress = ViewModelBase._mainDeviceConfig.DeviceAddress, TXCommandEnum = (byte)0x30 };
+            CommsLib.ExtendedGaldeNo getModelNameCommand = new CommsLib.ExtendedGaldeNo(false) { TXAddress = ViewModelBase._mainDeviceConfig.DeviceAddress, TXCommandEnum = 0x30 };
             msgList.Add(getModelNameCommand);
             ViewModelBase._commsInterface.SyncTXRX(msgList);
             if (getModelNameCommand.TXStatus == CommsLib.Comms.Errors.HasNoErrors && getModelNameCommand.RXStatus == CommsLib.Comms.Errors.HasNoErrors)
             {
-                CommsLib.ExtendedGaldeNo setModelNameCommand = new CommsLib.ExtendedGaldeNo(false) { TXAddress = ViewModelBase._mainDeviceConfig.DeviceAddress, TXCommandEnum = (byte)0x31 };
+                CommsLib.ExtendedGaldeNo setModelNameCommand = new CommsLib.ExtendedGaldeNo(false) { TXAddress = ViewModelBase._mainDeviceConfig.DeviceAddress, TXCommandEnum = 0x31 };
                 var strBytes = Encoding.UTF8.GetBytes(modelname);
 
                 // Keeps the first 5 bytes of the reply unchanged and reuses them in the write.
