@@ -1341,9 +1341,7 @@ namespace SD50ProDev
 
         private string ProcessEngConfigData(List<byte> rXData)
         {
-            string retVal = string.Empty;
-
-            return retVal;
+            return string.Empty;
         }
 
         private string ProcessOpModeConfigData(List<byte> rXData)

@@ -451,8 +451,7 @@ namespace K100OutdoorBeaconDev
         /// </summary>
         public bool PreviewState(int a, bool b)
         {
-            bool retval = false;
-            return retval;
+            return false;
         }
 
         /// <summary>

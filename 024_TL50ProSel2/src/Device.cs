@@ -533,8 +533,7 @@ namespace TL50ProSel2
                     false,
                     audibleOverride
                 };
-                var res = PreviewSegment(configStr, starting, overrideOnly);
-                return res;
+                return PreviewSegment(configStr, starting, overrideOnly);
             }
             if (Interlocked.CompareExchange(ref _isSending, 1, 0) != 0)
             {
@@ -985,9 +984,7 @@ namespace TL50ProSel2
             sb.AppendFormat("{0},", audibleOverrideVolumeByte);
             sb.AppendFormat("{0}", audibleOverrideTimeOutByte);
 
-            var animConfigStr = sb.ToString();
-
-            return animConfigStr;
+            return sb.ToString();
         }
 
         private string ProcessColorConfigData(List<byte> rXData)
@@ -1355,9 +1352,7 @@ namespace TL50ProSel2
             sb.AppendFormat("{0},", rXData[offset + 4]);
             sb.AppendFormat("{0}", rXData[offset + 5]);
 
-            var levelThresholdConfigStr = sb.ToString();
-
-            return levelThresholdConfigStr;
+            return sb.ToString();
         }
 
         private string ProcessTimerConfiguration(List<byte> rXData)
@@ -1377,9 +1372,7 @@ namespace TL50ProSel2
             sb.AppendFormat("{0},", rXData[6]);
             sb.AppendFormat("{0}", rXData[7]);
 
-            var timerConfigStr = sb.ToString();
-
-            return timerConfigStr;
+            return sb.ToString();
         }
 
         private string ProcessPwmPfmInputConfig(List<byte> rXData)

@@ -656,8 +656,7 @@ namespace TL50RGBLib
             if(signalIndex == -1)
             {
                 bool[] previewActive = new bool[] { false, false, false, false, false, false, false, false, false, false, audibleOverride };
-                bool retval = PreviewSegment(configStr, starting, previewActive);
-                return retval;
+                return PreviewSegment(configStr, starting, previewActive);
             }
             else
             {
@@ -1120,8 +1119,7 @@ namespace TL50RGBLib
             output.AppendFormat("{0},", configOption5);
             output.AppendFormat("{0}", configOption6);
 
-            string rtVal = output.ToString();
-            return rtVal;
+            return output.ToString();
         }
 
         /// <summary>

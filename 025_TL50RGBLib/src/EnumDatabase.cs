@@ -61,8 +61,7 @@ namespace TL50RGBLib
                 if (i < values.Length - 1)
                     builder.Append(", ");
             }
-            var result = builder.ToString();
-            return result;
+            return builder.ToString();
         }
         /// <summary>
         /// If you add a new Enum class you need to add a call to Register() in
