@@ -1048,7 +1048,7 @@ namespace SD50ProDev
                 _sendList.Clear();
                 ExtendedGaldeNo msg = new ExtendedGaldeNo(false);
                 msg.TXAddress = galdenoaddress;
-                msg.TXCommandEnum = 0x40;
+                msg.TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest;
                 _sendList.Add(msg);
 
                 try

@@ -577,7 +577,7 @@ namespace K100IndicatorDev
                 _sendList.Clear();
                 ExtendedGaldeNo validate = new ExtendedGaldeNo(false);
                 validate.TXAddress = galdenoaddress;
-                validate.TXCommandEnum = 0x40;
+                validate.TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest;
                 _sendList.Add(validate);
                 _commsInterface.SyncTXRX(_sendList);
 

@@ -1438,7 +1438,7 @@ namespace CTL50
                 ExtendedGaldeNo commVerifyFrame = new ExtendedGaldeNo()
                 {
                     TXAddress = galdenoaddress,
-                    TXCommandEnum = 0x40
+                    TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest
                 };
 
                 // add to comms list

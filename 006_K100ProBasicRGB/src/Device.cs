@@ -759,7 +759,7 @@ namespace K100ProBasicRGB
 				ExtendedGaldeNo configurationWrs = new ExtendedGaldeNo(false)
 				{
 					TXAddress = galdenoaddress,
-					TXCommandEnum = (byte)0x40
+					TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest
 				};
 
 				_sendList.Add(configurationWrs);

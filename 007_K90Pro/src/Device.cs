@@ -531,7 +531,7 @@ namespace K90Pro
                     galdenoaddress = _galdeNoAddr;
                 }
                 _sendList.Clear();
-                ExtendedGaldeNo reportInfo = new ExtendedGaldeNo(false) {TXAddress = galdenoaddress, TXCommandEnum = 0x40};
+                ExtendedGaldeNo reportInfo = new ExtendedGaldeNo(false) {TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest};
                 _sendList.Add(reportInfo);
                 _commsInterface.SyncTXRX(_sendList);
 

@@ -404,7 +404,7 @@ namespace S15LProDev
                 ExtendedGaldeNo sendMsg = new ExtendedGaldeNo(false)//false for writes, true for reads
                 {
                     TXAddress = galdenoaddress,
-                    TXCommandEnum = 0x40
+                    TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest
                 };
 
                 _sendList.Add(sendMsg);

@@ -553,7 +553,7 @@ namespace GS60ProDev
 
                 ExtendedGaldeNo msgCheckInfo = new ExtendedGaldeNo(false);
                 msgCheckInfo.TXAddress = galdenoaddress;
-                msgCheckInfo.TXCommandEnum = 0x40; // new Device Info command
+                msgCheckInfo.TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest; // new Device Info command
                 _sendList.Add(msgCheckInfo);
 
                 _commsInterface.SyncTXRX(_sendList);

@@ -515,7 +515,7 @@ namespace K100OutdoorBeaconDev
                 _sendList.Clear();
                 ExtendedGaldeNo nettxnetRX = new ExtendedGaldeNo(false);
                 nettxnetRX.TXAddress = galdenoaddress;
-                nettxnetRX.TXCommandEnum = 0x40;  //UPT_GET_MODEL_INFO
+                nettxnetRX.TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest;  //UPT_GET_MODEL_INFO
                 _sendList.Add(nettxnetRX);
 
                 _commsInterface.SyncTXRX(_sendList);

@@ -775,7 +775,7 @@ namespace K30ProOpticalDev
                 CommsBuffer.Add("Verify Comms with Device");
                 if (galdenoaddress == 0) galdenoaddress = _galdeNoAddr;
                 _sendList.Clear();
-                ExtendedGaldeNo message = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo message = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(message);
                 _commsInterface.SyncTXRX(_sendList);
                 if (message != null && message.TXStatus == Comms.Errors.NoError && message.RXStatus == Comms.Errors.NoError && (message.RXDataLength >= 5))

@@ -422,7 +422,7 @@ namespace K50ProTouchDispDev
                 }
 
                 _sendList.Clear();
-                ExtendedGaldeNo packet = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo packet = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(packet);
                 _commsInterface.SyncTXRX((IEnumerable<IMessage>)_sendList);
 

@@ -680,7 +680,7 @@ namespace K50PSTouchPro
                 CommsBuffer.Add($"Verify Comms with Device");
                 if (galdenoaddress == 0) galdenoaddress = _galdeNoAddr;
                 _sendList.Clear();
-                var read = new ExtendedGaldeNo { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                var read = new ExtendedGaldeNo { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(read);
                 _commsInterface.SyncTXRX(_sendList);
                 if ((read != null) && (read.TXStatus == Comms.Errors.ERR_OK) &&

@@ -713,7 +713,7 @@ namespace K50RGBTouch
                 ExtendedGaldeNo deviceInfoMsg = new ExtendedGaldeNo(false)
                 {
                     TXAddress = galdenoaddress,
-                    TXCommandEnum = 0x40,
+                    TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest,
                 };
                 _sendList.Add(deviceInfoMsg);
                 // perform SyncComms

@@ -913,7 +913,7 @@ namespace K100ProDisp
                 }
                 _sendList.Clear();
 
-                var gVersionBB = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)0x40 };
+                var gVersionBB = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(gVersionBB);
                 _commsInterface.SyncTXRX(_sendList);
                 // Success needs both statuses and at least 5 reply bytes: four bytes of version

@@ -673,7 +673,7 @@ namespace WLR95Pro
                 var message = new ExtendedGaldeNo(false)
                 {
                     TXAddress = galdenoaddress,
-                    TXCommandEnum = 64
+                    TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest
                 };
 
                 _sendList.Add(message);

@@ -682,7 +682,7 @@ namespace S22RGBTouch
                 if (galdenoaddress == 0)
                     galdenoaddress = _galdeNoAddr;
                 _sendList.Clear();
-                ExtendedGaldeNo extmsg = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo extmsg = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(extmsg);
                 _commsInterface.SyncTXRX(_sendList);
                 if (!(extmsg is null) && extmsg.TXStatus == Comms.Errors.ECHOCOMPLETE

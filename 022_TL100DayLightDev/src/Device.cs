@@ -250,7 +250,7 @@ namespace TL100DayLightDev
                 _sendList.Clear();
                 ExtendedGaldeNo verifymsgObject = new ExtendedGaldeNo();
                 verifymsgObject.TXAddress = galdenoaddress;
-                verifymsgObject.TXCommandEnum = 0x40;
+                verifymsgObject.TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest;
                 _sendList.Add(verifymsgObject);
                 _commsInterface.SyncTXRX(_sendList);
 

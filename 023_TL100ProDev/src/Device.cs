@@ -250,7 +250,7 @@ namespace TL100ProDev
                 // _sendList is shared with Configure and ReadConfiguration. Clearing it inside the
                 // lock keeps earlier messages out of this exchange.
                 _sendList.Clear();
-                ExtendedGaldeNo commandMessage = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress,  TXCommandEnum = 0x40 };
+                ExtendedGaldeNo commandMessage = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress,  TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(commandMessage);
 
                 _commsInterface.SyncTXRX(_sendList);

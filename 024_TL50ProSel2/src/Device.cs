@@ -755,7 +755,7 @@ namespace TL50ProSel2
 
                 _sendList.Clear();
 
-                var verifyCommDevice = new ExtendedGaldeNo(useLRC: false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                var verifyCommDevice = new ExtendedGaldeNo(useLRC: false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(verifyCommDevice);
 
                 _commsInterface.SyncTXRX(_sendList);

@@ -885,7 +885,7 @@ namespace TL50RGBLib
                     galdenoaddress = _galdeNoAddr;
 
                 _sendList.Clear(); // clear our transmit list
-                var message = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                var message = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(message);
 
                 _commsInterface.SyncTXRX(_sendList);

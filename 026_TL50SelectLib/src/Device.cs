@@ -588,7 +588,7 @@ namespace TL50SelectLib
                     galdenoaddress = _galdeNoAddr;
                 }
                 _sendList.Clear();
-                var resetDevice = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                var resetDevice = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(resetDevice);
                 // NOTE! SYNC TX/RX checks comms handle timeout, and holds on to the calling task until the comms finishes
                 _commsInterface.SyncTXRX(_sendList);

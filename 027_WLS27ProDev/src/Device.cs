@@ -291,7 +291,7 @@ namespace WLS27ProDev
                 _sendList.Clear();
                 ExtendedGaldeNo connVerif = new ExtendedGaldeNo(false);
                 connVerif.TXAddress = galdenoaddress;
-                connVerif.TXCommandEnum = 0x40;
+                connVerif.TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest;
                 _sendList.Add(connVerif);
                 _commsInterface.SyncTXRX(_sendList);
                 // The length check guards Take(4) and Skip(4).First(). With fewer than 5 bytes,

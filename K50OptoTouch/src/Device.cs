@@ -202,7 +202,7 @@ namespace K50OptoTouch
                 if (galdenoaddress == 0x00)
                     galdenoaddress = this._galdeNoAddr;
                 _sendList.Clear();
-                ExtendedGaldeNo deviceInfoMsg = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo deviceInfoMsg = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(deviceInfoMsg);
                 _commsInterface.SyncTXRX(_sendList);
                 returnVal = deviceInfoMsg.TXStatus == Comms.Errors.TXSuccess && deviceInfoMsg.RXStatus == Comms.Errors.TXSuccess && deviceInfoMsg.RXDataLength >= 5;

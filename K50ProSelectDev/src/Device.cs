@@ -409,7 +409,7 @@ namespace K50ProSelectDev
                 }
                 _sendList.Clear();
 
-                ExtendedGaldeNo busMsg = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo busMsg = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
 
                 _sendList.Add(busMsg);
 

@@ -257,7 +257,7 @@ namespace K50ProTouchDispAnalog
                 }
 
                 _sendList.Clear();
-                ExtendedGaldeNo packet = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo packet = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(packet);
                 _commsInterface.SyncTXRX(_sendList);
 

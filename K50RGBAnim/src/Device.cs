@@ -326,7 +326,7 @@ namespace K50RGBAnim
                 ExtendedGaldeNo deviceInfoMsg = new ExtendedGaldeNo(false)
                 {
                     TXAddress = galdenoaddress,
-                    TXCommandEnum = 0x40,
+                    TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest,
                 };
                 _sendList.Add(deviceInfoMsg);
                 _commsInterface.SyncTXRX(_sendList);

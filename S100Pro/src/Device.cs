@@ -484,7 +484,7 @@ namespace S100Pro
                     galdenoaddress = this._galdeNoAddr;
                 }
                 _sendList.Clear();
-                var identityBB = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                var identityBB = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(identityBB);
                 _commsInterface.SyncTXRX(_sendList);
                 if (identityBB != null &&

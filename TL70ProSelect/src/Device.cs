@@ -138,7 +138,7 @@ namespace TL70ProSelect
                     galdenoaddress = _galdeNoAddr;
                 }
                 _sendList.Clear();
-                var deviceInfo = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                var deviceInfo = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(deviceInfo);
                 _commsInterface.SyncTXRX(_sendList);
                 if (deviceInfo != null && deviceInfo.TXStatus == Comms.Errors.SUCCESSFUL && deviceInfo.RXStatus == Comms.Errors.SUCCESSFUL && deviceInfo.RXDataLength >= 5)

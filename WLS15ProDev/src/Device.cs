@@ -175,7 +175,7 @@ namespace WLS15ProDev
                     galdenoaddress = _galdeNoAddr;
                 }
                 _sendList.Clear();
-                ExtendedGaldeNo connVerif = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = 0x40 };
+                ExtendedGaldeNo connVerif = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
                 _sendList.Add(connVerif);
                 _commsInterface.SyncTXRX(_sendList);
                 retVal = connVerif.TXStatus == Comms.Errors.NOERROR && connVerif.RXStatus == Comms.Errors.NOERROR && connVerif.RXDataLength >= 5;

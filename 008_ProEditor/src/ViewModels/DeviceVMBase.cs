@@ -170,7 +170,7 @@ namespace ProEditor.ViewModels
             if (_mainDevice == null || _mainDevice.TheDevice == null || !_mainDevice.TheDevice.IsConnected)
                 return;
 
-            CommsLib.ExtendedGaldeNo identity = new CommsLib.ExtendedGaldeNo(false) { TXAddress = _mainDeviceConfig.DeviceAddress, TXCommandEnum = 0x40 };
+            CommsLib.ExtendedGaldeNo identity = new CommsLib.ExtendedGaldeNo(false) { TXAddress = _mainDeviceConfig.DeviceAddress, TXCommandEnum = (byte)CommsLib.ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
             CommsLib.ExtendedGaldeNo model = new CommsLib.ExtendedGaldeNo(false) { TXAddress = _mainDeviceConfig.DeviceAddress, TXCommandEnum = 0x30 };
             _commsInterface.SyncTXRX(new List<CommsLib.IMessage> { identity, model });
             if (identity.TXStatus == CommsLib.Comms.Errors.Success && identity.RXStatus == CommsLib.Comms.Errors.Success
