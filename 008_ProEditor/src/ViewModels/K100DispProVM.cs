@@ -53,7 +53,7 @@ namespace ProEditor.ViewModels
         //******************************************************
         private bool _itemChecked = false;
         public bool ItemChecked { get { return _itemChecked; } set { _itemChecked = value; NotifyPropertyChanged("ItemChecked"); } }
-        private bool[] _isChecked = new bool[16];
+        private bool[] _isChecked = new bool[NUMSTATES];
         /// <summary>
         /// Setting one element, such as IsChecked[i] = true, does not go through this setter and
         /// raises no change notification. Only assigning a whole new array notifies bindings. The
@@ -166,26 +166,26 @@ namespace ProEditor.ViewModels
         /// <summary>
         /// Each per-state array has 16 entries, one for each state in NumStatesOptions.
         /// </summary>
-        private string[] _animTyps = new string[16];
+        private string[] _animTyps = new string[NUMSTATES];
         public string[] AnimTyps { get { return _animTyps; } set { _animTyps = value; NotifyPropertyChanged("AnimTyps"); } }
-        private int[] _colors1 = new int[16];
+        private int[] _colors1 = new int[NUMSTATES];
         public int[] Colors1 { get { return _colors1; } set { _colors1 = value; NotifyPropertyChanged("Colors1"); } }
-        private int[] _colors2 = new int[16];
+        private int[] _colors2 = new int[NUMSTATES];
         public int[] Colors2 { get { return _colors2; } set { _colors2 = value; NotifyPropertyChanged("Colors2"); } }
-        private string[] _brightnesses1 = new string[16];
+        private string[] _brightnesses1 = new string[NUMSTATES];
         public string[] Brightnesses1 { get { return _brightnesses1; } set { _brightnesses1 = value; NotifyPropertyChanged("Brightnesses1"); } }
-        private string[] _brightnesses2 = new string[16];
+        private string[] _brightnesses2 = new string[NUMSTATES];
         public string[] Brightnesses2 { get { return _brightnesses2; } set { _brightnesses2 = value; NotifyPropertyChanged("Brightnesses2"); } }
         public int[] Percents { get { return _percentVal; } set { _percentVal = value; NotifyPropertyChanged("Percents"); } }
-        private string[] _speeds = new string[16];
+        private string[] _speeds = new string[NUMSTATES];
         public string[] Speeds { get { return _speeds; } set { _speeds = value; NotifyPropertyChanged("Speeds"); } }
-        private string[] _patterns = new string[16];
+        private string[] _patterns = new string[NUMSTATES];
         public string[] Patterns { get { return _patterns; } set { _patterns = value; NotifyPropertyChanged("Patterns"); } }
-        private string[] _volumes = new string[16];
+        private string[] _volumes = new string[NUMSTATES];
         public string[] Volumes { get { return _volumes; } set { _volumes = value; NotifyPropertyChanged("Volumes"); } }
-        private string[] _audioTypes = new string[16];
+        private string[] _audioTypes = new string[NUMSTATES];
         public string[] AudioTypes { get { return _audioTypes; } set { _audioTypes = value; NotifyPropertyChanged("AudioTypes"); } }
-        private string[] _displayTexts = new string[16];
+        private string[] _displayTexts = new string[NUMSTATES];
         public string[] DisplayTexts { get { return _displayTexts; } set { _displayTexts = value; NotifyPropertyChanged("DisplayTexts"); } }
         /// <summary>
         /// A new string array is built on every get, so callers should not rely on getting the same
@@ -197,50 +197,50 @@ namespace ProEditor.ViewModels
         /// <summary>
         /// One change flag per state for each per-state setting. All flags start false.
         /// </summary>
-        private bool[] _AnimTypsChanged = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _AnimTypsChanged = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] AnimTypsChanged { get { return _AnimTypsChanged; } set { _AnimTypsChanged = value; NotifyPropertyChanged("AnimTypsChanged"); } }
-        private bool[] _Colors1Changed = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _Colors1Changed = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] Colors1Changed { get { return _Colors1Changed; } set { _Colors1Changed = value; NotifyPropertyChanged("Colors1Changed"); } }
-        private bool[] _Colors2Changed = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _Colors2Changed = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] Colors2Changed { get { return _Colors2Changed; } set { _Colors2Changed = value; NotifyPropertyChanged("Colors2Changed"); } }
-        private bool[] _Brightnesses1Changed = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _Brightnesses1Changed = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] Brightnesses1Changed { get { return _Brightnesses1Changed; } set { _Brightnesses1Changed = value; NotifyPropertyChanged("Brightnesses1Changed"); } }
-        private bool[] _Brightnesses2Changed = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _Brightnesses2Changed = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] Brightnesses2Changed { get { return _Brightnesses2Changed; } set { _Brightnesses2Changed = value; NotifyPropertyChanged("Brightnesses2Changed"); } }
-        private bool[] _SpeedsChanged = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _SpeedsChanged = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] SpeedsChanged { get { return _SpeedsChanged; } set { _SpeedsChanged = value; NotifyPropertyChanged("SpeedsChanged"); } }
-        private bool[] _PatternsChanged = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _PatternsChanged = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] PatternsChanged { get { return _PatternsChanged; } set { _PatternsChanged = value; NotifyPropertyChanged("PatternsChanged"); } }
-        private bool[] _VolumesChanged = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _VolumesChanged = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] VolumesChanged { get { return _VolumesChanged; } set { _VolumesChanged = value; NotifyPropertyChanged("VolumesChanged"); } }
-        private bool[] _AudioTypesChanged = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _AudioTypesChanged = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] AudioTypesChanged { get { return _AudioTypesChanged; } set { _AudioTypesChanged = value; NotifyPropertyChanged("AudioTypesChanged"); } }
-        private bool[] _DisplayTextsChanged = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _DisplayTextsChanged = Enumerable.Repeat(false, NUMSTATES).ToArray();
         public bool[] DisplayTextsChanged { get { return _DisplayTextsChanged; } set { _DisplayTextsChanged = value; NotifyPropertyChanged("DisplayTextsChanged"); } }
 
         /// <summary>
         /// The Dev* arrays hold a second copy of every per-state setting, kept separately from the
         /// editable arrays above.
         /// </summary>
-        private string[] _devAnimTyps = new string[16];
+        private string[] _devAnimTyps = new string[NUMSTATES];
         public string[] DevAnimTyps { get { return _devAnimTyps; } set { _devAnimTyps = value; NotifyPropertyChanged("DevAnimTyps"); } }
-        private int[] _devColors1 = new int[16];
+        private int[] _devColors1 = new int[NUMSTATES];
         public int[] DevColors1 { get { return _devColors1; } set { _devColors1 = value; NotifyPropertyChanged("DevColors1"); } }
-        private int[] _devColors2 = new int[16];
+        private int[] _devColors2 = new int[NUMSTATES];
         public int[] DevColors2 { get { return _devColors2; } set { _devColors2 = value; NotifyPropertyChanged("DevColors2"); } }
-        private string[] _devBrightnesses1 = new string[16];
+        private string[] _devBrightnesses1 = new string[NUMSTATES];
         public string[] DevBrightnesses1 { get { return _devBrightnesses1; } set { _devBrightnesses1 = value; NotifyPropertyChanged("DevBrightnesses1"); } }
-        private string[] _devBrightnesses2 = new string[16];
+        private string[] _devBrightnesses2 = new string[NUMSTATES];
         public string[] DevBrightnesses2 { get { return _devBrightnesses2; } set { _devBrightnesses2 = value; NotifyPropertyChanged("DevBrightnesses2"); } }
-        private string[] _devSpeeds = new string[16];
+        private string[] _devSpeeds = new string[NUMSTATES];
         public string[] DevSpeeds { get { return _devSpeeds; } set { _devSpeeds = value; NotifyPropertyChanged("DevSpeeds"); } }
-        private string[] _devPatterns = new string[16];
+        private string[] _devPatterns = new string[NUMSTATES];
         public string[] DevPatterns { get { return _devPatterns; } set { _devPatterns = value; NotifyPropertyChanged("DevPatterns"); } }
-        private string[] _devVolumes = new string[16];
+        private string[] _devVolumes = new string[NUMSTATES];
         public string[] DevVolumes { get { return _devVolumes; } set { _devVolumes = value; NotifyPropertyChanged("DevVolumes"); } }
-        private string[] _devAudioTypes = new string[16];
+        private string[] _devAudioTypes = new string[NUMSTATES];
         public string[] DevAudioTypes { get { return _devAudioTypes; } set { _devAudioTypes = value; NotifyPropertyChanged("DevAudioTypes"); } }
-        private string[] _devDisplayTexts = new string[16];
+        private string[] _devDisplayTexts = new string[NUMSTATES];
         public string[] DevDisplayTexts { get { return _devDisplayTexts; } set { _devDisplayTexts = value; NotifyPropertyChanged("DevDisplayTexts"); } }
         
         /// <summary>
@@ -248,12 +248,12 @@ namespace ProEditor.ViewModels
         /// array with a new one of the same length, so any change to the size must be made in both
         /// places.
         /// </summary>
-        private bool[] _selectionsChanged = new bool[16 * 9];
+        private bool[] _selectionsChanged = new bool[NUMSTATES * 9];
         public bool[] SelectionsChanged { get { return _selectionsChanged; } set { _selectionsChanged = value; NotifyPropertyChanged("SelectionsChanged"); } }
 
-        private string[] _previewButtonTexts = new string[16];
+        private string[] _previewButtonTexts = new string[NUMSTATES];
         public string[] PreviewButtonTexts { get { return _previewButtonTexts; } set { _previewButtonTexts = value; NotifyPropertyChanged("PreviewButtonTexts"); } }
-        private bool[] _previewEnabled = new bool[16];
+        private bool[] _previewEnabled = new bool[NUMSTATES];
         public bool[] PreviewEnabled { get { return _previewEnabled; } set { _previewEnabled = value; NotifyPropertyChanged("PreviewEnabled"); } }
         private string _readWriteStatus = "";
         public string ReadWriteStatus { get { return _readWriteStatus; } set { _readWriteStatus = value; NotifyPropertyChanged("ReadWriteStatus"); } }
@@ -277,57 +277,57 @@ namespace ProEditor.ViewModels
         /// <summary>
         /// One visibility flag per state. All start hidden.
         /// </summary>
-        private bool[] _sequenceModeStateVis = Enumerable.Repeat(false, 16).ToArray();
+        private bool[] _sequenceModeStateVis = Enumerable.Repeat(false, NUMSTATES).ToArray();
 
         #endregion
 
         //******************************************************
         // Threshold & Display Arrays
         //******************************************************
-        private bool[] _threshEnable = new bool[4];
-        private int[] _threshType = new int[4];
-        private int[] _threshOverride = new int[4];
-        private int[] _threshDisplayOverride = new int[4];
-        private int[] _threshPercent = new int[4];
-        private string[] _threshDisplayString = new string[4];
-        private int[] _counterPulseValues = new int[4];
-        private int[] _threshAnimIndexes = new int[4];
-        private int[] _threshColorIdxs1 = new int[4];
-        private int[] _threshColorIdxs2 = new int[4];
-        private int[] _threshColor1Intensities = new int[4];
-        private int[] _threshColor2Intensities = new int[4];
-        private int[] _threshSpeedIdxs = new int[4];
-        private int[] _threshPatternIdxs = new int[4];
-        private int[] _threshVolumeIdxs = new int[4];
-        private int[] _threshAudioTypeIdxs = new int[4];
+        private bool[] _threshEnable = new bool[NUM_THRESHOLDS];
+        private int[] _threshType = new int[NUM_THRESHOLDS];
+        private int[] _threshOverride = new int[NUM_THRESHOLDS];
+        private int[] _threshDisplayOverride = new int[NUM_THRESHOLDS];
+        private int[] _threshPercent = new int[NUM_THRESHOLDS];
+        private string[] _threshDisplayString = new string[NUM_THRESHOLDS];
+        private int[] _counterPulseValues = new int[NUM_THRESHOLDS];
+        private int[] _threshAnimIndexes = new int[NUM_THRESHOLDS];
+        private int[] _threshColorIdxs1 = new int[NUM_THRESHOLDS];
+        private int[] _threshColorIdxs2 = new int[NUM_THRESHOLDS];
+        private int[] _threshColor1Intensities = new int[NUM_THRESHOLDS];
+        private int[] _threshColor2Intensities = new int[NUM_THRESHOLDS];
+        private int[] _threshSpeedIdxs = new int[NUM_THRESHOLDS];
+        private int[] _threshPatternIdxs = new int[NUM_THRESHOLDS];
+        private int[] _threshVolumeIdxs = new int[NUM_THRESHOLDS];
+        private int[] _threshAudioTypeIdxs = new int[NUM_THRESHOLDS];
 
-        private bool[] _devThreshEnable = new bool[4];
-        private int[] _devThreshType = new int[4];
-        private int[] _devThreshPercent = new int[4];
-        private string[] _devThreshDisplayString = new string[4];
-        private int[] _devThreshAnimIndexes = new int[4];
-        private int[] _devThreshColorIdxs1 = new int[4];
-        private int[] _devThreshColorIdxs2 = new int[4];
-        private int[] _devThreshColor1Intensities = new int[4];
-        private int[] _devThreshColor2Intensities = new int[4];
-        private int[] _devThreshSpeedIdxs = new int[4];
-        private int[] _devThreshPatternIdxs = new int[4];
-        private int[] _devThreshVolumeIdxs = new int[4];
-        private int[] _devThreshAudioTypeIdxs = new int[4];
-        private bool[] _devThreshShift = new bool[4];
+        private bool[] _devThreshEnable = new bool[NUM_THRESHOLDS];
+        private int[] _devThreshType = new int[NUM_THRESHOLDS];
+        private int[] _devThreshPercent = new int[NUM_THRESHOLDS];
+        private string[] _devThreshDisplayString = new string[NUM_THRESHOLDS];
+        private int[] _devThreshAnimIndexes = new int[NUM_THRESHOLDS];
+        private int[] _devThreshColorIdxs1 = new int[NUM_THRESHOLDS];
+        private int[] _devThreshColorIdxs2 = new int[NUM_THRESHOLDS];
+        private int[] _devThreshColor1Intensities = new int[NUM_THRESHOLDS];
+        private int[] _devThreshColor2Intensities = new int[NUM_THRESHOLDS];
+        private int[] _devThreshSpeedIdxs = new int[NUM_THRESHOLDS];
+        private int[] _devThreshPatternIdxs = new int[NUM_THRESHOLDS];
+        private int[] _devThreshVolumeIdxs = new int[NUM_THRESHOLDS];
+        private int[] _devThreshAudioTypeIdxs = new int[NUM_THRESHOLDS];
+        private bool[] _devThreshShift = new bool[NUM_THRESHOLDS];
 
-        private bool[] _threshEnabledSelChanged = new bool[4];
-        private bool[] _threshPercentSelChanged = new bool[4];
-        private bool[] _threshDisplayStringChanged = new bool[4];
-        private bool[] _threshAnimIdxSelChanged = new bool[4];
-        private bool[] _threshColor1SelChanged = new bool[4];
-        private bool[] _threshColor2SelChanged = new bool[4];
-        private bool[] _threshColor1IntSelChanged = new bool[4];
-        private bool[] _threshColor2IntSelChanged = new bool[4];
-        private bool[] _threshSpeedSelChanged = new bool[4];
-        private bool[] _threshPatternSelChanged = new bool[4];
-        private bool[] _threshVolumeSelChanged = new bool[4];
-        private bool[] _threshAudioTypeSelChanged = new bool[4];
+        private bool[] _threshEnabledSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshPercentSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshDisplayStringChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshAnimIdxSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshColor1SelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshColor2SelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshColor1IntSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshColor2IntSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshSpeedSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshPatternSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshVolumeSelChanged = new bool[NUM_THRESHOLDS];
+        private bool[] _threshAudioTypeSelChanged = new bool[NUM_THRESHOLDS];
 
         private readonly string _enableToolTip = "Enable/Disable the threshold display";
         private readonly string _shiftToolTip = "Turn on/off shifting threshold lights to show analog level";
@@ -340,7 +340,7 @@ namespace ProEditor.ViewModels
         /// <summary>
         /// One tooltip per threshold slot. Every entry starts as null.
         /// </summary>
-        private string[] _measureThreshToolTips = new string[4];
+        private string[] _measureThreshToolTips = new string[NUM_THRESHOLDS];
 
         /// <summary>
         /// The text ends in a space so that a name can be appended directly.
@@ -503,15 +503,15 @@ namespace ProEditor.ViewModels
             // The tip text uses the same constant as MaxThreshDispStrChars.
             ThreshDisplayTextTip = string.Format("Enter up to {0} characters", MAX_THRESH_DISPLAY_STRING_CHARS);
             // Sixteen range texts, one for each state. Every entry starts as null.
-            PwmPfmRangeTextVals = new string[16];
+            PwmPfmRangeTextVals = new string[NUMSTATES];
 
             // This replaces the field initializer with an all-false array of the same 144 entries.
-            _selectionsChanged = Enumerable.Repeat(false, 16*9).ToArray();
+            _selectionsChanged = Enumerable.Repeat(false, NUMSTATES*9).ToArray();
 
             // Every state's preview button starts with the "Start" text.
-            _previewButtonTexts = Enumerable.Repeat(STARTPREVIEWSTR, 16).ToArray();
+            _previewButtonTexts = Enumerable.Repeat(STARTPREVIEWSTR, NUMSTATES).ToArray();
             // Previews start enabled for all 16 states.
-            _previewEnabled = Enumerable.Repeat(true, 16).ToArray();
+            _previewEnabled = Enumerable.Repeat(true, NUMSTATES).ToArray();
             // No preview is running when the view model is created.
             previewIndex = 0;
             inPreview = false;
