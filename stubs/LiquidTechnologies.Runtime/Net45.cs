@@ -1,5 +1,5 @@
 // Stand-in for the commercial XML data-binding runtime, written from its callers: the .Net45 flavour that
-// 001_lornerex is generated against. Its types derive from or forward to the ones in LiquidTechnologies.Runtime.
+// lornerex is generated against. Its types derive from or forward to the ones in LiquidTechnologies.Runtime.
 using System;
 using System.Collections;
 using System.Collections.Generic;

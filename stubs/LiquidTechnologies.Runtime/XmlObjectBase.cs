@@ -1,5 +1,5 @@
 // Stand-in for the commercial XML data-binding runtime, written from its callers (the generated classes of
-// 004_tns and 001_lornerex and the view models of 008). Reads and writes the XML that the generated attributes
+// tns and lornerex and the view models of 008). Reads and writes the XML that the generated attributes
 // describe; see XmlBinding.cs.
 using System;
 using System.Collections.Generic;
