@@ -1,4 +1,4 @@
-// Follows TL100DayLightDev (022_TL100DayLightDev): the EVBENOR main view is the first four selections of the
+// Follows TL100DayLightDev: the EVBENOR main view is the first four selections of the
 // LCA130T one (which follows 023), and 022 is the four-segment sibling of 023. So it uses 022's mode, input,
 // four segment and audio objects and its "Name;v,v,..." records. WLS15ProDev already speaks those records, so
 // this is that driver under its own name and table.

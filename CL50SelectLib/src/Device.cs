@@ -1,4 +1,4 @@
-// Follows TL50SelectLib (026_TL50SelectLib): "CL50 Pro Select" and CL50SelectLib are named as "TL50 Pro Select" and
+// Follows TL50SelectLib: "CL50 Pro Select" and CL50SelectLib are named as "TL50 Pro Select" and
 // TL50SelectLib, so it uses 026's device configuration (0x3C/0x3D: two 32-bit values and one 16-bit value),
 // animation (0x81/0xC1) and mode selection (0x87/0xC7: one 16-bit value) and their ':'-separated text. Sections
 // are what K50OptoTouch speaks, so this is that driver under its own name and with these sections.

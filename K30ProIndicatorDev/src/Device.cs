@@ -1,4 +1,4 @@
-// Follows 012_K30ProOpticalDev, the K30 driver: K30ProIndicatorVM builds exactly that driver's animation
+// Follows K30ProOpticalDev, the K30 driver: K30ProIndicatorVM builds exactly that driver's animation
 // section, 32 states of 10 fields (type, colour 1, colour 2, intensity 1, intensity 2, speed, pattern,
 // direction, a number sent as is, haptic) with its option lists (direction "CCW" first) and the two trailing
 // values, and reads back that driver's device, animation and colour sections. The indicator string carries

@@ -1,4 +1,4 @@
-// Follows K50RGBTouch (016_K50RGBTouch): the K30 Pro Touch is a touch button like the "K50 Touch", and the
+// Follows K50RGBTouch: the K30 Pro Touch is a touch button like the "K50 Touch", and the
 // catalogue gives both the same 5-Pin/8-Pin variants, so it uses 016's colour (0x84/0xC4) and profile (0x91/0xB1)
 // settings and their ':'-separated, comma-separated text. Sections are what K50OptoTouch speaks, so this is that
 // driver under its own name and with these sections.

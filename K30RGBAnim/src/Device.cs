@@ -1,7 +1,7 @@
-// Follows S22RGBAnim (and through it 021_S22RGBTouch): K30RGBVM ("K30 Pro") builds and reads exactly the strings
+// Follows S22RGBAnim (and through it S22RGBTouch): K30RGBVM ("K30 Pro") builds and reads exactly the strings
 // S22RGBIndVM does: the same option lists, the same 10-field state entry (type, colour 1, colour 2, intensity 1,
 // intensity 2, speed, pattern, direction, audible, a last field no list knows), the trailing 100 and 10, and the
-// same colour block; it reads back the device, animation and colour sections. 012_K30ProOpticalDev, the other K30
+// same colour block; it reads back the device, animation and colour sections. K30ProOpticalDev, the other K30
 // driver, packs an 8-byte state whose field 8 must be a number, and K30RGBVM sends an audible name there. So this
 // light is the S22 driver under its own name.
 namespace K30RGBAnim

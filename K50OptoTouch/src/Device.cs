@@ -1,4 +1,4 @@
-// Follows K50RGBTouch (016_K50RGBTouch): the K50 Opto Touch is a K50 touch button like the "K50 Touch". It speaks
+// Follows K50RGBTouch: the K50 Opto Touch is a K50 touch button like the "K50 Touch". It speaks
 // what K50OpticalVM reads and writes: 016's input (0x89/0xC9) and output (0x87/0xC7) records and touch profile
 // (0x91/0xB1), as ':'-separated sections of comma-separated fields.
 using CommsLib;

@@ -1,4 +1,4 @@
-// Follows K50PSTouchPro (015_K50PSTouchPro): the K50 Pro Select Optical is the optical member of the K50 Pro Select
+// Follows K50PSTouchPro: the K50 Pro Select Optical is the optical member of the K50 Pro Select
 // family, its state and global settings (K50ProSelectOptical*Config) mirror the K50 Pro Select Touch ones, so it
 // uses 015's colour (0x84/0xC4) and timing profile (0x73/0x50) settings and their ':'-separated text. Sections are
 // what K50OptoTouch speaks, so this is that driver under its own name and with these commands.

@@ -1,4 +1,4 @@
-// Follows 013_K50ProIndicatorDev for the states and the preview, and 003_K100IndicatorDev for the operation
+// Follows K50ProIndicatorDev for the states and the preview, and K100IndicatorDev for the operation
 // mode and the PWM/PFM input. K50ProSelectVM builds "mode:pwmPfm:states": its 16 states of 10 fields (type,
 // colour 1, colour 2, intensity 1, intensity 2, speed, pattern, direction, a number sent as is, audible) and
 // the two trailing values are exactly 013's animation string, and its one mode number and 8 PWM/PFM fields

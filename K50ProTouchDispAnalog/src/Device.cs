@@ -1,11 +1,11 @@
-// Follows 014_K50ProTouchDispDev, the K50 Pro Touch Display driver, for the state record and the preview, and
-// 016_K50RGBTouch for the sections of the read and the write. K50ProTouchDispAnalogOutputVM and
+// Follows K50ProTouchDispDev, the K50 Pro Touch Display driver, for the state record and the preview, and
+// K50RGBTouch for the sections of the read and the write. K50ProTouchDispAnalogOutputVM and
 // K50ProTouchDispAnalogPwmPfmVM preview one state's 10 fields as 014 takes them, read ten sections, config,
 // animation, colour, engineering, input, output, truth table, touch profile, operation mode and display, and write
 // the same ten sections back; K50ProTouchDispAnalogPickVM reads and writes them the same way. Sections 0, 2 and 4
 // to 6 are 016's (read 0x3C, 0x84, 0x89, 0x87, 0x88, written 0x3D, 0xC4, 0xC9, 0xC7, 0xC8); the engineering
-// section stays empty and is neither read nor written. The touch profile goes with 015_K50PSTouchPro's 0x73 and
-// 0x50, the operation mode with 0x91 and 0xB1 and the display settings with 0x9E and 0xBE as in 002_SD50ProDev.
+// section stays empty and is neither read nor written. The touch profile goes with K50PSTouchPro's 0x73 and
+// 0x50, the operation mode with 0x91 and 0xB1 and the display settings with 0x9E and 0xBE as in SD50ProDev.
 // The animation state is 014's 8-byte record followed by the analog limits and the state text, read with 0x81 and
 // written with 0xC1.
 using System;

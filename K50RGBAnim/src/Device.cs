@@ -1,4 +1,4 @@
-// Follows 016_K50RGBTouch: K50AnimVM ("K50 Pro") builds the same 10-field animation entry that driver packs
+// Follows K50RGBTouch: K50AnimVM ("K50 Pro") builds the same 10-field animation entry that driver packs
 // (type, colour 1, colour 2, intensity 1, intensity 2, speed, pattern, direction, audible, haptic, with the
 // same option lists), the same trailing 100 and 10, and the same colour block (32 words, 16 bytes), and it
 // reads back the sections that driver returns first: device, animation, colour. The K50 Pro has 16 states

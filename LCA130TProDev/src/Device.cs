@@ -1,4 +1,4 @@
-// Follows TL100ProDev (023_TL100ProDev): the LCA130T Andon Control Box drives a tower light from its discrete
+// Follows TL100ProDev: the LCA130T Andon Control Box drives a tower light from its discrete
 // inputs, which is what 023's input, segment-mode, run-mode and audio objects configure; its main view is a column
 // of such selections. So it uses 023's commands and "Name;v,v,..." records. WLS15ProDev already speaks those
 // records, so this is that driver under its own name and table.

@@ -1,4 +1,4 @@
-// Follows WLS27ProDev (027_WLS27ProDev): the LC25 views (LC25ProViews) repeat the WLS27 Pro set of controls (ends
+// Follows WLS27ProDev: the LC25 views (LC25ProViews) repeat the WLS27 Pro set of controls (ends
 // light, position light, process, pulse, single-segment and tower-light controls) and add distance and teach views,
 // so the LC25 uses 027's settings objects, commands and "Name;v,v,..." records, with its position-mode objects.
 // WLS15ProDev already speaks those records, so this is that driver under its own name and table.

@@ -1,4 +1,4 @@
-// Follows 018_K100ProDisp: S100ProVM's write string is twelve sections joined by "|-:" (mode, display,
+// Follows K100ProDisp: S100ProVM's write string is twelve sections joined by "|-:" (mode, display,
 // level, timer, PWM/PFM, sequence, states, input, output, truth table, touch IC, custom), its
 // display-settings-only write is the marker followed by the display, touch IC, custom and input sections,
 // and ReadConfiguration gives back thirteen sections: the colour table, then the mode, states, level,

@@ -1,4 +1,4 @@
-// Follows 021_S22RGBTouch: S22RGBIndVM ("S22 Pro") has that driver's option lists and builds the same
+// Follows S22RGBTouch: S22RGBIndVM ("S22 Pro") has that driver's option lists and builds the same
 // 10-field state entry (type, colour 1, colour 2, intensity 1, intensity 2, speed, pattern, direction,
 // audible, a last field no list knows), the trailing 100 and 10, and the same colour block (32 words, 16
 // bytes); it reads back that driver's first three sections: device, animation, colour. The indicator has

@@ -1,4 +1,4 @@
-// Follows 026_TL50SelectLib, the TL50 Pro Select family, whose animation configuration (0xC1 written, 0x81
+// Follows TL50SelectLib, the TL50 Pro Select family, whose animation configuration (0xC1 written, 0x81
 // read) carries the audible input, type and volume. TL70ProSelectVM holds the device's five audio settings
 // (AudioInput, AudioType, AudioVolume, AudioFreq1, AudioFreq2), which TL70ProSelectAdvancedSettingsVM edits:
 // Configure takes those five numbers, comma-separated in that order, and sends them packed as

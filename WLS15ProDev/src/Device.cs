@@ -1,4 +1,4 @@
-// Follows WLS27ProDev (027_WLS27ProDev): the WLS15 Pro views (WLS15ProViews) are the same set of controls as the
+// Follows WLS27ProDev: the WLS15 Pro views (WLS15ProViews) are the same set of controls as the
 // WLS27 Pro views (ends light, position light, process, pulse, single-segment and tower-light controls), so the
 // WLS15 Pro uses the same settings objects, commands and "Name;v,v,..." records.
 using CommsLib;

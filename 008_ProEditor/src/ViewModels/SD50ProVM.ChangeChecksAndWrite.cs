@@ -486,7 +486,7 @@ namespace ProEditor.ViewModels
             advancedSettingsWindow.ShowDialog();
             if (HighlightAdvancedSettingsMenu)
             {
-                // 002_SD50ProDev writes only the display section (the one after the marker) when
+                // SD50ProDev writes only the display section (the one after the marker) when
                 // the string holds the marker.
                 var configString = WRITE_ONLY_DISPLAY_SETTINGS_STRING + objSplStr + SetDisplayConfigString();
                 if (_connDevice.Configure(configString))
@@ -657,7 +657,7 @@ namespace ProEditor.ViewModels
         }
 
         /// <summary>
-        /// The write string in the section order 002_SD50ProDev's Configure splits: mode, display,
+        /// The write string in the section order SD50ProDev's Configure splits: mode, display,
         /// level, timer, PWM/PFM, sequence, animations.
         /// </summary>
         private string GatherConfigData()

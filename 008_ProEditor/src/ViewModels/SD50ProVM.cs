@@ -51,7 +51,7 @@ namespace ProEditor.ViewModels
 
         /// <summary>
         /// These are multi-character delimiters, one between objects and one between items, the
-        /// ones 002_SD50ProDev splits on. They must not appear inside user text.
+        /// ones SD50ProDev splits on. They must not appear inside user text.
         /// </summary>
         private const string objSplStr = "|-:";
         private const string itSplStr = ";_,";
@@ -201,7 +201,7 @@ namespace ProEditor.ViewModels
         const string SD50ProDeviceName = "SD50Pro";
         /// <summary>
         /// The firmware ID of the SD50 Pro that has every feature (pulse input, audible, output);
-        /// 002_SD50ProDev turns them all on for it. Files saved offline carry this ID.
+        /// SD50ProDev turns them all on for it. Files saved offline carry this ID.
         /// </summary>
         const int SD50ProFirmwareID = 252614;
         /// <summary>
@@ -333,7 +333,7 @@ namespace ProEditor.ViewModels
 
         /// <summary>
         /// Whether the connected device reports the pulse range item in its PWM/PFM data, the same
-        /// rule 002_SD50ProDev uses.
+        /// rule SD50ProDev uses.
         /// </summary>
         public bool SupportsPulsePro { get; private set; }
         public bool SupportsDisplayMirror { get; private set; }
@@ -342,7 +342,7 @@ namespace ProEditor.ViewModels
         // Array Options
         //******************************************************
         /// <summary>
-        /// The option texts are the ones 002_SD50ProDev looks up, so their order is the value the
+        /// The option texts are the ones SD50ProDev looks up, so their order is the value the
         /// device stores.
         /// </summary>
         public string[] IntensityOptions { get; set; }
@@ -624,7 +624,7 @@ namespace ProEditor.ViewModels
             DecimalPlacesOptions = new string[] { "0", "1", "2", "3" };
             // Sixteen range texts, one for each state. Every entry starts as null.
             PwmPfmRangeTextVals = new string[16];
-            // 002_SD50ProDev writes and reads the mirror bit of every SD50 Pro.
+            // SD50ProDev writes and reads the mirror bit of every SD50 Pro.
             SupportsDisplayMirror = true;
 
             // Every state's preview button starts with the "Start" text, and all are enabled.
