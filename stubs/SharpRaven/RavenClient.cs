@@ -1,4 +1,4 @@
-// Stand-in for the error-reporting service client, written from its callers in 008_ProEditor: it sends nothing.
+// Stand-in for the error-reporting service client, written from its callers in ProEditor: it sends nothing.
 using System.Collections.Generic;
 using SharpRaven.Data;
 

@@ -1,4 +1,4 @@
-// Stand-in for the error-reporting service client, written from its callers in 008_ProEditor.
+// Stand-in for the error-reporting service client, written from its callers in ProEditor.
 using System;
 
 namespace SharpRaven.Data

@@ -1,4 +1,4 @@
-// Stand-in for the third-party WPF control library, written from its callers in 008_ProEditor: an entry of a
+// Stand-in for the third-party WPF control library, written from its callers in ProEditor: an entry of a
 // colour picker's list.
 using System.Windows.Media;
 

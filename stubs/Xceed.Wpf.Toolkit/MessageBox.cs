@@ -1,4 +1,4 @@
-// Stand-in for the third-party WPF control library, written from its callers in 008_ProEditor: the message box
+// Stand-in for the third-party WPF control library, written from its callers in ProEditor: the message box
 // hands on to System.Windows.MessageBox.
 using System.Windows;
 

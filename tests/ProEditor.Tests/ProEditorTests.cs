@@ -41,9 +41,9 @@ namespace ProEditor.Tests
         private static string RepoPath(params string[] parts)
         {
             string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "008_ProEditor")))
+            while (!File.Exists(Path.Combine(dir, "ProEditor.sln")))
                 dir = Path.GetDirectoryName(dir);
-            return Path.Combine(new[] { dir, "008_ProEditor" }.Concat(parts).ToArray());
+            return Path.Combine(new[] { dir, "ProEditor" }.Concat(parts).ToArray());
         }
 
         // What every SaveConfig does: fill the template, write it, declare ISO-8859-1 and append the checksum line.

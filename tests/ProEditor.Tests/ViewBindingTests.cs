@@ -36,12 +36,12 @@ namespace ProEditor.Tests
             ["Views.K50TouchAudibleBaseAdvanced"] = new[] { "K50TouchAudibleBaseAdvancedVM" },
         };
 
-        private static readonly string Src = Path.Combine(RepoRoot(), "008_ProEditor", "src");
+        private static readonly string Src = Path.Combine(RepoRoot(), "ProEditor", "src");
 
         private static string RepoRoot()
         {
             string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "008_ProEditor")))
+            while (!File.Exists(Path.Combine(dir, "ProEditor.sln")))
                 dir = Path.GetDirectoryName(dir);
             return dir;
         }
