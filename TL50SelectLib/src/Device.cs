@@ -588,24 +588,24 @@ namespace TL50SelectLib
                     galdenoaddress = _galdeNoAddr;
                 }
                 _sendList.Clear();
-                var resetDevice = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
-                _sendList.Add(resetDevice);
+                var identityRequest = new ExtendedGaldeNo(false) { TXAddress = galdenoaddress, TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest };
+                _sendList.Add(identityRequest);
                 // NOTE! SYNC TX/RX checks comms handle timeout, and holds on to the calling task until the comms finishes
                 _commsInterface.SyncTXRX(_sendList);
                 // A valid reply has at least 5 bytes: a 32-bit status, least significant byte
                 // first, followed by one version byte.
-                if (resetDevice != null && resetDevice.TXStatus == Comms.Errors.SUCCESSFUL && resetDevice.RXStatus == Comms.Errors.SUCCESSFUL && resetDevice.RXDataLength >= 5)
+                if (identityRequest != null && identityRequest.TXStatus == Comms.Errors.SUCCESSFUL && identityRequest.RXStatus == Comms.Errors.SUCCESSFUL && identityRequest.RXDataLength >= 5)
                 {
-                    var status = BitConverter.ToUInt32(resetDevice.RXData.Take(4).ToList().ToArray(), 0);
+                    var status = BitConverter.ToUInt32(identityRequest.RXData.Take(4).ToList().ToArray(), 0);
                     var statusstring = status.ToString();
-                    var versions = resetDevice.RXData.Skip(4).First();
+                    var versions = identityRequest.RXData.Skip(4).First();
                     // The version byte holds two nibbles. For example, 0x21 gives 2 from the high
                     // nibble and 1 from the low nibble.
-                    var minor = (byte)(versions & 0xF0);
-                    var major = (byte)(versions & 0x0F);
+                    var major = (byte)(versions & 0xF0);
+                    var minor = (byte)(versions & 0x0F);
 
-                    minor = (byte)(minor >> 4);
-                    Version vers = new Version(minor, major);
+                    major = (byte)(major >> 4);
+                    Version vers = new Version(major, minor);
                     retVal = true;
                 }
                 else
