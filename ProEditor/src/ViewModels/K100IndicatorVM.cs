@@ -30,6 +30,7 @@ namespace ProEditor.ViewModels
         IDevice _connDevice;
         readonly string[] IOSTATESINIT = new string[] { "--Please Select--", "Basic", "Advanced", "I/O Block"};
         readonly string[] IOSTATESSELECTED = new string[] { "Basic", "Advanced", "I/O Block"};
+        readonly string[] ANIMATIONTYPESALL = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "Intensity Sweep", "Color Sweep", "Wave", "Double Wave" };
         private string _singleOrMultiWire;
 
         string[] _previewButtonTexts;
@@ -1022,7 +1023,7 @@ namespace ProEditor.ViewModels
             IoStateOptions = IOSTATESINIT;
             SingleOrMultiWire = IoStateOptions[0];
             IntensityOptions = new string[] { "Hi", "Med", "Low", "Off" };
-            AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "Intensity Sweep", "Color Sweep", "Wave", "Double Wave" };
+            AnimationTypes = ANIMATIONTYPESALL;
             SpeedOptions = new string[] { "Slow", "Standard", "Fast" };
             PatternOptions = new string[] { "Normal", "Strobe", "3-Pulse", "SOS", "Random" };
             DirectionOptions = new string[] { "CCW", "CW" };
@@ -1979,7 +1980,7 @@ namespace ProEditor.ViewModels
         {
             //Parse animations
             int animStates = newConfigFile.AnimConfig.StateCol.Count;
-            AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "Intensity Sweep", "Color Sweep", "Wave", "Double Wave" };
+            AnimationTypes = ANIMATIONTYPESALL;
            
             for (int index = 0; index < animStates; index++)
             {
@@ -2047,7 +2048,7 @@ namespace ProEditor.ViewModels
                     // Each state occupies NUM_CONFIG_PER_STATE (12) entries in the read string,
                     // and the offsets below select fields within that block. Offset 8 is the
                     // colour-2 share on the 0–255 scale.
-                    AnimationTypes = new string[] { "Off", "Steady", "Flash", "Two Color Flash", "Intensity Sweep", "Color Sweep", "Wave", "Double Wave" };
+                    AnimationTypes = ANIMATIONTYPESALL;
                     int arrOffset = NUM_CONFIG_PER_STATE;
                     int percentSum = 0;
                     for (int i = 0; i < NUMSTATES; i++)
