@@ -1078,11 +1078,8 @@ namespace SD50ProDev
                     byte minor = (byte)(versionByte & secondDigitMask);
                     major >>= 4;
                     Version readVersion = new Version(major, minor);
-                    // en-US is fixed so that the "." in Version.ToString parses as a decimal point
-                    // regardless of the machine's culture. E.g. version byte 0x13 gives 1.3, which
-                    // enables the pulse feature; 0x12 gives 1.2, which does not.
-                    System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
-                    double verNum = Double.Parse(readVersion.ToString(), provider);
+                    // E.g. version byte 0x13 gives 1.3, which enables the pulse feature; 0x12 gives
+                    // 1.2, which does not.
 
                     // This ID enables all three features. Any other ID gets pulse input from the
                     // version check only, with audible and output always off.
