@@ -802,7 +802,7 @@ namespace K50TouchAudibleBaseDev
                 ExtendedGaldeNo GetConfig = new ExtendedGaldeNo(false)
                 {
                     TXAddress = galdenoaddress,
-                    TXCommandEnum = 64
+                    TXCommandEnum = (byte)ExtendedGaldeNo.ExtendedCommandBus.ExtendedDiscoveryRequest
                 };
 
                 _sendList.Add(GetConfig);
