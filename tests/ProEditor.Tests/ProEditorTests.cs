@@ -38,7 +38,7 @@ namespace ProEditor.Tests
     {
         private readonly TestDeviceVM vm = new TestDeviceVM();
 
-        private static string RepoPath(params string[] parts)
+        internal static string RepoPath(params string[] parts)
         {
             string dir = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "ProEditor.sln")))

@@ -36,15 +36,7 @@ namespace ProEditor.Tests
             ["Views.K50TouchAudibleBaseAdvanced"] = new[] { "K50TouchAudibleBaseAdvancedVM" },
         };
 
-        private static readonly string Src = Path.Combine(RepoRoot(), "ProEditor", "src");
-
-        private static string RepoRoot()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "ProEditor.sln")))
-                dir = Path.GetDirectoryName(dir);
-            return dir;
-        }
+        private static readonly string Src = ProEditorConfigFileTests.RepoPath("src");
 
         // Each view that AddPage gives a view model: "K50Anim" or "TL100ProViews.TL100ProcessVisControl" to its
         // view model's name.
