@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
@@ -38,24 +36,6 @@ namespace ProEditor.Tests
             return Enumerable.Repeat(bytes, n).SelectMany(b => b);
         }
 
-        // Runs the job against a stand-in with this version byte in the place of the fixture's one.
-        private async Task WithVersion(byte version, Func<DeviceStandIn.Device, Task> job)
-        {
-            string devicePort = Path.Combine(Path.GetDirectoryName(f.PortName), "device");
-            DeviceStandIn.Device standIn = new DeviceStandIn.Device(StandInFixture.Address, StandInFixture.FirmwareID, version);
-            f.StandIn.Stop();
-            standIn.Start(devicePort);
-            try
-            {
-                await job(standIn);
-            }
-            finally
-            {
-                standIn.Stop();
-                f.StandIn.Start(devicePort);
-            }
-        }
-
         // K90Pro's Configure shows a message box, so connecting is its one job that runs here.
         [Fact]
         public async Task K90ProConnectsToTheStandIn()
@@ -84,7 +64,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task SD50ProAtVersion1_10WritesThePulseByte()
         {
-            await WithVersion(0x1A, async standIn =>
+            await f.WithVersion(0x1A, async standIn =>
             {
                 SD50ProDev.Device dev = await f.Connected<SD50ProDev.Device>();
                 string states = "Off;_,0;_,0;_,High;_,High;_,Standard;_,Normal;_,;_,Off;_,"
@@ -111,7 +91,7 @@ namespace ProEditor.Tests
         [Fact]
         public async Task K100IndicatorWithPulseInputEnablesAsManyRangesAsItsCount()
         {
-            await WithVersion(0x11, async standIn =>
+            await f.WithVersion(0x11, async standIn =>
             {
                 K100IndicatorDev.Device dev = await f.Connected<K100IndicatorDev.Device>();
                 Assert.True(dev.Configure("Off,0,0,Hi,Hi,Standard,Normal,CW,0,Off,Off,Continuous 1,0,"

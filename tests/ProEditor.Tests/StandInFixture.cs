@@ -81,6 +81,25 @@ namespace ProEditor.Tests
             Assert.True(StartSteps.FillIdentity(config, devName, model, firmwareID, firmwareVersion));
         }
 
+        /// <summary>
+        /// Runs the job against a stand-in with this version byte in the place of StandIn.
+        /// </summary>
+        public async Task WithVersion(byte version, Func<DeviceStandIn.Device, Task> job)
+        {
+            DeviceStandIn.Device standIn = new DeviceStandIn.Device(Address, FirmwareID, version);
+            StandIn.Stop();
+            standIn.Start(Path.Combine(_dir, "device"));
+            try
+            {
+                await job(standIn);
+            }
+            finally
+            {
+                standIn.Stop();
+                StandIn.Start(Path.Combine(_dir, "device"));
+            }
+        }
+
         // Starts socat on a pty pair linked as <dir>/a and <dir>/b and returns the path of a once both exist.
         private string Pair(string a, string b)
         {
