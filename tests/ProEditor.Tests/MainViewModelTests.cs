@@ -43,16 +43,9 @@ namespace ProEditor.Tests
         [Fact]
         public async Task ConnectedDeviceIdentityIsStoredInTheFormTheViewModelsRead()
         {
-            ConnectionConfig config = new ConnectionConfig { Port = f.PortName };
-            ViewModelBase._commsInterface.ConfigureComms(Comms.TimeoutPolicy.RETRY, 15, config.Port, Comms.ConnectionType.RS232,
-                config.Retries, config.BaudRate, (int)(config.Timeout * 1000), config.Parity, CancellationToken.None);
-            ViewModelBase._mainDevice = new ConnDevice("S15L Pro");
-            ViewModelBase._mainDeviceConfig = config;
-            Assert.True(await f.Connect(ViewModelBase._mainDevice.TheDevice, config.Port));
+            await f.ConnectAsTheProgram("S15L Pro", null);
+            ConnectionConfig config = ViewModelBase._mainDeviceConfig;
             TestDeviceVM vm = new TestDeviceVM();
-
-            vm.GetDeviceInfo(out string modelName, out _, out string firmwareID, out Version firmwareVersion);
-            Assert.True(StartSteps.FillIdentity(config, "S15L Pro", modelName, firmwareID, firmwareVersion));
 
             // The stand-in holds no model-name record yet.
             Assert.Equal(("S15L Pro", StandInFixture.FirmwareID, "1.0"), (config.ModelName, uint.Parse(config.FirmwareID), config.FirmwareVersion));
@@ -62,7 +55,7 @@ namespace ProEditor.Tests
             ExtendedGaldeNo writeName = new ExtendedGaldeNo(false) { TXAddress = config.DeviceAddress, TXCommandEnum = 0x31,
                 TXData = BitConverter.GetBytes(StandInFixture.FirmwareID).Append(StandInFixture.Version).Concat(System.Text.Encoding.UTF8.GetBytes("K50PTD PULS")).Concat(new byte[4]).ToList() };
             ViewModelBase._commsInterface.SyncTXRX(new List<IMessage> { writeName });
-            vm.GetDeviceInfo(out modelName, out _, out firmwareID, out firmwareVersion);
+            vm.GetDeviceInfo(out string modelName, out _, out string firmwareID, out Version firmwareVersion);
             Assert.True(StartSteps.FillIdentity(config, "S15L Pro", modelName, firmwareID, firmwareVersion));
             Assert.Equal("K50PTD PULS", config.ModelName);
 
