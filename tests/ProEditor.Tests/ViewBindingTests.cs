@@ -31,8 +31,7 @@ namespace ProEditor.Tests
             ["WiringDGWindow"] = new[] { "K100DispProVM", "K50ProSelectVM", "K50ProTouchDispAnalogOutputVM", "K50ProTouchDispAnalogPwmPfmVM",
                 "S100ProVM", "SD50ProVM", "TL100DayLightVM", "TL100ProVM", "TL50Usb3SegVM", "WLR95ProVM" },
             ["AppUpdateWindow"] = new[] { "AppUpdateVM" },
-            ["Views.K50TouchAdvanced"] = new[] { "K50TouchAdvancedVM" },
-            ["Views.K50OpticalAdvanced"] = new[] { "K50OpticalAdvancedVM" },
+            ["Views.K50TouchAdvanced"] = new[] { "K50TouchAdvancedVM", "K50OpticalAdvancedVM" },
             ["Views.K50TouchAudibleBaseAdvanced"] = new[] { "K50TouchAudibleBaseAdvancedVM" },
         };
 

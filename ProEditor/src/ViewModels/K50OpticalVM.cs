@@ -108,7 +108,7 @@ namespace ProEditor.ViewModels
         #region Methods
         public override void ShowAdvancedSettings()
         {
-            new Views.K50OpticalAdvanced { DataContext = new K50OpticalAdvancedVM(this) }.ShowDialog();
+            new Views.K50TouchAdvanced { DataContext = new K50OpticalAdvancedVM(this) }.ShowDialog();
         }
 
         /// <summary>
