@@ -80,9 +80,9 @@ namespace TL100ProDev
                 items = new List<byte>();
                 exMessage = new ExtendedGaldeNo(false);
                 string[] objArray = objDescrip.Split(';');
-                // An unknown name maps to command 0x00 rather than failing, so a misspelt record
-                // is still sent.
+                // An unknown name maps to command 0x00, and that record is skipped.
                 byte cmd = GetAddrForObj(objArray[0]);
+                if (cmd == 0x00) continue;
                 exMessage.TXAddress = _galdeNoAddr;
                 exMessage.TXCommandEnum = cmd;
                 foreach (string str in objArray[1].Split(','))
@@ -94,14 +94,18 @@ namespace TL100ProDev
                 exMessage.TXData = items;
                 _sendList.Add(exMessage);
             }
-            // The result of the exchange is not checked, so this method returns true whenever
-            // parsing succeeded.
+            // False if a message fails to send or get a good reply.
             _commsInterface.SyncTXRX(_sendList);
+            foreach (ExtendedGaldeNo sentMsg in _sendList)
+            {
+                if (sentMsg.TXStatus != Comms.Errors.READY || sentMsg.RXStatus != Comms.Errors.READY)
+                    retValue = false;
+            }
             return retValue;
         }
         /// <summary>
         /// Maps a record name to its write command byte. Names are case sensitive and must match
-        /// exactly, and any other name gives 0x00.
+        /// exactly, and any other name gives 0x00, which ConfigureDevice skips.
         /// </summary>
         private byte GetAddrForObj(string objectName)
         {
