@@ -185,8 +185,9 @@ namespace TL50ProSel2
             byte res = defaultVal;
             var conv = Byte.TryParse(val, out res);
             Debug.Assert(conv);
+            if (!conv) res = defaultVal;
 
-            if ((defaultVal < min) || (defaultVal > max))
+            if ((res < min) || (res > max))
             {
                 Debugger.Break();
                 res = defaultVal;
@@ -203,8 +204,9 @@ namespace TL50ProSel2
             UInt16 res = defaultVal;
             var conv = UInt16.TryParse(val, out res);
             Debug.Assert(conv);
+            if (!conv) res = defaultVal;
 
-            if ((defaultVal < min) || (defaultVal > max))
+            if ((res < min) || (res > max))
             {
                 Debugger.Break();
                 res = defaultVal;
@@ -225,8 +227,9 @@ namespace TL50ProSel2
             uint res = defaultVal;
             var conv = UInt32.TryParse(val, out res);
             Debug.Assert(conv);
+            if (!conv) res = defaultVal;
 
-            if ((defaultVal < min) || (defaultVal > max))
+            if ((res < min) || (res > max))
             {
                 Debugger.Break();
                 res = defaultVal;
