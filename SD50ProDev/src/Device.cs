@@ -1615,7 +1615,7 @@ namespace SD50ProDev
         /// <summary>
         /// Keeps only the non-zero bytes of the UTF-16LE encoding, so for characters up to 255 each
         /// one becomes its single low byte, e.g. "AB" (41 00 42 00) becomes 41 42. Zeros are then
-        /// added up to numBytesToWrite; longer text is not shortened here.
+        /// added up to numBytesToWrite, and longer text is cut to numBytesToWrite.
         /// </summary>
         private List<byte> GetDisplayTextBytes(string displayText, int numBytesToWrite)
         {
@@ -1626,6 +1626,10 @@ namespace SD50ProDev
                 {
                     retval.Add(stetsonByte);
                 }
+            }
+            if (retval.Count > numBytesToWrite)
+            {
+                retval.RemoveRange(numBytesToWrite, retval.Count - numBytesToWrite);
             }
 
             //Now 0 Fill in the rest of the space in our buffer
