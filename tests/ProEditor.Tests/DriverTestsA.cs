@@ -48,16 +48,17 @@ namespace ProEditor.Tests
         {
             SD50ProDev.Device dev = await f.Connected<SD50ProDev.Device>();
             // Truth-table mode: the level, timer and pulse sections are parsed but not sent.
-            string states = "Off;_,0;_,0;_,High;_,High;_,Standard;_,Normal;_,;_,Off;_,"
+            string states = "Off;_,0;_,0;_,High;_,High;_,Standard;_,Normal;_,ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789;_,Off;_,"
                 + Repeat("Flash;_,3;_,5;_,Low;_,Custom;_,Fast;_,Random;_,HI;_,Siren", 15, ";_,");
             Assert.True(dev.Configure("0|-:Black,Low,Toward Connector,Fast,On,Left,Center,Enabled|-:|-:|-:|-:1,2,3,5|-:" + states));
 
             Assert.Equal(new byte[] { 0 }, f.StandIn.Written(0xB1));
             Assert.Equal(new byte[] { 0xD5, 0x25 }, f.StandIn.Written(0xBE));
             Assert.Equal(new byte[] { 1, 2, 3, 5 }, f.StandIn.Written(0xC3));
-            // 3 state bytes and 29 text bytes per state; no audio byte below version 1.3.
+            // 3 state bytes and 29 text bytes per state, a longer text cut to 29; no audio byte below version 1.3.
             byte[] state = Bytes(new byte[] { 0x32, 0x72, 0x45, (byte)'H', (byte)'I' }, new byte[27]);
-            Assert.Equal(Bytes(new byte[] { 0x00, 0x08, 0x00 }, new byte[29], Repeat(state, 15)), f.StandIn.Written(0xC1));
+            Assert.Equal(Bytes(new byte[] { 0x00, 0x08, 0x00 }, "ABCDEFGHIJKLMNOPQRSTUVWXYZ012".Select(c => (byte)c), Repeat(state, 15)),
+                f.StandIn.Written(0xC1));
         }
 
         // Version 1.10 is above 1.3, so the pulse frame carries its last byte.

@@ -141,12 +141,15 @@ namespace ProEditor.Tests
 
         // A device that does not answer: the write reports failure.
         [Fact]
-        public async Task TL100DayLightReportsAWriteTheDeviceDoesNotAnswer()
+        public async Task TL100DriversReportAWriteTheDeviceDoesNotAnswer()
         {
-            var dev = new TL100DayLightDev.Device();
-            Assert.False(await f.Connect(dev, f.SilentPortName));
+            var dayLight = new TL100DayLightDev.Device();
+            Assert.False(await f.Connect(dayLight, f.SilentPortName));
+            Assert.False(dayLight.Configure("Mode;0"));
 
-            Assert.False(dev.Configure("Mode;0"));
+            var pro = new TL100ProDev.Device();
+            Assert.False(await f.Connect(pro, f.SilentPortName));
+            Assert.False(pro.Configure("Mode;0"));
         }
 
         [Fact]
