@@ -1620,11 +1620,11 @@ namespace SD50ProDev
         private List<byte> GetDisplayTextBytes(string displayText, int numBytesToWrite)
         {
             List<byte> retval = new List<byte>();
-            foreach (byte stetsonByte in System.Text.Encoding.Unicode.GetBytes(displayText))
+            foreach (byte charByte in System.Text.Encoding.Unicode.GetBytes(displayText))
             {
-                if (stetsonByte != '\0')
+                if (charByte != '\0')
                 {
-                    retval.Add(stetsonByte);
+                    retval.Add(charByte);
                 }
             }
             if (retval.Count > numBytesToWrite)
