@@ -110,7 +110,7 @@ namespace TL100DayLightDev
                 try
                 {
                     // Each value must parse as a byte from 0 to 255. If a value does not parse, or
-                    // the ';' part is missing, TXData is not set and the message is still sent.
+                    // the ';' part is missing, that message is not sent and the write reports failure.
                     foreach (String set in subStrings[1].Split(','))
                     {
                         dataList.Add(byte.Parse(set));
@@ -119,6 +119,8 @@ namespace TL100DayLightDev
                 } 
                 catch (Exception )//parsefailed
                 {
+                    retval = false;
+                    continue;
                 }
                 _sendList.Add(msgObject);
             }

@@ -137,6 +137,11 @@ namespace ProEditor.Tests
             Assert.Equal(new byte[] { 1, 2, 4, 8 }, f.StandIn.Written(0xE6));
             Assert.Equal(new byte[] { 41, 17, 6 }, f.StandIn.Written(0xB1));
             Assert.Equal(new byte[] { 4, 38 }, f.StandIn.Written(0x5B));
+
+            // A value that does not parse: that object is not sent, the others are, and the write reports failure.
+            Assert.False(dev.Configure("Mode;x:Seg1Config;1,2,3"));
+            Assert.Equal(new byte[] { 0 }, f.StandIn.Written(0xC7));
+            Assert.Equal(new byte[] { 1, 2, 3 }, f.StandIn.Written(0xB1));
         }
 
         // A device that does not answer: the write reports failure.
