@@ -2393,6 +2393,8 @@ namespace ProEditor.ViewModels
 
                                 UpdateAnimControls(i, byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 0]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 1]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 2]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 3]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 4]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 5]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 6]), byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 7]), Convert.ToByte(Math.Ceiling(c2 * 100d / 200d))
                                     );
+                                // Field 9 is the audible, as the write sends it.
+                                Audibles[i] = AudibleOptions[byte.Parse(settingsFields[NUM_CONFIG_PER_STATE * i + 9])];
                             }
 
                             NotifyConfigPropertiesChanged();
